@@ -1,0 +1,8 @@
+namespace GaldeVik.Declare
+{
+    public class ClInstall
+    {
+        public string Filename { get; set; }
+        public string LocalPath { get; set; }
+    }
+}
