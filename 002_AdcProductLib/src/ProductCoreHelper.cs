@@ -10,7 +10,8 @@ namespace AdcProductLib
         {
             TalvaVel,
             ValderiaWave,
-            LANMEMEX
+            LANMEMEX,
+            Regal, CL, PELBEVIK, Newland, QuaveNia_ADC, UNION, TORRERO, XBOW, TYPE_RALRARIA, Industrial, EM, LUCAS, IxleraChina
         }
 
         /// <summary>

@@ -322,7 +322,7 @@ namespace MobileDeployment
             string path = "";
             switch (GetOperationType())
             {
-                case AdcProductLib.ProductCoreHelper.Company.MobileFirst:
+                case AdcProductLib.ProductCoreHelper.Company.TalvaVel:
                     if (string.IsNullOrEmpty(MobileDeployment.Properties.Settings.Default.StoredPath))
                     {
                         MobileDeployment.Properties.Settings.Default.StoredPath = ProductCoreHelper.GetProjectPath();
@@ -330,7 +330,7 @@ namespace MobileDeployment
                     }
                     path = MobileDeployment.Properties.Settings.Default.StoredPath;
                     break;
-                case AdcProductLib.ProductCoreHelper.Company.mPlus:
+                case AdcProductLib.ProductCoreHelper.Company.LANMEMEX:
                     if (string.IsNullOrEmpty(MobileDeployment.Properties.Settings.Default.StoredPath_mplus))
                     {
                         MobileDeployment.Properties.Settings.Default.StoredPath_mplus = ProductCoreHelper.GetProjectPath();

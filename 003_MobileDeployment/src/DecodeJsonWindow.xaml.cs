@@ -55,7 +55,7 @@ namespace MobileDeployment
                         WiFiDocument wifiDoc = new WiFiDocument();
                         // Save runs only after a successful Open, and the message below depends on
                         // the Open result.
-                        result = wifiDoc.Open(txt_source.Text, true);
+                        result = wifiDoc.Open(txt_source.Text);
                         if (result == MDSErr.NONE)
                         {
                             wifiDoc.Save(to_file, false);
@@ -64,7 +64,7 @@ namespace MobileDeployment
                         break;
                     case 1://system setting
                         SystemSettingDocument systemSettingDoc = new SystemSettingDocument();
-                        result = systemSettingDoc.Open(txt_source.Text, true);
+                        result = systemSettingDoc.Open(txt_source.Text);
                         if (result == MDSErr.NONE)
                         {
                             systemSettingDoc.Save(to_file, false);
@@ -73,7 +73,7 @@ namespace MobileDeployment
                         break;
                     case 2://app setting
                         AppLockDocument appLockDoc = new AppLockDocument();
-                        result = appLockDoc.Open(txt_source.Text, true);
+                        result = appLockDoc.Open(txt_source.Text);
                         if (result == MDSErr.NONE)
                         {
                             appLockDoc.Save(to_file, false);

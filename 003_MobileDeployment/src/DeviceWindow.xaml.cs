@@ -78,7 +78,7 @@ namespace MobileDeployment
 
             Thread.Sleep(SLEEP_DURATION);
 
-            string _str = Mgr.GetModel();
+            string _str = Mgr.GetDeviceInfo(ConnectManager.ADB_Command.COMMAND_DEVICE_MODEL);
             // Each empty reply becomes "N/A", the same text the labels start with.
             if (string.IsNullOrEmpty(_str)) _status.Model = "N/A";
             else _status.Model = _str;
@@ -89,7 +89,7 @@ namespace MobileDeployment
 
             Thread.Sleep(SLEEP_DURATION);
 
-            _str = Mgr.GetAndroidVersion();
+            _str = Mgr.GetDeviceInfo(ConnectManager.ADB_Command.COMMAND_ANDROID_VER);
             if (string.IsNullOrEmpty(_str)) _status.Version = "N/A";
             else _status.Version = _str;
 
@@ -99,7 +99,7 @@ namespace MobileDeployment
 
             Thread.Sleep(SLEEP_DURATION);
 
-            _str = Mgr.GetBuildNumber();
+            _str = Mgr.GetDeviceInfo(ConnectManager.ADB_Command.COMMAND_CUSTOM_VER);
             if (string.IsNullOrEmpty(_str)) _status.BuildNumber = "N/A";
             else _status.BuildNumber = _str;
 
@@ -109,7 +109,7 @@ namespace MobileDeployment
 
             Thread.Sleep(SLEEP_DURATION);
 
-            _str = Mgr.GetManufacturer();
+            _str = Mgr.GetDeviceInfo(ConnectManager.ADB_Command.COMMAND_MANUFACTURER);
             if (string.IsNullOrEmpty(_str)) _status.Manufacturer = "N/A";
             else _status.Manufacturer = _str;
 
@@ -119,7 +119,7 @@ namespace MobileDeployment
 
             Thread.Sleep(SLEEP_DURATION);
 
-            _str = Mgr.GetSerial();
+            _str = Mgr.GetDeviceInfo(ConnectManager.ADB_Command.COMMAND_SERIAL_NO);
             if (string.IsNullOrEmpty(_str)) _status.SerialNumber = "N/A";
             else _status.SerialNumber = _str;
 
@@ -129,7 +129,7 @@ namespace MobileDeployment
 
             Thread.Sleep(SLEEP_DURATION);
 
-            _str = Mgr.GetDeviceID();
+            _str = Mgr.GetDeviceInfo(ConnectManager.ADB_Command.COMMAND_SYS_ID);
             if (string.IsNullOrEmpty(_str)) _status.DeviceID = "N/A";
             else _status.DeviceID = _str;
 
@@ -260,7 +260,7 @@ namespace MobileDeployment
             // returns.
             Mouse.OverrideCursor = System.Windows.Input.Cursors.Wait;
 
-            Mgr.ScreenCatpure(MDSHelper.GetFolderLocation(FolderKind.ADB_CAPTURE_FOLDER, false));
+            Mgr.ScreenCatpure(MDSHelper.GetFolderLocation(Helper.Route.ProjectRoute.PROJECT_CAPTURE, false));
 
             Mouse.OverrideCursor = null;
             
@@ -273,9 +273,9 @@ namespace MobileDeployment
             bool ret;
             Mouse.OverrideCursor = System.Windows.Input.Cursors.Wait;
 
-            srcPath = MDSHelper.GetFolderLocation(FolderKind.PHONE_LOG_SRC, false);
-            distPath = MDSHelper.GetFolderLocation(FolderKind.ADB_LOG_FOLDER, false);
-            ret = Mgr.GetClientLog(srcPath, distPath);
+            srcPath = MDSHelper.GetFolderLocation(Helper.Route.AndroidRoute.ANDROID_ROOT, false);
+            distPath = MDSHelper.GetFolderLocation(Helper.Route.ProjectRoute.PROJECT_ROOT, false);
+            ret = Mgr.GetClientLog(distPath);
 
             Mouse.OverrideCursor = null;
 
@@ -295,7 +295,7 @@ namespace MobileDeployment
             // unless DeviceName is that same text.
             if (string.Compare(lbl_model.Content.ToString(), MDSHelper.GetDescribe().DeviceName) == 0)
             {
-                LaunchAppWindow win = new LaunchAppWindow();
+                UI.Engineer.LaunchAppWindow win = new UI.Engineer.LaunchAppWindow();
                 win.ShowDialog();
             }
             else

@@ -181,7 +181,7 @@ namespace MobileDeployment
         {
             Displayitem i1 = new Displayitem();
             i1.Name = (string)System.Windows.Application.Current.FindResource("STR_ReaderModule"); ;
-            if(ProductCoreHelper.GetOperationType() == ProductCoreHelper.Company.VALDERIA)
+            if(ProductCoreHelper.GetOperationType() == ProductCoreHelper.Company.ValderiaWave)
             {
                 switch (type)
                 {

@@ -29,7 +29,7 @@ namespace MobileDeployment
         private static string OpenFolder = String.Empty;
 
         private BackgroundWorker background;
-        private ADCtoBarcode.ToBarcode.BarcodeType CtrlType;
+        private ADCtoBarcode.BarcodeType CtrlType;
 
         public OperatingSystemWindow()
         {
@@ -191,7 +191,7 @@ namespace MobileDeployment
             btn_option2.Visibility = Visibility.Hidden;
             BtnPdf.Visibility = Visibility.Visible;
 
-            CtrlType = ADCtoBarcode.ToBarcode.BarcodeType.BarCode1D;
+            CtrlType = ADCtoBarcode.BarcodeType.Linear1D;
             this.SetBarcodeMode(true);
         }
 
@@ -203,7 +203,7 @@ namespace MobileDeployment
             btn_option2.Visibility = Visibility.Hidden;
             BtnPdf.Visibility = Visibility.Visible;
 
-            CtrlType = ADCtoBarcode.ToBarcode.BarcodeType.Qrcode;
+            CtrlType = ADCtoBarcode.BarcodeType.TwoD;
             this.SetBarcodeMode(true);
         }
 
@@ -481,7 +481,7 @@ namespace MobileDeployment
 
             string pdfname = MDSHelper.GetDescribe().ProjectName;
             string outputPath;
-            if (CtrlType == ADCtoBarcode.ToBarcode.BarcodeType.BarCode1D)
+            if (CtrlType == ADCtoBarcode.BarcodeType.Linear1D)
             {
                 outputPath = Path.Combine(OpenFolder, (pdfname + "(1D).pdf"));
             }
@@ -490,10 +490,12 @@ namespace MobileDeployment
                 outputPath = Path.Combine(OpenFolder, (pdfname + "(2D).pdf"));
             }
 
-            ADCtoBarcode.ToBarcode tobarCode = new ADCtoBarcode.ToBarcode();
+            ADCtoBarcode.ToBarcode tobarCode = new ADCtoBarcode.ToBarcode(string.Empty);
             // Add text name.
             string title = System.String.Format("{0} : {1}", Application.Current.FindResource("STR_ProjectName") as string, pdfname);
-            tobarCode.AddTitleName(title);
+            ADCtoBarcode.BarcodeAttr attr = MDSHelper.GetPdfInformation(CtrlType, false).Attributes;
+            attr.TopOfPage = title;
+            attr.Destination = outputPath;
 
             // Clear runs after AddTitleName, so the title has to survive Clear for it to reach the
             // PDF.
@@ -503,17 +505,17 @@ namespace MobileDeployment
             // tells it to update over the air.
             if (barinfo.SDUpdate == true)
             {
-                tobarCode.AddItem((long)ADCtoBarcode.ToBarcode.UpdatePara.updateFormSD, false);
-                tobarCode.AddItem((long)ADCtoBarcode.ToBarcode.UpdatePara.updateFormSDPath, barinfo.Path);
+                tobarCode.AddItem(2L, false);
+                tobarCode.AddItem(1L, barinfo.Path);
             }
             else
             {
-                tobarCode.AddItem((long)ADCtoBarcode.ToBarcode.UpdatePara.updateFormSD, true);
+                tobarCode.AddItem(2L, true);
             }
 
             // The generator result is logged only. The worker always reports MDSErr.NONE, so a
             // failed generation still opens the folder on completion.
-            ADCtoBarcode.ToBarcode.ToBarERR PDFRusult = tobarCode.GenerateBarcode(ADCtoBarcode.ToBarcode.DevOS.OS_WM5, (ADCtoBarcode.ToBarcode.BarcodeType)CtrlType, outputPath);
+            ADCtoBarcode.ToBarERR PDFRusult = tobarCode.GenerateBarcode(attr);
             Logger.WriteToLogFile(MDSHelper.LogFile, System.String.Format("Create {0} = {1}", outputPath, PDFRusult));
 
             e.Result = MDSErr.NONE;

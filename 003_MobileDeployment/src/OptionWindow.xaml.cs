@@ -135,10 +135,10 @@ namespace MobileDeployment
             // folder below are updated for every type.
             switch (ProductCoreHelper.GetOperationType())
             {
-                case ProductCoreHelper.Company.ADC_Ralrevo:
+                case ProductCoreHelper.Company.TalvaVel:
                     Settings.Default.StoredPath = txt_path.Text;
                     break;
-                case ProductCoreHelper.Company.ADC_CYBEREN:
+                case ProductCoreHelper.Company.LANMEMEX:
                     Settings.Default.StoredPath_mplus = txt_path.Text;
                     break;
             }

@@ -8,7 +8,6 @@ using System.Threading;
 using System.Management;
 using ADCtoBarcode;
 using System.Reflection;
-using MobileDeployment.Source.API;
 using MobileDeployment.Helper.Inner;
 using static MobileDeployment.Dialogs.DialogAgent;
 using Serilog;

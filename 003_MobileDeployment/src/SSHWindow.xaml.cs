@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Deployment;
+// using System.Deployment;
 using System.IO;
 
 using System.Windows;
@@ -8,6 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 
 using MobileDeployment.Helper.Inner;
+using MobileDeployment.UI.TE;
 
 namespace MobileDeployment
 {

@@ -158,7 +158,7 @@ namespace MobileDeployment
             {
                 // The path is required only when Deploy URL is checked. Style 2 is the same style
                 // Txt_TextChanged gives empty text.
-                txt_path.Style = FindResource("EVVETIATextStyle2") as Style;
+                txt_path.Style = FindResource("ADCTextStyle2") as Style;
                 txt_path.Focus();
                 return;
             }
@@ -176,7 +176,7 @@ namespace MobileDeployment
                 // The address is required whenever Enrollment is on, even when the type is None.
                 if (string.IsNullOrEmpty(txt_address.Text))
                 {
-                    txt_address.Style = FindResource("EVVETIATextStyle2") as Style;
+                    txt_address.Style = FindResource("ADCTextStyle2") as Style;
                     txt_address.Focus();
                     return;
                 }
@@ -186,7 +186,7 @@ namespace MobileDeployment
             // which this window never sets.
             SetupWizardInfo info = MDSHelper.GetSetupInformation();
             // Main dialog
-            EVVETIADialogModel viewModel = new EVVETIADialogModel
+            ADCDialogModel viewModel = new ADCDialogModel
             {
                 Title = Application.Current.FindResource("STR_PdfGenerator") as string,
                 Message = Application.Current.FindResource("STR_Filename") as string,
@@ -251,10 +251,10 @@ namespace MobileDeployment
             {
                 if (tp.Text.Length == 0)
                 {
-                    tp.Style = FindResource("EVVETIATextStyle2") as Style;
+                    tp.Style = FindResource("ADCTextStyle2") as Style;
                     return;
                 }
-                tp.Style = FindResource("EVVETIATextStyle1") as Style;
+                tp.Style = FindResource("ADCTextStyle1") as Style;
             }
         }
 
@@ -338,9 +338,9 @@ namespace MobileDeployment
             //? Clear barcode DLL IMAGE_UPLOAD flag
             tool.Clear();
             //? TRANSFER_APK_VERSION
-            tool.AddItem((int)BarcodeCmdAttr.CMD_TRANSFER_APK_VERSION, App.GetProgramVersion());
+            tool.AddItem((int)ADCUniqueIdentifier.ADC_SW_VERSION, App.GetProgramVersion());
             //? TRANSFER_INFO_MODEL
-            tool.AddItem((int)BarcodeCmdAttr.CMD_TRANSFER_INFO_MODEL, info.ModelInfo);
+            tool.AddItem((int)ADCUniqueIdentifier.ADC_PROJECT_MODEL, info.ModelInfo);
 
             //(5) Setting wifi barcode
             int index = 0;
@@ -374,14 +374,14 @@ namespace MobileDeployment
             if (info.Deploy)
             {
                 //? TRANSFER_URL
-                tool.AddItem((int)BarcodeCmdAttr.CMD_TRANSFER_URL, info.Path);
+                tool.AddItem((int)ADCUniqueIdentifier.ADC_DEPLOY_ZIP_FILE, info.Path);
             }
 
             // (7) Configuration info
             //? MDS Soft Reset Flag, EQC profile setting
-            tool.AddItem((int)BarcodeCmdAttr.CMD_TRANSFER_SKIP, info.Skip);
+            tool.AddItem((int)ADCUniqueIdentifier.ADC_SKIP_SETUP, info.Skip);
             //? USB_Debug flag, EQC profile setting
-            tool.AddItem((int)BarcodeCmdAttr.CMD_TRANSFER_USB_DEBUG, info.USB_Debug);
+            tool.AddItem((int)ADCUniqueIdentifier.ADC_ENABLE_DEBUG_MODE, info.USB_Debug);
 
             SetupWorker.ReportProgress(50, Application.Current.FindResource("STR_BarcodeGeneration") as string);
             Thread.Sleep(SLEEP_DURATION);
@@ -393,24 +393,24 @@ namespace MobileDeployment
                 // non-zero value is SOTI.
                 if (info.Type == 1)
                 {
-                    tool.AddItem((int)(BarcodeCmdAttr.CMD_TRANSFER_LAUNCH), "ReMoCloud");
+                    tool.AddItem((int)(ADCUniqueIdentifier.ADC_MDM_NAME), "ReMoCloud");
                 }
                 else
                 {
-                    tool.AddItem((int)(BarcodeCmdAttr.CMD_TRANSFER_LAUNCH), "SOTI");
+                    tool.AddItem((int)(ADCUniqueIdentifier.ADC_MDM_NAME), "SOTI");
                 }
 
                 // An empty time zone adds no timezone item.
                 if (!string.IsNullOrEmpty(info.Timezone))
                 {
                     //? TRANSFER_TIMEZONE
-                    tool.AddItem((int)BarcodeCmdAttr.CMD_TRANSFER_TIMEZONE, info.Timezone);
+                    tool.AddItem((int)ADCUniqueIdentifier.SYSTEM_TIMEZONEID, info.Timezone);
                 }
 
                 //? TRANSFER_AGENTMODE
-                tool.AddItem((int)BarcodeCmdAttr.CMD_TRANSFER_AGENTMODE, info.Enrollment);
+                tool.AddItem((int)ADCUniqueIdentifier.ADC_ENROLLMENT_SERVERADDRESS, info.Enrollment);
                 //? TRANSFER_DEFAULT_LAUNCH
-                tool.AddItem((int)BarcodeCmdAttr.CMD_TRANSFER_DEFAULT_LAUNCH, info.SystemApp);
+                tool.AddItem((int)ADCUniqueIdentifier.ADC_ENABLE_SYSTEM_APPS, info.SystemApp);
             }
 
             //(11) Create pdf
@@ -430,6 +430,7 @@ namespace MobileDeployment
             //record database
             attr.DatabasePath = MDSHelper.GetFolderLocation((int)MDSFolderId.QRCODE, false);
             attr.Source = "SetupWizard";
+            attr.History = TalvavelProduct.GetEnhanceOption().PdfHistory;
 
             //version information
             attr.TopOfPage = string.Format("{0} : {1}", Application.Current.FindResource("STR_ProjectName"), info.ProjectName);

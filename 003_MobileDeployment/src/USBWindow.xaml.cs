@@ -64,7 +64,7 @@ namespace MobileDeployment
             }
             catch (Exception ex)
             {
-                Helper.Inner.LoggerManager.Print(ex);
+                LoggerManager.Print(ex);
             }
             return IntPtr.Zero;
         }

@@ -41,12 +41,12 @@ namespace MobileDeployment
                     // Apply starts disabled in XAML and is enabled only while the name is
                     // non-empty.
                     btn_apply.IsEnabled = false;
-                    tp.Style = this.FindResource("EVVETIATextStyle2") as Style;
+                    tp.Style = this.FindResource("ADCTextStyle2") as Style;
                     return;
                 }
 
                 btn_apply.IsEnabled = true;
-                tp.Style = this.FindResource("EVVETIATextStyle1") as Style;
+                tp.Style = this.FindResource("ADCTextStyle1") as Style;
             }
         }
 

@@ -1640,7 +1640,7 @@ namespace GaldeVik
                         image.Save(GetImagePath(option, total, index, "png"), ImageFormat.Png);
                         image.Dispose();
                     }
-                    else if (option.Output == ClBarcodeOutput.JPEG)
+                    else if (option.Output == ClBarcodeOutput.JPG)
                     {
                         LogHelp.WriteInfo("Output = JPEG File");
                         image.Save(GetImagePath(option, total, index, "jpg"), ImageFormat.Jpeg);

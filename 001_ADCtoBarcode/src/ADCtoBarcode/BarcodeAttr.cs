@@ -16,6 +16,10 @@ namespace ADCtoBarcode
 		public String TopOfPage { get; set; }
 		public String Footer { get; set; }
 		public bool Camera { get; set; }
+		public BarcodeTarget Target { get; set; }
+		public bool History { get; set; }
+		public string DatabasePath { get; set; }
+		public string Source { get; set; }
 		/// <summary>
 		/// Defaults apply only to these four; the other strings stay null, and Format, FontType and
 		/// Camera start at zero or false.
@@ -25,7 +29,7 @@ namespace ADCtoBarcode
 			FontSize = 12;
 			BlockSize = 768;
 			Footer = "Page";
-			FontFamily = "US";
+			FontFamily = string.Empty;
 		}
 	}
 

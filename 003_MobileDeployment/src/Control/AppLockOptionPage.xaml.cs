@@ -5,8 +5,6 @@ using MobileDeployment.Dialogs;
 using MobileDeployment.Helper.Include;
 using MobileDeployment.Helper.Inner;
 using MobileDeployment.Model;
-using MobileDeployment.Model.ADB;
-using MobileDeployment.Model.Inner;
 using MobileDeployment.Properties;
 using System;
 using System.Collections.Generic;

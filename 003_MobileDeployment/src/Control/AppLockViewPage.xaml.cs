@@ -894,7 +894,7 @@ namespace MobileDeployment.Control
                     ClearCache = currentObj.is_ClearCache,
                     LockSetting = KeepData.Clone()
                 };
-                var wnd = new ChromeWindow(shortcut, currentObj.shortcut_Intent);
+                var wnd = new UI.AppLock.ChromeWindow(shortcut, currentObj.shortcut_Intent);
                 var operationResult = wnd.ShowDialog();
                 if (operationResult == true)
                 {
@@ -968,7 +968,7 @@ namespace MobileDeployment.Control
                 application.SiteList.AddRange(Site_List);
                 application.Rule_List.AddRange(PackageRule_List);
                 //詳細設定頁面
-                var view = new AppLockEditWindow(application);
+                var view = new UI.AppLock.AppLockEditWindow(application);
                 var optResult = view.ShowDialog();
                 if (optResult == true)
                 {
@@ -1048,7 +1048,7 @@ namespace MobileDeployment.Control
                         {
                             LockSetting = KeepData.Clone()
                         };
-                        var ChromeWnd = new ChromeWindow(shortcut, string.Empty);
+                        var ChromeWnd = new UI.AppLock.ChromeWindow(shortcut, string.Empty);
                         optResult = ChromeWnd.ShowDialog();
                         if (optResult == true)
                         {

@@ -982,9 +982,9 @@ namespace MobileDeployment.Control
                     foreach (MobileDeployment.Helper.Inner.AdcFileRecord ListItem in itemList)
                     {
                         exist_item = false;
-                        foreach (MobileDeployment.Helper.Inner.AdcFileRecord e in this.ListFromCab.Items)
+                        foreach (MobileDeployment.Helper.Inner.AdcFileRecord cab in this.ListFromCab.Items)
                         {
-                            if (string.Compare(ListItem.Filename, e.Filename) == 0)
+                            if (string.Compare(ListItem.Filename, cab.Filename) == 0)
                             {
                                 exist_item = true;
                                 break;

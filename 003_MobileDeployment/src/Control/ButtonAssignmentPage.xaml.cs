@@ -16,8 +16,6 @@ using System.Diagnostics;
 using System.Management;
 using System.Windows.Threading;
 using MobileDeployment.Helper;
-using MobileDeployment.Extension;
-using MobileDeployment.Dialog;
 using MobileDeployment.ViewModel;
 using MobileDeployment.Model;
 
@@ -479,6 +477,42 @@ namespace MobileDeployment.Control
      
         }
 
+        /// <summary>
+        /// Projects with a keypad mapping keep key profiles (a ProfileSet) in data 3 instead of
+        /// this page's key list. The selected profile is edited in ButtonDetailEditWindow.
+        /// </summary>
+        private void MenuItem_Profile_Click(object sender, RoutedEventArgs e)
+        {
+            if (MDSHelper.GetApplicationData((byte)DeviceDataItemID.BUTTON_ASSIGNMENT) is ProfileSet set && set.select >= 0 && set.select < set.profiles.Count)
+            {
+                Profile current = set.profiles[set.select];
+                var window = new UI.Assignment.ButtonDetailEditWindow { Type = set.keypadType, BarcodeMode = Settings.Default.WorkMode == (int)ADC2BarcodeMode.Enable, CurrentProfile = current };
+                if (window.ShowDialog() == true)
+                    current.mKeys = window.CurrentProfile.mKeys;
+            }
+        }
+
+        /// <summary>
+        /// Adds a profile with the keypad's default keys under the name given in
+        /// ButtonAssignmentEditWindow, makes it the selected one and opens it for editing.
+        /// </summary>
+        private void MenuItem_NewProfile_Click(object sender, RoutedEventArgs e)
+        {
+            if (MDSHelper.GetApplicationData((byte)DeviceDataItemID.BUTTON_ASSIGNMENT) is ProfileSet set)
+            {
+                var window = new ButtonAssignmentEditWindow { DisplayType = 0 };
+                if (window.ShowDialog() == true)
+                {
+                    Profile profile = new Profile();
+                    profile.AssignAllKey(set.keypadType, MDSHelper.GetProjectInfo(ProjectInfo.KeyMapping));
+                    profile.mName = window.EditName;
+                    set.profiles.Add(profile);
+                    set.select = set.profiles.Count - 1;
+                    MenuItem_Profile_Click(sender, e);
+                }
+            }
+        }
+
         private void Cbo_key_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             ComboBox combo=sender as ComboBox;
@@ -759,6 +793,19 @@ namespace MobileDeployment.Control
                     // Index increments for every row, not only checked ones, so ids track list
                     // position rather than the count of produced items.
                     index++;
+                }
+                // Keypad projects: the keys ticked in each profile, the profile's position as index.
+                if (MDSHelper.GetApplicationData((byte)DeviceDataItemID.BUTTON_ASSIGNMENT) is ProfileSet set)
+                {
+                    int mapping = MDSHelper.GetProjectInfo(ProjectInfo.KeyMapping);
+                    for (int i = 0; i < set.profiles.Count; i++)
+                    {
+                        foreach (AndroidKey key in set.profiles[i].mKeys)
+                        {
+                            if (key.Generator)
+                                productCount += Helper.Barcode.ButtonProductBarcode.Process(ref AdcB, set.keypadType, mapping, i, key);
+                        }
+                    }
                 }
             }
             catch (Exception err)

@@ -198,7 +198,7 @@ namespace MobileDeployment.Control
         {
             if (wanlist.SelectedIndex != -1)
             {
-                var result = await DialogHost.Show(new ConfirmDialog(new EVVETIADialogModel()
+                var result = await DialogHost.Show(new ConfirmDialog(new ADCDialogModel()
                 {
                     Title = (string)Application.Current.FindResource("STR_Delete"),
                     Message = (string)Application.Current.FindResource("STR_DeleteSummary")
@@ -452,7 +452,7 @@ namespace MobileDeployment.Control
             // APN, user name and password may be empty.
             if (string.IsNullOrEmpty(txt_entry.Text))
             {
-                txt_entry.Style = FindResource("EVVETIATextStyle2") as Style;
+                txt_entry.Style = FindResource("ADCTextStyle2") as Style;
                 txt_entry.Focus();
                 return;
             }
@@ -571,11 +571,11 @@ namespace MobileDeployment.Control
                 // OK is enabled on any edit.
                 if (textbox.Text.Length == 0)
                 {
-                    textbox.Style = FindResource("EVVETIATextStyle2") as Style;
+                    textbox.Style = FindResource("ADCTextStyle2") as Style;
                 }
                 else
                 {
-                    textbox.Style = FindResource("EVVETIATextStyle1") as Style;
+                    textbox.Style = FindResource("ADCTextStyle1") as Style;
                 }
                 btn_change.IsEnabled = true;
             }
@@ -587,11 +587,11 @@ namespace MobileDeployment.Control
             {
                 if (textbox.Password.Length == 0)
                 {
-                    textbox.Style = FindResource("EVVETIAPasswordStyle2") as Style;
+                    textbox.Style = FindResource("ADCPasswordStyle2") as Style;
                 }
                 else
                 {
-                    textbox.Style = FindResource("EVVETIAPasswordStyle1") as Style;
+                    textbox.Style = FindResource("ADCPasswordStyle1") as Style;
                 }
                 btn_change.IsEnabled = true;
             }
@@ -661,27 +661,27 @@ namespace MobileDeployment.Control
                         // whole list, checked or not. With entries 0 and 2 checked, IDs are base+0
                         // and base+2, so each field's ID range must leave room for the full list
                         // length.
-                        EvvetiaB.AddItem((Product.ID)ProductID + ListCount, item.EntryName);
+                        EvvetiaB.AddItem((long)((Product.ID)ProductID + ListCount), item.EntryName);
 
                         // Null fields are skipped, so an entry may contribute fewer items than the
                         // seven fields. The entry name is always written.
                         if (item.AccessPoint != null)
-                            EvvetiaB.AddItem(Product.ID.CellularApn + ListCount, item.AccessPoint);
+                            EvvetiaB.AddItem((long)Product.ID.CellularApn + ListCount, item.AccessPoint);
 
                         if (item.UserName != null)
-                            EvvetiaB.AddItem(Product.ID.CellularUserName + ListCount, item.UserName);
+                            EvvetiaB.AddItem((long)Product.ID.CellularUserName + ListCount, item.UserName);
 
                         if (item.Password != null)
-                            EvvetiaB.AddItem(Product.ID.CellularPassword + ListCount, item.Password);
+                            EvvetiaB.AddItem((long)Product.ID.CellularPassword + ListCount, item.Password);
 
                         if (item.Protocol != null)
-                            EvvetiaB.AddItem(Product.ID.CellularProtocol + ListCount, item.Protocol);
+                            EvvetiaB.AddItem((long)Product.ID.CellularProtocol + ListCount, item.Protocol);
 
                         if (item.RoamingProtocol != null)
-                            EvvetiaB.AddItem(Product.ID.CellularRoamingProtocol + ListCount, item.RoamingProtocol);
+                            EvvetiaB.AddItem((long)Product.ID.CellularRoamingProtocol + ListCount, item.RoamingProtocol);
 
                         if (item.Type != null)
-                            EvvetiaB.AddItem(Product.ID.CellularType + ListCount, item.Type);
+                            EvvetiaB.AddItem((long)Product.ID.CellularType + ListCount, item.Type);
 
                         count++;
                     }
@@ -693,7 +693,7 @@ namespace MobileDeployment.Control
                 // The count item is written only when at least one entry was added. It counts
                 // checked entries, not the highest offset used.
                 if (count > 0)
-                    EvvetiaB.AddItem(Product.ID.CellularCount, count);
+                    EvvetiaB.AddItem((long)Product.ID.CellularCount, count);
             }
             catch (Exception ex)
             {

@@ -184,7 +184,7 @@ namespace MobileDeployment.Control
 
                     // In barcode mode all output checkboxes start unchecked, so each page load
                     // begins with no barcode items chosen.
-                    if (Properties.Settings.Default.WorkMode == (int)WorkMode.BarcodeMode)
+                    if (Properties.Settings.Default.WorkMode == (int)ADC2BarcodeMode.Enable)
                         ClearBarcodeState();
                 }
             }

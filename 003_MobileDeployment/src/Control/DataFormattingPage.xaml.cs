@@ -11,8 +11,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Resources;
-using static MobileDeployment.Helper.Include.CommonConstData;
-using static MobileDeployment.Helper.Inner.SQLHelper;
 
 namespace MobileDeployment.Control
 {

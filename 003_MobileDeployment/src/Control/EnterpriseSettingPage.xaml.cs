@@ -1322,6 +1322,7 @@ namespace MobileDeployment.Control
                         AdcB.AddItem(PROFILE_KEY + 0x1000 + i, Session.Duration.Heater);
                         AdcB.AddItem(PROFILE_KEY + 0x1100 + i, Session.Duration.Scanner);
                     }
+                    Counter++;
                 }
                 if (chk_output_rotate_list.IsChecked == true)
                 {
@@ -1518,6 +1519,7 @@ namespace MobileDeployment.Control
         private async void Btn_delete_Click(object sender, RoutedEventArgs e)
         {
             HeaterProfile TempSession = (HeaterProfile)Profile_List.SelectedItem;
+            if (TempSession == null) return;
             // The active profile cannot be deleted.
             if (TempSession.IsActive == true)
             {

@@ -2,7 +2,6 @@ using MaterialDesignThemes.Wpf;
 using MobileDeployment.Helper;
 using MobileDeployment.Helper.Inner;
 using MobileDeployment.Helper.Include;
-using MobileDeployment.Helper.Outer;
 using MobileDeployment.Model;
 using System;
 using System.Windows;
@@ -101,7 +100,7 @@ namespace MobileDeployment.Control
         {
             try
             {
-                ADCContent content = MDSHelper.GetApplicationData(ProjectInfo.ADClient) as ADCContent;
+                ADCContent content = MDSHelper.GetApplicationData(ADCModuleID.Apps) as ADCContent;
 
                 if (content != null)
                 {
@@ -257,7 +256,7 @@ namespace MobileDeployment.Control
         {
             try
             {
-                ADCContent content = MDSHelper.GetApplicationData(ProjectInfo.ADClient) as ADCContent;
+                ADCContent content = MDSHelper.GetApplicationData(ADCModuleID.Apps) as ADCContent;
                 if (content != null)
                 {
                     foreach (ADCApp item in content.AppList)

@@ -1,6 +1,5 @@
 using MobileDeployment.Helper.Inner;
 using MobileDeployment.Helper.Include;
-using MobileDeployment.Helper.Outer;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -21,7 +21,7 @@ namespace MobileDeployment.Control
 
         public static readonly DependencyProperty MaxProperty =
             DependencyProperty.Register("Max", typeof(decimal), typeof(NumericUpDown),
-                new PropertyMetadata((decimal)100, null));
+                new PropertyMetadata((decimal)65535, null));
 
         public static readonly DependencyProperty MinProperty =
             DependencyProperty.Register("Min", typeof(decimal), typeof(NumericUpDown),

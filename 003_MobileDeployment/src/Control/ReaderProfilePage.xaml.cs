@@ -385,7 +385,7 @@ namespace MobileDeployment.Control
                 paralist.Add(new RresetParameter()
                 {
                     ProfileName = TempProfile.mProfileName,
-                    PackageName = TempProfile.mProfileName,
+                    PackageName = TempProfile.mPackageName,
                 });
             }
             BarcodeResetWindow window = new BarcodeResetWindow(paralist);

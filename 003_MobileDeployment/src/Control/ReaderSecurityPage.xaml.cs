@@ -1,5 +1,6 @@
 namespace MobileDeployment.Control
 {
+    using MobileDeployment.Common.Inner;
     using MobileDeployment.Helper.File;
     using MobileDeployment.Helper.Include;
     using MobileDeployment.Helper.Inner;

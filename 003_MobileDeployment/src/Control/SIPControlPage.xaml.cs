@@ -31,7 +31,7 @@ namespace MobileDeployment.Control
         {
             Log.Information("SIPControlPage ResetData");
             SipDefinition Data = new SipDefinition();
-            Data.InitialParameter(Model);
+            Data.InitialParameter(Model, MDSHelper.GetProjectInfo(ProjectInfo.SDK_Level));
             SetControlValue(Data);
         }
 

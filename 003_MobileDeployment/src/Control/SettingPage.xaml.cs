@@ -138,11 +138,11 @@ namespace MobileDeployment.Control
         {
             // When CheckCondition is false, zones are picked from a sorted combo. Otherwise the
             // zone is free text set through TimeZoneWindow.
-            if (!ADCTimeZone.CheckCondition(SDK))
+            if (!EVVETIATimeZone.CheckCondition(SDK))
             {
                 cbo_timezone.Visibility = Visibility.Visible;
                 txt_timezone.Visibility = btn_timezone.Visibility = Visibility.Collapsed;
-                cbo_timezone.ItemsSource = ADCTimeZone.GetSupportList();
+                cbo_timezone.ItemsSource = EVVETIATimeZone.GetSupportList();
                 // Sorts the shared default view of the list by Text. Because SelectedIndex is set
                 // afterwards, index 0 is the first zone in sorted order.
                 CollectionViewSource.GetDefaultView(cbo_timezone.ItemsSource).SortDescriptions.Add(new System.ComponentModel.SortDescription("Text", System.ComponentModel.ListSortDirection.Ascending));
@@ -470,7 +470,7 @@ namespace MobileDeployment.Control
             }
 
             // The zone lookup goes by Android id. An unknown id selects the first sorted zone.
-            if (!ADCTimeZone.CheckCondition(SDK))
+            if (!EVVETIATimeZone.CheckCondition(SDK))
             {
                 int index4 = System.Linq.Enumerable.ToList(cbo_timezone.Items.Cast<TZone>()).FindIndex(item => string.Compare(item.AndroidID, DataTimeSetting.TimeZoneId) == 0);
                 cbo_timezone.SelectedIndex = (index4 >= 0) ? index4 : 0;
@@ -1303,7 +1303,7 @@ namespace MobileDeployment.Control
         private bool SaveTimeDate(ref SystemSetting setting)
         {
      
-            if (!ADCTimeZone.CheckCondition(SDK))
+            if (!EVVETIATimeZone.CheckCondition(SDK))
             {
                 // A zone is written only when one is selected. Otherwise the stored id stays as it
                 // was.
@@ -2482,7 +2482,7 @@ namespace MobileDeployment.Control
             // Which time zone item is written depends on SDK (combo or text box) and model. 9700A,
             // RK95 and RK96 use their own timezone check box. Other models send the automatic flag
             // and add a zone only when automatic is off.
-            if (!ADCTimeZone.CheckCondition(SDK))
+            if (!EVVETIATimeZone.CheckCondition(SDK))
             {
                 switch (Model)
                 {

@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using MobileDeployment.Helper;
+using Include = MobileDeployment.Helper.Include;
 using Serilog;
 
 namespace MobileDeployment.Control

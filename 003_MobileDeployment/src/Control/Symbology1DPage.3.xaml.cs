@@ -1,18 +1,8 @@
-using MobileDeployment.Biz;
-using MobileDeployment.Biz.Common;
-using MobileDeployment.Biz.Event;
-using MobileDeployment.Biz.Information;
 using MobileDeployment.Helper;
-using MobileDeployment.Helper.Common;
-using MobileDeployment.Helper.Config;
-using MobileDeployment.Helper.Connect;
-using MobileDeployment.Helper.Control;
 using MobileDeployment.Helper.Include;
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using static MobileDeployment.Helper.Common.Generic;
-using static MobileDeployment.Helper.Include.Symbology1DProperty;
 
 namespace MobileDeployment.Control
 {

@@ -1,6 +1,7 @@
 using MobileDeployment.Helper;
 using MobileDeployment.Helper.Include;
 using MobileDeployment.Resources.String;
+using static MobileDeployment.Resources.String.FunctionData;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,7 +1,7 @@
 using ADCtoBarcode;
 using MaterialDesignThemes.Wpf;
 using MobileDeployment.Dialogs;
-using MobileDeployment.File.Access.CtrlHelp;
+// using MobileDeployment.File.Access.CtrlHelp;
 using MobileDeployment.Helper.Barcode;
 using MobileDeployment.Helper.DataStruct;
 using MobileDeployment.Helper.File;
@@ -250,9 +250,9 @@ namespace MobileDeployment.Control
                     //For Wedge Only
                     if (Settings.Default.WorkMode == (int)WORK_MODE.ADC)
                     {
-                        // Only key_script.js is checked here. If it is absent, the hardware script
+                        // The session's script file is checked here. If it is absent, the hardware script
                         // flag is turned off so the session does not name a missing file.
-                        if (System.IO.File.Exists(System.IO.Path.Combine(MDSHelper.GetFolderLocation((int)FileBuffer.TYPE.TERMINAL_EMU_JSON), "key_script.js")) == false)
+                        if (System.IO.File.Exists(System.IO.Path.Combine(MDSHelper.GetFolderLocation((int)FileBuffer.TYPE.TERMINAL_EMU_JSON, false), session.ScriptName)) == false)
                         {
                             session.UseHWScript = false;
                         }
@@ -1070,11 +1070,11 @@ namespace MobileDeployment.Control
                         // File type 0 writes a .js script. Any other index writes .json.
                         if (cbo_file_type.SelectedIndex == 0)
                         {
-                            dest_file = MDSHelper.GetFolderLocation((int)FileBuffer.TYPE.TERMINAL_EMU_JSON) + "\\key_script.js";
+                            dest_file = MDSHelper.GetFolderLocation((int)FileBuffer.TYPE.TERMINAL_EMU_JSON, false) + "\\key_script.js";
                         }
                         else
                         {
-                            dest_file = MDSHelper.GetFolderLocation((int)FileBuffer.TYPE.TERMINAL_EMU_JSON) + "\\key_script.json";
+                            dest_file = MDSHelper.GetFolderLocation((int)FileBuffer.TYPE.TERMINAL_EMU_JSON, false) + "\\key_script.json";
                         }
                         //Write Key Script File;
                         if (ScriptList.Collect.Count != 0)

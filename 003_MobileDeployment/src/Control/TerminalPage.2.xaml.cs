@@ -5,7 +5,7 @@ using System.Windows.Input;
 using MobileDeployment.Helper;
 using MobileDeployment.UI;
 using MobileDeployment.Define;
-using MobileDeployment.View;
+// using MobileDeployment.View;
 using MobileDeployment.Helper.Inner;
 using AdcProductLib;
 using System.Windows.Forms;

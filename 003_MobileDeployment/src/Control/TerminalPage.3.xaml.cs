@@ -2,8 +2,8 @@ using AdcProductLib;
 using ClosedXML.Excel;
 using MaterialDesignThemes.Wpf;
 using MobileDeployment.Helper.Include;
-using MobileDeployment.Message;
-using MobileDeployment.Process;
+// using MobileDeployment.Message;
+// using MobileDeployment.Process;
 using MobileDeployment.UI;
 using MobileDeployment.UI.Reader;
 using Serilog;
@@ -539,7 +539,8 @@ namespace MobileDeployment.Control
             chk_echo.IsChecked = settings.bEcho;
 
             #endregion Buffer/Echo
-            txt_send.Text = settings.sendStringOnConnect;
+            strSend = string.IsNullOrEmpty(settings.sendStringOnConnect) ? null : Encoding.ASCII.GetBytes(settings.sendStringOnConnect);
+            txt_send.Text = strSend == null ? string.Empty : table.ConvertToDisplayString(settings.sendStringOnConnect);
             txt_answer.Text = settings.answerBack;
             cbo_character.SelectedIndex = settings.nCharSet;
             chk_replace_char.IsChecked = settings.bDataUnConvert;

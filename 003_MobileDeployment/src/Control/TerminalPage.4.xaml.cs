@@ -53,7 +53,7 @@ namespace MobileDeployment.Control
 			chk_60min.IsChecked = new bool?(settings.Ssh_ReKey60min);
 			chk_traffic.IsChecked = new bool?(settings.Ssh_ReKey1G);
 			var tempVar = settings.Ssh_ProxyType;
-			var tempVar2 = Application.Current.FindResource("STR_SOCKS4");
+			var tempVar2 = "SOCKS4";
 			// The stored proxy type is compared ordinally, case-sensitively, against the resource
 			// strings. Any other value, including null, selects index 0. The indexes must match
 			// the ones GetProxyType returns.
@@ -64,7 +64,7 @@ namespace MobileDeployment.Control
 			else
 			{
 				var tempVar3 = settings.Ssh_ProxyType;
-				var tempVar4 = Application.Current.FindResource("STR_SOCKS5");
+				var tempVar4 = "SOCKS5";
 				if (string.Compare(tempVar3, tempVar4 == null ? "" : tempVar4.ToString()) == 0)
 				{
 					cbo_proxy_type.SelectedIndex = 2;
@@ -72,7 +72,7 @@ namespace MobileDeployment.Control
 				else
 				{
 					var tempVar5 = settings.Ssh_ProxyType;
-					var tempVar6 = Application.Current.FindResource("STR_HTTP");
+					var tempVar6 = "HTTP";
 					if (string.Compare(tempVar5, tempVar6 == null ? "" : tempVar6.ToString()) == 0)
 						cbo_proxy_type.SelectedIndex = 3;
 					else
@@ -329,7 +329,7 @@ namespace MobileDeployment.Control
 					setting.LineBuffer = 1;
 				}
 				setting.bEcho = chk_echo.IsChecked.Value;
-				setting.sendStringOnConnect = txt_send.Text;
+				setting.sendStringOnConnect = strSend != null ? System.Text.Encoding.Default.GetString(strSend) : string.Empty;
 				setting.answerBack = txt_answer.Text;
 				setting.nCharSet = cbo_character.SelectedIndex;
 				setting.bDataUnConvert = chk_replace_char.IsChecked.Value;

@@ -858,7 +858,7 @@ namespace MobileDeployment.Control
 
         private void Btn_advanced_Click(object sender, RoutedEventArgs e)
         {
-            var ssh = new SSHWindow();
+            var ssh = new UI.TE.SSHWindow();
             ssh.Filepath = KeyFullPath;
             // The key path is updated only when the dialog returns true. The text box shows just
             // the file name, while the full path is kept in KeyFullPath.

@@ -4,12 +4,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 
-using MobileDeployment.Config;
-using MobileDeployment.Core.Enumeration;
-using MobileDeployment.Dialog;
-using Dialogs = MobileDeployment.Dialog;
-using MobileDeployment.Core;
-using MobileDeployment.Core.Keyboard;
+// using MobileDeployment.Config;
+// using MobileDeployment.Core.Enumeration;
+// using MobileDeployment.Dialog;
+// using Dialogs = MobileDeployment.Dialog;
+// using MobileDeployment.Core;
+// using MobileDeployment.Core.Keyboard;
 using Serilog;
 
 namespace MobileDeployment.Control

@@ -2,8 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using AdcProductLib;
 using MobileDeployment.Helper.Inner;
-using MobileDeployment.Helper.Modal;
-using MobileDeployment.Helper.Control;
+// using MobileDeployment.Helper.Modal;
+// using MobileDeployment.Helper.Control;
 using MaterialDesignThemes.Wpf;
 namespace MobileDeployment.Control
 {

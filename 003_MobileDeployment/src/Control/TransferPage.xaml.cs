@@ -252,6 +252,7 @@ namespace MobileDeployment.Control
                 TransferList list = MDSHelper.GetApplicationData(9) as TransferList;
                 if(list != null)
                 {
+                    list.RemoveAll(t => t.Status == 0);
                     foreach(ADCTransport item in HandleList.Items)
                     {
                         // Only pending rows (Status 0) are written. Rows with a nonzero Status are
@@ -577,7 +578,7 @@ namespace MobileDeployment.Control
                 if(tmp != null)
                 {
                     if (CountEventPost != null)
-                        CountEventPost?.Invoke(tmp.Generator, 14);
+                        CountEventPost?.Invoke(tmp.Generator, 12);
                 }
             }
         }

@@ -2,8 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
-using MobileDeployment.Command;
-using MobileDeployment.CustomXml;
 using MobileDeployment.Helper.Extern;
 
 namespace MobileDeployment.Control
@@ -16,20 +14,26 @@ namespace MobileDeployment.Control
         public delegate void    PostCountHandler(bool add, int id);
 
         /// <summary>
-        /// Backs one entry in the channel selection list; Enable raises a change notification for
-        /// the "Enable" property, while Index, Text and Band are plain properties that never
-        /// notify.
+        /// Backs one row of the channel selection list, a 5 GHz channel beside a 2.4 GHz one; Check
+        /// and Check_2G raise change notifications, the titles and enabled flags never notify.
         /// </summary>
         private class WiFiChannelItem : PropertyChangedBase
         {
-            public int      Index { get; set; }
-            public string   Text { get; set; }
-            public string   Band { get; set; }
-            private     bool _Enable;
-            public      bool Enable
+            public string   Title { get; set; }
+            public string   Title_2G { get; set; }
+            public bool     IsEnabled { get; set; }
+            public bool     IsEnabled_2G { get; set; }
+            private     bool _Check;
+            public      bool Check
             {
-                get => _Enable;
-                set => SetProperty(ref _Enable, value, "Enable");
+                get => _Check;
+                set => SetProperty(ref _Check, value, "Check");
+            }
+            private     bool _Check_2G;
+            public      bool Check_2G
+            {
+                get => _Check_2G;
+                set => SetProperty(ref _Check_2G, value, "Check_2G");
             }
         }
     }

@@ -45,6 +45,38 @@ namespace MobileDeployment.Control
 
         public event PostCountHandler CountEventPost;
 
+        public WiFiAdvancedPage()
+        {
+            InitializeComponent();
+            MDSHelper = Helper.Inner.Global.getInstance();
+
+            // The remove list comes from WiFi.json; a missing WiFi data block leaves it empty.
+            if (MDSHelper.GetApplicationData(Helper.Include.ADCFolderItem.WiFi) is Helper.Include.WiFiContent wifi)
+            {
+                foreach (Helper.Include.WiFiRemove item in wifi.DeleteList)
+                {
+                    del_list.Items.Add(item);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Copies the remove list back into the shared Wi-Fi data.
+        /// </summary>
+        public bool SaveData()
+        {
+            if (MDSHelper.GetApplicationData(Helper.Include.ADCFolderItem.WiFi) is Helper.Include.WiFiContent wifi)
+            {
+                wifi.DeleteList.Clear();
+                foreach (Helper.Include.WiFiRemove item in del_list.Items)
+                {
+                    wifi.DeleteList.Add(item);
+                }
+                return true;
+            }
+            return false;
+        }
+
         #region " Control Event "
         private void UserControl_SizeChanged(object sender, SizeChangedEventArgs e)
         {
@@ -217,10 +249,9 @@ namespace MobileDeployment.Control
         #region " Local function "
         private void EventPost(string Name, string[] Args)
         {
-            ProcCountEventArgs ArgEvent = new ProcCountEventArgs(Name, Args);
             // Raised only when someone has subscribed, because the null-conditional call skips it
-            // otherwise.
-            CountEventPost?.Invoke(Sender: this, Event: ArgEvent);
+            // otherwise. The remove list counts under the Wi-Fi id 2 while it holds entries.
+            CountEventPost?.Invoke(del_list.Items.Count != 0, 2);
         }
         #endregion
     }

@@ -202,6 +202,21 @@ namespace MobileDeployment.Control {
             return bookList;
         }
 
+        /// <summary>
+        /// Adds a numbered open network, for trying the list without typing one in.
+        /// </summary>
+        public void AddTestItem()
+        {
+            WiFiConfiguration config = new WiFiConfiguration
+            {
+                SSID = string.Format("Test{0}", NetworkList.Items.Count + 1)
+            };
+            config.PropertyChanged += new PropertyChangedEventHandler(Item_PropertyChanged);
+            _propertyChangedSubscriptions.Add(config);
+            NetworkList.Items.Add(config);
+            NetworkList.SelectedIndex = NetworkList.Items.Count - 1;
+        }
+
         private void Item_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             if (e.PropertyName == "Generator")

@@ -1,4 +1,3 @@
-using MobileDeployment.Constant;
 using MobileDeployment.Helper.Include;
 using MobileDeployment.Model;
 using System.Windows;

@@ -15,5 +15,14 @@ namespace MobileDeployment.Model
             JsonList = new List<string>();
             FileList = new List<string>();
         }
+
+        /// <summary>
+        /// Empties both lists once the copy steps are done.
+        /// </summary>
+        public void Dispose()
+        {
+            JsonList.Clear();
+            FileList.Clear();
+        }
     }
 }

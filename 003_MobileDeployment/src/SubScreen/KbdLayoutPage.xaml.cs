@@ -3,8 +3,8 @@ using MobileDeployment.Control;
 using MobileDeployment.Dialogs;
 using MobileDeployment.Helper.Inner;
 using MobileDeployment.Helper.Key;
-using MobileDeployment.Interface;
-using MobileDeployment.Menu;
+// using MobileDeployment.Interface;
+// using MobileDeployment.Menu;
 using MobileDeployment.Model;
 using System;
 using System.Collections.Generic;
@@ -418,7 +418,7 @@ namespace MobileDeployment.SubScreen
         /// </summary>
         private async void Btn_help_Click(object sender, RoutedEventArgs e)
         {
-            var result = await DialogHost.Show(new TEDefineDialog(new EVVETIADialogModel { Title = (string)Application.Current.FindResource("STR_SWKeyboardDefine") }), "LayoutDialogHost");
+            var result = await DialogHost.Show(new TEDefineDialog(new ADCDialogModel { Title = (string)Application.Current.FindResource("STR_SWKeyboardDefine") }), "LayoutDialogHost");
         }
 
 
@@ -1064,7 +1064,7 @@ namespace MobileDeployment.SubScreen
             // tile is left unchanged.
             if (string.IsNullOrEmpty(this.txt_key_code.Text))
             {
-                this.txt_key_code.Style = this.FindResource("EVVETIATextStyle2") as Style;//改變紅
+                this.txt_key_code.Style = this.FindResource("ADCTextStyle2") as Style;//改變紅
                 this.txt_key_code.Focus();
                 return;
             }
@@ -1074,7 +1074,7 @@ namespace MobileDeployment.SubScreen
             // "hex:".
             if (!this.txt_key_code.Text.StartsWith("hex:", System.StringComparison.OrdinalIgnoreCase))
             {
-                this.txt_key_code.Style = this.FindResource("EVVETIATextStyle2") as Style;//改變紅
+                this.txt_key_code.Style = this.FindResource("ADCTextStyle2") as Style;//改變紅
                 this.txt_key_code.Focus();
                 return;
             }
@@ -1090,7 +1090,7 @@ namespace MobileDeployment.SubScreen
                 // piece also fails.
                 if (!this.OnlyHexInString(temp[i]))
                 {
-                    this.txt_key_code.Style = this.FindResource("EVVETIATextStyle2") as Style;//改變紅
+                    this.txt_key_code.Style = this.FindResource("ADCTextStyle2") as Style;//改變紅
                     this.txt_key_code.Focus();
                     return;
                 }
@@ -1107,7 +1107,7 @@ namespace MobileDeployment.SubScreen
                 }
                 else if (temp[i].Length > 4)
                 {
-                    this.txt_key_code.Style = this.FindResource("EVVETIATextStyle2") as Style;//改變紅
+                    this.txt_key_code.Style = this.FindResource("ADCTextStyle2") as Style;//改變紅
                     this.txt_key_code.Focus();
                     return;
                 }

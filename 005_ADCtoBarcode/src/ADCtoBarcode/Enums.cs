@@ -46,6 +46,8 @@ namespace ADCtoBarcode
         /// DES解密错误。
         /// </summary>
         ToBarERR_DESENCRYPT = 9,
+        ToBarERR_INVALID_HANDLE = 10,
+        ToBarERR_OK = ToBarERR_SUCCESS,
     }
 
     /// <summary>
@@ -54,7 +56,8 @@ namespace ADCtoBarcode
     public enum BarcodeTarget 
     {
         BarcodeApp,
-        SetupWizard
+        SetupWizard,
+        SW = SetupWizard
     }
 
     /// <summary>
@@ -63,7 +66,15 @@ namespace ADCtoBarcode
     public enum BarcodeType
     {
         OneD,
-        TwoD
+        TwoD,
+        Code128 = OneD,
+        Linear1D = OneD,
+        BarcType1D = OneD,
+        BarcType2D = TwoD,
+        PDF,
+        OnlyAction,
+        BT_Reset,
+        BT_ResetSD
     }
 
     /// <summary>

@@ -59,6 +59,30 @@ namespace Configuration
             BasicConfigurator.Configure(hierarchy);
         }
 
+        private static readonly System.Collections.Generic.List<string> pausedFiles = new System.Collections.Generic.List<string>();
+
+        /// <summary>
+        /// Closes every appender of the root so the log files can be deleted; onResume creates them again.
+        /// </summary>
+        public static void onPause()
+        {
+            Hierarchy hierarchy = (Hierarchy)LogManager.GetRepository();
+            foreach (IAppender appender in hierarchy.Root.Appenders.ToArray())
+            {
+                if (appender is FileAppender file)
+                    pausedFiles.Add(file.File);
+                hierarchy.Root.RemoveAppender(appender);
+                appender.Close();
+            }
+        }
+
+        public static void onResume()
+        {
+            foreach (string path in pausedFiles)
+                Create(path);
+            pausedFiles.Clear();
+        }
+
         /// <summary>
         /// 釋放Log
         /// </summary>

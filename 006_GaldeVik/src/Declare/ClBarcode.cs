@@ -88,6 +88,14 @@ namespace GaldeVik.Declare
         RK96_A15 = 80,
 
         RS20_A16 = 90,
+
+        TK93_A8,
+
+        TC51_A3,
+
+        TC51_A6,
+
+        TK95_A6,
     }
 
     /// <summary>

@@ -7,7 +7,7 @@ namespace MobileDeployment.Helper.Barcode
     /// Maps named device keys to numbered configuration items that are added to a ToBarcode
     /// builder.
     /// </summary>
-    public class ButtonProductBarcode
+    public partial class ButtonProductBarcode
     {
         /// <summary>
         /// Adds the ID entries for one key to AdcB at offset index. Each recognised name adds two

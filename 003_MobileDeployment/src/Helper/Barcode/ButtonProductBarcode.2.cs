@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using ADCtoBarcode;
-using MobileDeployment.Pages.QuickUpdate;
-using static MobileDeployment.Helper.Include.General;
 using Serilog;
 
 namespace MobileDeployment.Helper.Barcode

@@ -1,11 +1,8 @@
 using ADCtoBarcode;
-using AdcProductInterface;
 using AdcProductLib;
 using GaldeVik;
 using MobileDeployment.Helper.Include;
-using MobileDeployment.Helper.Parent;
 using Serilog;
-using static MobileDeployment.Helper.Include.GlobalInclude;
 
 namespace MobileDeployment.Helper.Barcode
 {

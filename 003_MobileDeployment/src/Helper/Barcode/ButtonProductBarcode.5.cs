@@ -1,7 +1,3 @@
-using CL7InformationEmpfang.Environment.Helper.UNS.objects.CL7;
-using CL7InformationEmpfang.Environment.Helper.UNS.objects.supporter;
-using CL7InformationEmpfang.Environment.Helper.UNS.objects.UNS.supporter;
-using MobileDeployment.Helper.Encode;
 using MobileDeployment.Helper.Include;
 using Org.BouncyCastle.Utilities.Encoders;
 

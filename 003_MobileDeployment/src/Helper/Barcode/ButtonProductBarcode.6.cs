@@ -1,8 +1,6 @@
 using ADCtoBarcode;
-using AdcProductService;
 using GaldeVik;
 using MobileDeployment.Helper.Include;
-using MobileDeployment.Helper.Serilog;
 using System.Diagnostics;
 using System.Management;
 

@@ -1,8 +1,6 @@
 using System.Windows.Controls;
-using static MobileDeployment.STATIC;
 using ADCtoBarcode;
 using MobileDeployment.Helper.Include;
-using static MobileDeployment.Helper.Include.Base;
 
 namespace MobileDeployment.Helper.Barcode
 {

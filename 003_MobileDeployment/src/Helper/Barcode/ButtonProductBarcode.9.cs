@@ -1,12 +1,9 @@
 using Newtonsoft.Json;
 using System.Windows;
 using System.Windows.Controls;
-using MobileDeployment.Helper.Dialog;
 using MobileDeployment.Helper.Include;
-using MobileDeployment.Helper.Encoder;
 using Newtonsoft.Json.Linq;
 using ADCtoBarcode;
-using MobileDeployment.Helper.Encoder.Qr;
 
 namespace MobileDeployment.Helper.Barcode
 {
@@ -14,7 +11,7 @@ namespace MobileDeployment.Helper.Barcode
     /// Static helpers that turn one AndroidKey into setting items on a ToBarcode builder. Each
     /// family method knows only the key names that family offers.
     /// </summary>
-    public class ButtonProductBarcode
+    public partial class ButtonProductBarcode
     {
         /// <summary>
         /// Setting ids follow one layout: a per-key base, then 0x100 for the code, 0x200 for

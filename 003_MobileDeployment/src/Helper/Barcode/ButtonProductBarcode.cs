@@ -41,6 +41,7 @@ namespace MobileDeployment.Helper.Barcode
                     break;
 
                 case KeypadType.RK95_THIRTY_EIGHT_KEYS:
+                case KeypadType.RK95_THIRTY_EIGHT_KEYS_12FN:
                     Gen95_38KeyBarcode(ref AdcB, index, key);
                     break;
 

@@ -20,7 +20,7 @@ namespace MobileDeployment.Helper.Converter
             {
                 // The file check runs first, so a file on disk named like an icon key wins over
                 // the bundled icon. The comparisons below are ordinal and case-sensitive.
-                if (File.Exists(srcPath))
+                if (System.IO.File.Exists(srcPath))
                     return srcPath;
                 else if (string.Compare(srcPath, "bluetooth_128") == 0)
                     return new BitmapImage(new Uri("pack://application:,,,/Image/bluetooth_128.png"));

@@ -37,7 +37,7 @@ namespace MobileDeployment.Helper.Extern
 
         public string LanguagePath
         {
-            set { ActionPath = value; }
+            set { ActionPath = value.TrimEnd('\\', '/') + Path.DirectorySeparatorChar; }
         }
 
         public EZLocalize()
@@ -65,14 +65,14 @@ namespace MobileDeployment.Helper.Extern
             {
                 try
                 {
-                    if (File.Exists(s))
+                    if (System.IO.File.Exists(s))
                     {
                         string strName = Path.GetFileName(s);
                         string name = Path.Combine(ActionPath, strName);
                         Log.Information("Languages=>" + name);
                         // Overwrites existing copies, so any edits made to files in ActionPath are
                         // lost when restoring.
-                        File.Copy(Path.Combine(strLanguagePath, strName), name, true);
+                        System.IO.File.Copy(Path.Combine(strLanguagePath, strName), name, true);
                     }
                 }
                 catch (System.Exception ex)
@@ -130,10 +130,10 @@ namespace MobileDeployment.Helper.Extern
             // ActionPath is joined by plain concatenation here, so it must end with a path
             // separator for this to name a file inside it.
             string strLanName = ActionPath + FileBaseName + "_" + culture.Name + ".xaml";
-            if (File.Exists(strLanName))
+            if (System.IO.File.Exists(strLanName))
                 try
                 {
-                    File.Delete(strLanName);
+                    System.IO.File.Delete(strLanName);
                     return true;
                 }
                 catch (Exception ex) 
@@ -149,7 +149,7 @@ namespace MobileDeployment.Helper.Extern
             string fileName = ActionPath + FileBaseName + "_" + language + ".xaml";
             
             // A missing file falls back to English and saves "en" as the default culture.
-            if (!File.Exists(fileName))
+            if (!System.IO.File.Exists(fileName))
             {
                 fileName = Path.Combine(ActionPath, "InterfaceStrings_en.xaml");
                 Settings.Default.DefaultCulture = new CultureInfo("en");
@@ -168,7 +168,7 @@ namespace MobileDeployment.Helper.Extern
                     Settings.Default.Save();
                 }
 
-                if (Application.Current.MainWindow.Resources.MergedDictionaries.Count > 0)
+                if (Application.Current.Resources.MergedDictionaries.Count > 0)
                 {
                     // Replacing slot 0 swaps the language dictionary in place, so the previous
                     // language's strings are not left merged.
@@ -262,7 +262,7 @@ namespace MobileDeployment.Helper.Extern
         /// </summary>
         private ResourceDictionary LoadLanguageDictionary(string path)
         {
-            if (!File.Exists(path))
+            if (!System.IO.File.Exists(path))
                 return null;
             try
             {
@@ -335,7 +335,7 @@ namespace MobileDeployment.Helper.Extern
             if (string.IsNullOrEmpty(name))
                 return false;
             string strLanguageName = ActionPath + FileBaseName + "_" + name + ".xaml";
-            return File.Exists(strLanguageName);
+            return System.IO.File.Exists(strLanguageName);
         }
     }
 }

@@ -44,6 +44,24 @@ namespace MobileDeployment.Helper.Include
 
         Send_KeyEvent = 61,
 
-        Send = 71
+        Send = 71,
+
+        // Short names used by EditActionWindow's TypeChoice, in its order.
+        SD_SP = Send_Data_Up_To,
+        SD_BP = Send_Data_Next,
+        ST_SP = Send_Data_Up_To_Specific,
+        ED_SP = Send_All_Data_That_Remains,
+        ED_BP = Send_All_Data_That_Remains_And_Skip_Last,
+        LEFT = Move_Cursor_To_Start,
+        RIGHT = Move_Cursor_To_End,
+        FORWARD = Move_Cursor_To,
+        BACKWARD = Move_Cursor_To_Next,
+        MOVE = Move_Cursor_To_Specific,
+        REPLACE_ALL = Replace_Data,
+        REPLACE = Replace_Char,
+        REMOVE_STRING = Remove_Data,
+        REMOVE = Remove_Char,
+        SEND_KEYCODE = Send,
+        LOAD_KEYCODE = Send_KeyEvent
     }
 }

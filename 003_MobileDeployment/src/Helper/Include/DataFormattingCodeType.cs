@@ -58,6 +58,38 @@ namespace MobileDeployment.Helper.Include
         /// DotCode is listed last but keeps 58; order here does not reflect the numeric value.
         /// </summary>
         DotCode = 58,
-        None = 255
+        None = 255,
+
+        // Short names used by DataFormattingPage's choice lists.
+        AustralianPostal = Australian_Postal,
+        Chinese25 = Chinese_2_of_5,
+        Code128 = Code_128,
+        Code39 = Code_39,
+        Code93 = Code_93,
+        CompositeA = Composite_CC_A,
+        CompositeB = Composite_CC_B,
+        CompositeC = Composite_CC_C,
+        CompositeTLC39 = TLC_39,
+        Coupon = Coupon_Code,
+        DataMatrix = Data_Matrix,
+        Discrete25 = Industrial_2_of_5,
+        GS1DataBar14 = GS1_DataBar14,
+        GS1DataBarExp = GS1_DataBarExpanded,
+        GS1DataBarLim = GS1_DataBarLimited,
+        GS1_128 = EAN_128,
+        ISBT128 = ISBT_128,
+        Interleaved25 = Interleaved_2_of_5,
+        KIX = Dutch_Postal,
+        Korean3of5 = Korean_3_of_5,
+        Matrix25 = Matrix_2_of_5,
+        MaxiCode = Maxicode,
+        MicroPDF417 = Micro_PDF,
+        MicroQR = Micro_QR_Code,
+        QR = QR_Code,
+        Trioptic = Trioptic_Code_39,
+        USPS_4CB = USPS_4CB_One_Code_Intelligent_Mail,
+        UpcA = UPC_A,
+        UpcE = UPC_E0,
+        UpcE1 = UPC_E1
     }
 }

@@ -1,16 +1,10 @@
 using System;
 
-using Adc5000;
-using Adc4XXX_1;
-using Adc4XXX_2;
-using Adc4XXX_X2;
 using System.Windows;
 using System.Net.NetworkInformation;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Newtonsoft.Json.Linq;
-using W6.Model;
-using Adc8000_N6;
 
 
 using AdcProductLib;

@@ -86,7 +86,7 @@ namespace MobileDeployment.Helper.Inner
             if (string.IsNullOrEmpty(strCmd))
                 return -1;
 
-            if (!File.Exists(ExecuteFile))
+            if (!System.IO.File.Exists(ExecuteFile))
             {
                 return -2;
             }
@@ -133,7 +133,7 @@ namespace MobileDeployment.Helper.Inner
         /// </summary>
         public List<DeviceStatus> ListAndroidDevice()
         {
-            if (!File.Exists(ExecuteFile))
+            if (!System.IO.File.Exists(ExecuteFile))
             {
                 Log.Error("No executable file");
                 return null;
@@ -242,7 +242,7 @@ namespace MobileDeployment.Helper.Inner
         {
             // Only the broadcast action prefix differs between the two operation types; command is
             // appended as the action suffix.
-            if (ProductCoreHelper.GetOperationType() == ProductCoreHelper.Company.VALDERIA)
+            if (ProductCoreHelper.GetOperationType() == ProductCoreHelper.Company.ValderiaWave)
                 ExecuteAdbCmd(string.Format("shell am broadcast -a com.densowave.adcclient.{0}", command));
             else
                 ExecuteAdbCmd(string.Format("shell am broadcast -a sw.programme.adcclient.{0}", command));
@@ -303,9 +303,9 @@ namespace MobileDeployment.Helper.Inner
             // on a case-insensitive file system such as the default on Windows.
             ExecuteAdbCmd(string.Format("pull /sdcard/ADC/Status/status \"{0}\"", path));
             string filePath = System.IO.Path.Combine(path, "Status");
-            if (File.Exists(filePath))
+            if (System.IO.File.Exists(filePath))
             {
-                string content = File.ReadAllText(filePath);
+                string content = System.IO.File.ReadAllText(filePath);
                 if (content.Equals("1"))
                 {
                     Log.Fatal("Client busy");
@@ -459,7 +459,7 @@ namespace MobileDeployment.Helper.Inner
         /// </summary>
         public string ExecuteAdbCmdResponse(string command)
         {
-            if (!File.Exists(ExecuteFile))
+            if (!System.IO.File.Exists(ExecuteFile))
             {
                 Log.Error("No executable file");
                 return null;
@@ -500,7 +500,7 @@ namespace MobileDeployment.Helper.Inner
         {
             List<string> list = new List<string>();
 
-            if (!File.Exists(ExecuteFile2))
+            if (!System.IO.File.Exists(ExecuteFile2))
                 return list;
 
             // Pipes aapt output through findstr -n and keeps the line numbered 1; the path is

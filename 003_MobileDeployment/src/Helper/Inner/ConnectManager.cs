@@ -98,7 +98,7 @@ namespace MobileDeployment.Helper.Inner
             var company = ProductCoreHelper.GetOperationType();
             switch (company)
             {
-                case ProductCoreHelper.Company.Valderia:
+                case ProductCoreHelper.Company.ValderiaWave:
                     // The list for this operation type holds only BHT1600.
                     whiteList.Add("BHT1600", DeviceModel.Device_RS31_D);
                     break;
@@ -375,7 +375,7 @@ namespace MobileDeployment.Helper.Inner
                             // first check is therefore at 5 s.
                             m_CmdMgr.GetFileFromDevice(DEVICE_SETTING, path);
 
-                            if (File.Exists(filepath))
+                            if (System.IO.File.Exists(filepath))
                             {
                                 break;
                             }
@@ -396,7 +396,7 @@ namespace MobileDeployment.Helper.Inner
                             Thread.Sleep(RETRY_TIME);
                             m_CmdMgr.GetFileFromDevice(DEVICE_APPLICATION, path);
 
-                            if (File.Exists(filepath))
+                            if (System.IO.File.Exists(filepath))
                             {
                                 break;
                             }
@@ -415,7 +415,7 @@ namespace MobileDeployment.Helper.Inner
                             Thread.Sleep(RETRY_TIME);
                             m_CmdMgr.GetFileFromDevice(DEVICE_SETTING, path);
 
-                            if (File.Exists(filepath))
+                            if (System.IO.File.Exists(filepath))
                             {
                                 break;
                             }
@@ -434,7 +434,7 @@ namespace MobileDeployment.Helper.Inner
                             Thread.Sleep(RETRY_TIME);
                             m_CmdMgr.GetFileFromDevice(DEVICE_SETTING, path);
 
-                            if (File.Exists(filepath))
+                            if (System.IO.File.Exists(filepath))
                             {
                                 break;
                             }
@@ -453,7 +453,7 @@ namespace MobileDeployment.Helper.Inner
                             Thread.Sleep(RETRY_TIME);
                             m_CmdMgr.GetFileFromDevice(DEVICE_SETTING, path);
 
-                            if (File.Exists(filepath))
+                            if (System.IO.File.Exists(filepath))
                             {
                                 break;
                             }
@@ -470,7 +470,7 @@ namespace MobileDeployment.Helper.Inner
                     break;
 
                 case (int)FunctionItem.Get_Valderia_Emu_Setting:
-                    if (ProductCoreHelper.GetOperationType() == ProductCoreHelper.Company.Valderia)
+                    if (ProductCoreHelper.GetOperationType() == ProductCoreHelper.Company.ValderiaWave)
                     {
                         m_CmdMgr.GetFileFromDevice("/sdcard/ValderiaWaveSettings/TerminalEmulation/TE_settings.json", Path.Combine(path, "Settings"));
                     }
@@ -489,7 +489,7 @@ namespace MobileDeployment.Helper.Inner
                                 Thread.Sleep(RETRY_TIME);
                                 m_CmdMgr.GetFileFromDevice("/sdcard/Android/data/sw.programme.te/files/TE_settings.json", Path.Combine(path, "Settings"));
 
-                                if (File.Exists(destination))
+                                if (System.IO.File.Exists(destination))
                                 {
                                     Trace.Write("new TE path");
                                     break;
@@ -503,7 +503,7 @@ namespace MobileDeployment.Helper.Inner
                                 Thread.Sleep(RETRY_TIME);
                                 m_CmdMgr.GetFileFromDevice("/sdcard/CL_Settings/TerminalEmulation/TE_settings.json", Path.Combine(path, "Settings"));
 
-                                if (File.Exists(destination))
+                                if (System.IO.File.Exists(destination))
                                 {
                                     Trace.Write("old TE path");
                                     break;
@@ -514,7 +514,7 @@ namespace MobileDeployment.Helper.Inner
                     break;
 
                 case (int)FunctionItem.Get_Reader_Setting:
-                    if (ProductCoreHelper.GetOperationType() == ProductCoreHelper.Company.Valderia)
+                    if (ProductCoreHelper.GetOperationType() == ProductCoreHelper.Company.ValderiaWave)
                     {
                         m_CmdMgr.GetFileFromDevice("/sdcard/ValderiaWaveSettings/ReaderConfig/ReaderSettings.json", Path.Combine(path, "Settings"));
                     }
@@ -537,7 +537,7 @@ namespace MobileDeployment.Helper.Inner
                             Thread.Sleep(RETRY_TIME);
                             m_CmdMgr.GetFileFromDevice(DEVICE_SETTING, path);
 
-                            if (File.Exists(filepath))
+                            if (System.IO.File.Exists(filepath))
                             {
                                 break;
                             }
@@ -556,7 +556,7 @@ namespace MobileDeployment.Helper.Inner
                             Thread.Sleep(RETRY_TIME);
                             m_CmdMgr.GetFileFromDevice(DEVICE_SETTING, path);
 
-                            if (File.Exists(filepath))
+                            if (System.IO.File.Exists(filepath))
                             {
                                 break;
                             }
@@ -575,7 +575,7 @@ namespace MobileDeployment.Helper.Inner
                             Thread.Sleep(RETRY_TIME);
                             m_CmdMgr.GetFileFromDevice(DEVICE_SETTING, path);
 
-                            if (File.Exists(filepath))
+                            if (System.IO.File.Exists(filepath))
                             {
                                 break;
                             }
@@ -594,7 +594,7 @@ namespace MobileDeployment.Helper.Inner
                             Thread.Sleep(RETRY_TIME);
                             m_CmdMgr.GetFileFromDevice(DEVICE_SETTING, path);
 
-                            if (File.Exists(filepath))
+                            if (System.IO.File.Exists(filepath))
                             {
                                 break;
                             }
@@ -619,7 +619,7 @@ namespace MobileDeployment.Helper.Inner
                             Thread.Sleep(RETRY_TIME);
                             m_CmdMgr.GetFileFromDevice(DEVICE_SETTING, path);
 
-                            if (File.Exists(filepath))
+                            if (System.IO.File.Exists(filepath))
                             {
                                 break;
                             }
@@ -638,7 +638,7 @@ namespace MobileDeployment.Helper.Inner
                             Thread.Sleep(RETRY_TIME);
                             m_CmdMgr.GetFileFromDevice(DEVICE_SETTING, path);
 
-                            if (File.Exists(filepath))
+                            if (System.IO.File.Exists(filepath))
                             {
                                 break;
                             }
@@ -657,7 +657,7 @@ namespace MobileDeployment.Helper.Inner
                             Thread.Sleep(RETRY_TIME);
                             m_CmdMgr.GetFileFromDevice(DEVICE_SETTING, path);
 
-                            if (File.Exists(filepath))
+                            if (System.IO.File.Exists(filepath))
                             {
                                 break;
                             }
@@ -753,11 +753,11 @@ namespace MobileDeployment.Helper.Inner
 
                 string fullPath = Path.Combine(destination, fileName);
 
-                if (File.Exists(fullPath))
+                if (System.IO.File.Exists(fullPath))
                 {
                     // Opens the image with the PC's default viewer only when the pull produced the
                     // file.
-                    Process.Start(fullPath);
+                    Process.Start(new ProcessStartInfo(fullPath) { UseShellExecute = true });
                 }
             }
         }
@@ -775,9 +775,9 @@ namespace MobileDeployment.Helper.Inner
 
                 string fullPath = Path.Combine(destination, fileName);
 
-                if (File.Exists(fullPath))
+                if (System.IO.File.Exists(fullPath))
                 {
-                    Process.Start(fullPath);
+                    Process.Start(new ProcessStartInfo(fullPath) { UseShellExecute = true });
                 }
             }
         }

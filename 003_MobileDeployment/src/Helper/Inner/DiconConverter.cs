@@ -117,7 +117,7 @@ namespace MobileDeployment.Helper.Inner
 
             // The file check runs before the key names, so a file that happens to be named like a
             // key wins.
-            if (File.Exists(source))
+            if (System.IO.File.Exists(source))
             {
                 return source;
             }

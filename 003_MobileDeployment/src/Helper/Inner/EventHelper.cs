@@ -53,7 +53,7 @@ namespace MobileDeployment.Helper.Inner
     }
     /// <summary>
     /// Numbered explicitly; Device_Common is 255 to stay apart from the model numbers, which
-    /// currently end at 19.
+    /// currently end at 26.
     /// </summary>
     public enum DeviceModel
     {
@@ -77,6 +77,13 @@ namespace MobileDeployment.Helper.Inner
         Device_RS38 = 17,
         Device_RK96 = 18,
         Device_RS20 = 19,
+        Device_RS30_WiFi6 = 20,
+        Device_RS31_WiFi6 = 21,
+        Device_RS51_WiFi6 = 22,
+        Device_Q51 = 23,
+        Device_Q53 = 24,
+        Device_PM67 = 25,
+        Device_PM67D = 26,
         Device_Common = 255
     }
 }

@@ -784,60 +784,60 @@ namespace MobileDeployment.Helper.Inner
                 case DeviceModel.Device_RK25:
                     if (info == "7.1.2")
                     {
-                        return ClModel.RK25_7N;
+                        return ClModel.RK25_A7_1_2;
                     }
                     if (info == "9.0")
                     {
-                        return ClModel.RK25_9;
+                        return ClModel.RK25_A9;
                     }
-                    return ClModel.RK25_9N;
+                    return ClModel.RK25_A11;
                 case DeviceModel.Device_RK26:
                     if (info == "12.0")
                     {
-                        return ClModel.RK26_12;
+                        return ClModel.RK26_A12;
                     }
-                    return ClModel.RK26_11;
+                    return ClModel.RK26_A14;
                 case DeviceModel.Device_RS51:
                 case DeviceModel.Device_Hera51:
                     if (info == "8.1")
                     {
-                        return ClModel.RS51_8;
+                        return ClModel.RS51_A8_1;
                     }
-                    return ClModel.RS51_11;
+                    return ClModel.RS51_A11;
                 case DeviceModel.Device_RK95:
                     if (info == "9.0")
                     {
-                        return ClModel.RK95_9;
+                        return ClModel.RK95_A9;
                     }
                     if (info == "12.0")
                     {
-                        return ClModel.RK95_12;
+                        return ClModel.RK95_A12;
                     }
-                    return ClModel.RK95_11;
+                    return ClModel.RK95_A14;
                 case DeviceModel.Device_RS35:
                     if (info == "10.0")
                     {
-                        return ClModel.RS35_10;
+                        return ClModel.RS35_A10;
                     }
-                    return ClModel.RS35_9;
+                    return ClModel.RS35_A11;
                 case DeviceModel.Device_RS36:
                     if (info == "12.0")
                     {
-                        return ClModel.RS36_12;
+                        return ClModel.RS36_A12;
                     }
-                    return ClModel.RS36_11;
+                    return ClModel.RS36_A14;
                 case DeviceModel.Device_RS38:
                     if (info == "13.0")
                     {
-                        return ClModel.RS38_13;
+                        return ClModel.RS38_A13;
                     }
-                    return ClModel.RS38_12;
+                    return ClModel.RS38_A15;
                 case DeviceModel.Device_RK96:
-                    return ClModel.RK96_12;
+                    return ClModel.RK96_A15;
                 case DeviceModel.Device_RS20:
-                    return ClModel.RS20_11;
+                    return ClModel.RS20_A16;
                 default:
-                    return ClModel.ALL;
+                    return ClModel.None;
             }
         }
 
@@ -1093,6 +1093,22 @@ namespace MobileDeployment.Helper.Inner
         public Description GetDescribe()
         {
             return this.DescriptionDoc.GetData();
+        }
+
+        public string GetAndroidVersion()
+        {
+            return this.DescriptionDoc.GetInfo(DescriptionContent.Project_Android_Version);
+        }
+
+        /// <summary>
+        /// The day's log file in the project's log folder (index 1002 of the table).
+        /// </summary>
+        public string LogFile
+        {
+            get
+            {
+                return this.GetFolderLocation(2006, false) + this.GetFilename(1002);
+            }
         }
 
         public Dictionary<string, WavInfo> GetWavList()
@@ -1756,7 +1772,7 @@ namespace MobileDeployment.Helper.Inner
                 {
                     string filename = this.GetFilename(index);
                     string text = Path.Combine(path, filename);
-                    if (!File.Exists(text))
+                    if (!System.IO.File.Exists(text))
                     {
                         Serilog.Log.Error(string.Format("[Read] {0} not found", filename));
                         result = MDSErr.FILE_NOT_EXIST;

@@ -52,7 +52,7 @@ namespace MobileDeployment.Helper.Inner
                         }
                         else
                         {
-                            logger = File.AppendText(path);
+                            logger = System.IO.File.AppendText(path);
                         }
 
                         logger.WriteLine(msg);

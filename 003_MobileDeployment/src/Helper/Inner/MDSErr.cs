@@ -39,6 +39,7 @@ namespace MobileDeployment.Helper.Inner
         NEED_DEVELOPER_OPTION = 28,
         ZIP_FILE_ERROR = 29,
         TASK_NOT_ALLOWED = 31,
+        CANCEL_GOOGLE_CREDENTIAL = 32,
         /// <summary>
         /// Group 1 begins at 65537, which is 1 * 65536 + 1.
         /// </summary>

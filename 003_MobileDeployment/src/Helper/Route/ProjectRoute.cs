@@ -108,7 +108,7 @@ namespace MobileDeployment.Helper.Route
                 {
                     try
                     {
-                        File.Delete(item);
+                        System.IO.File.Delete(item);
                     }
                     catch
                     {

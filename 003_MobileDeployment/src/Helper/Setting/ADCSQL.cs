@@ -51,7 +51,7 @@ namespace MobileDeployment.Helper.Setting
             // earlier run can still be used. For such a file the method returns early, and no
             // table is created or seeded there.
             ConnectionString = $"Data Source={dbFilePath}";
-            if (File.Exists(dbFilePath))
+            if (System.IO.File.Exists(dbFilePath))
             {
                 Log.Information("[Data] File exists");
                 return;

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Runtime.Remoting.Contexts;
 using System.Security.Cryptography;
 using System.Windows.Interop;
 using System.Windows.Media.Effects;

@@ -1,5 +1,4 @@
 using MaterialDesignThemes.Wpf;
-using MobileDeployment.Cores;
 using MobileDeployment.Helper.Inner;
 using MobileDeployment.Model;
 using System.Collections.Generic;

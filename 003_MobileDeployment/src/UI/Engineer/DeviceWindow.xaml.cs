@@ -8,7 +8,6 @@ using System.Windows.Input;
 using MobileDeployment.Model;
 using MobileDeployment.Helper.Inner;
 using Serilog;
-using MobileDeployment.UI.Command;
 using System.Windows.Threading;
 
 namespace MobileDeployment.UI.Engineer

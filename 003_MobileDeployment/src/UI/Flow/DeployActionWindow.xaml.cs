@@ -143,7 +143,7 @@ namespace MobileDeployment.UI.Flow
             Mgr.DisconnectPost += new ConnectManager.PostEventHandler(Mgr_DisconnectEvent);
 
             // Mass-deploy mode can only print barcodes; the other modes can only upload or zip.
-            if (Properties.Settings.Default.WorkMode == (int)ADCtoBarcode.WorkMode.MassDeploy)
+            if (Properties.Settings.Default.WorkMode == (int)ADC2BarcodeMode.Enable)
             {
                 btn_upload.Visibility = btn_zip.Visibility = Visibility.Collapsed;
                 btn_pdf.Visibility = Visibility.Visible;
@@ -1925,7 +1925,7 @@ namespace MobileDeployment.UI.Flow
                     }
                     else
                     {
-                        launch.RunCondition = ClLaunchCondition.Install;
+                        launch.RunCondition = ClLaunchCondition.Now;
                     }
                     mgr.SetLaunchApp(launch);
                 }
@@ -1980,19 +1980,19 @@ namespace MobileDeployment.UI.Flow
             option.StorageFolder = argument.OpenFolder;
             option.DatabasePath = MDSHelper.GetFolderLocation((int)PathType.Program_PdfRoute, false);
             option.Source = "OneAction";
-            option.Format = ClBarcodeFormat.PDF;
-            option.Output = ClBarcodeOutput.File;
+            option.Format = ClBarcodeFormat.QR_CODE;
+            option.Output = ClBarcodeOutput.PDF;
 
             // A limit of 2048 selects large barcodes; any other value selects small ones.
             if (Properties.Settings.Default.Limit == 2048)
             {
-                option.Size = ClBarcodeSize.BarcodeLarge;
-                option.Pixel = ClPixelSize.Size_60x60;
+                option.Size = ClBarcodeSize.Large;
+                option.Pixel = ClPixelSize.Pixel_600;
             }
             else
             {
-                option.Size = ClBarcodeSize.BarcodeSmall;
-                option.Pixel = ClPixelSize.Size_40x40;
+                option.Size = ClBarcodeSize.Small;
+                option.Pixel = ClPixelSize.Pixel_400;
             }
 
             option.Attribute.TopOfPage = argument.Attributes.TopOfPage;
@@ -2003,30 +2003,30 @@ namespace MobileDeployment.UI.Flow
             switch (argument.Attributes.FontColor)
             {
                 case "black":
-                    option.Attribute.FontColor = PdfFontColor.Black;
+                    option.Attribute.FontColor = PdfFontColor.BLACK;
                     break;
                 case "blue":
-                    option.Attribute.FontColor = PdfFontColor.Blue;
+                    option.Attribute.FontColor = PdfFontColor.BLUE;
                     break;
                 case "orange":
-                    option.Attribute.FontColor = PdfFontColor.Orange;
+                    option.Attribute.FontColor = PdfFontColor.ORANGE;
                     break;
                 case "green":
-                    option.Attribute.FontColor = PdfFontColor.Green;
+                    option.Attribute.FontColor = PdfFontColor.GREEN;
                     break;
                 case "red":
-                    option.Attribute.FontColor = PdfFontColor.Red;
+                    option.Attribute.FontColor = PdfFontColor.RED;
                     break;
                 case "pink":
-                    option.Attribute.FontColor = PdfFontColor.Pink;
+                    option.Attribute.FontColor = PdfFontColor.MAGENTA;
                     break;
             }
 
-            mgr.StartProcess(option);
+            ClResult result = mgr.StartProcess(option);
             mgr.Dispose();
 
-            // Set unconditionally; a library failure surfaces only as an exception in e.Error.
-            e.Result = MDSErr.NONE;
+            // A result other than Result_OK (e.g. the key file missing) is reported, not the folder opened.
+            e.Result = result == ClResult.Result_OK ? MDSErr.NONE : MDSErr.FILE_WRITE_FAIL;
 
             ADCSQL.getInstance().UpdateHistory("Barocde", "OneAction", (int)e.Result);
             Log.Information($"[Output process] Error code={((int)e.Result).ToString()}");

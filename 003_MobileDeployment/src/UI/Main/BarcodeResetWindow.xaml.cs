@@ -115,6 +115,11 @@ namespace MobileDeployment.UI.Main
       }
 
       DisappearProgressArea();
+      if (!MDSErr.NONE.Equals(e.Result))
+      {
+        Log.Error(string.Format("[PDF error] result={0}", e.Result));
+        return;
+      }
       StdOut.OpenFolder(PdfPath);
 
       DialogResult = true;
@@ -153,7 +158,7 @@ namespace MobileDeployment.UI.Main
       PdfWorker.ReportProgress(25);
       Thread.Sleep(SLEEP_DURATION);
 
-      AdcB.AddItem((int)BarcodeItem.MDS_VERSION, App.GetProgramVersion());
+      AdcB.AddItem((int)ADCUniqueIdentifier.ADC_SW_VERSION, App.GetProgramVersion());
 
       // The combo box belongs to the UI thread, so the profile choice is read through the
       // dispatcher; an error there is logged and the barcode is still generated without a
@@ -168,16 +173,16 @@ namespace MobileDeployment.UI.Main
             switch (index)
             {
               case 0: 
-                AdcB.AddItem((int)BarcodeItem.PRODUCTIONCLASS, "AllProfile");
+                AdcB.AddItem((int)ADCUniqueIdentifier.ADC_READER_PROFILE_RESET, "AllProfile");
                 break;
 
               case 1: 
-                AdcB.AddItem((int)BarcodeItem.PRODUCTIONCLASS, "Default");
+                AdcB.AddItem((int)ADCUniqueIdentifier.ADC_READER_PROFILE_RESET, "Default");
                 break;
 
               default:
                 index = cbo.Value - 2;
-                AdcB.AddItem((int)BarcodeItem.PRODUCTIONCLASS, Parameter[index].ProfileName);
+                AdcB.AddItem((int)ADCUniqueIdentifier.ADC_READER_PROFILE_RESET, Parameter[index].ProfileName);
                 break;
             }
           }
@@ -191,10 +196,10 @@ namespace MobileDeployment.UI.Main
       PdfWorker.ReportProgress(50);
       Thread.Sleep(SLEEP_DURATION);
 
-      AdcB.GenerateBarcode(parameter.Attributes);
+      ToBarERR pdfResult = AdcB.GenerateBarcode(parameter.Attributes);
       AdcB.Dispose();
 
-      e.Result = MDSErr.NONE;
+      e.Result = pdfResult == ToBarERR.ToBarERR_SUCCESS ? MDSErr.NONE : MDSErr.FILE_WRITE_FAIL;
       Log.Information(string.Format("[Get] PDF Error={0}", (int)e.Result));
 
       PdfWorker.ReportProgress(100);

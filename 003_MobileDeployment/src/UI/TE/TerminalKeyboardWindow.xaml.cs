@@ -160,7 +160,7 @@ namespace MobileDeployment.UI.TE
                 if (layoutWindow.ShowDialog() == true)
                 {
                     CustomKbdLayout createItem = layoutWindow.CustomLayout;
-                    createItem.Name = viewModel.Text;
+                    if (createItem != null) createItem.Name = viewModel.Text;
                     if (createItem != null)
                     {
                         LayoutList.Items.Add(createItem);

@@ -1,0 +1,8 @@
+namespace MobileDeployment.Define
+{
+    public enum TNKeyColorMapping
+    {
+        SystemColor = 0,
+        FixedColor = 1
+    }
+}

@@ -1,0 +1,10 @@
+namespace MobileDeployment.Helper.Include
+{
+    /// <summary>
+    /// Data slots of Global.GetApplicationData for custom data.
+    /// </summary>
+    public enum CustomDataList
+    {
+        Custom = 22
+    }
+}

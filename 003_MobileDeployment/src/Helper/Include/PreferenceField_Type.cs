@@ -1,0 +1,27 @@
+namespace MobileDeployment.Helper.Include
+{
+    /// <summary>
+    /// 2D reader ids (CoreDefinition) under the field-set names Preference2DPage uses.
+    /// </summary>
+    public enum PreferenceField_Type
+    {
+        Zebra = CoreDefinition.Moto_2D_4500,
+        Sunlux = CoreDefinition.SE4750SR_2D,
+        Imager = CoreDefinition.SE4750MR_2D,
+        Qbit = CoreDefinition.CL_2D_SM2,
+        Opticon = CoreDefinition.PL3307_SE4750,
+        LX3280 = CoreDefinition.SE4750SR_L_2D,
+        Strike = CoreDefinition.SE4850ER_2D,
+        Honeywell = CoreDefinition.CL_2D_SM2_SDC,
+        Mindeo = CoreDefinition.N6703_2D,
+        Revo_Y = CoreDefinition.SE4770_2D,
+        Datalogic = CoreDefinition.SM4_SDC_2D,
+        Unitech = CoreDefinition.SE4750DPM_2D,
+        AT46123 = CoreDefinition.SE4100_2D,
+        Newland = CoreDefinition.SE5500_2D,
+        MorovisionK4 = CoreDefinition.SE5800ER_2D,
+        Newton = CoreDefinition.SE4720_2D,
+        Newton2 = CoreDefinition.SE4780_2D,
+        Bridge3 = CoreDefinition.MAIN_CAM_SDC
+    }
+}

@@ -1,0 +1,10 @@
+namespace MobileDeployment.Helper.Inner
+{
+    /// <summary>
+    /// Values of Settings.Default.WorkMode; Enable is the barcode mode.
+    /// </summary>
+    public enum ADC2BarcodeMode
+    {
+        Enable = 1
+    }
+}

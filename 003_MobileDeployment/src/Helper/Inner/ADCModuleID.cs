@@ -1,0 +1,10 @@
+namespace MobileDeployment.Helper.Inner
+{
+    /// <summary>
+    /// Data slots of Global.GetApplicationData for the application modules.
+    /// </summary>
+    public static class ADCModuleID
+    {
+        public const int Apps = 24;
+    }
+}

@@ -1,0 +1,12 @@
+namespace MobileDeployment.Helper.Inner
+{
+    /// <summary>
+    /// Project folders of Global.GetFolderLocation used by the setup wizard: the log and barcode
+    /// database folder, and the document folder the PDFs go to.
+    /// </summary>
+    public enum MDSFolderId
+    {
+        QRCODE = 2006,
+        ARCHIVE_SETUP = 2009
+    }
+}
