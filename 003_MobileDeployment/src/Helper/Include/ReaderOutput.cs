@@ -56,7 +56,7 @@ namespace MobileDeployment.Helper.Include
         {
             enableKeyboardEmulation = (int)OutputMethod.Physical;
             autoEnterWay = 1;
-            autoEnterChar = 13;
+            autoEnterChar = 1;
             szPrefixCode = string.Empty;
             szSuffixCode = string.Empty;
             szCustomIntentAction = string.Empty;

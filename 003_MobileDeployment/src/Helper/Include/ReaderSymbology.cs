@@ -66,20 +66,20 @@ namespace MobileDeployment.Helper.Include
         public ReaderSymbology(int readerId)
         {
             ReaderID = readerId;
-            codabar = new Codabar() { enable = true, length1 = 4, length2 = 55 };
-            code11 = new Code11() { enable = false, length1 = 4, length2 = 55, numberOfCheckDigits = 1 };
-            code39 = new Code39() { enable = true, length1 = 4, length2 = 55 };
+            codabar = new Codabar() { enable = true, length1 = 4, length2 = 55, transmitCheckDigit = true, securityLevel = -1 };
+            code11 = new Code11() { enable = true, length1 = 4, length2 = 55, securityLevel = -1 };
+            code39 = new Code39() { enable = true, length1 = 1, length2 = 55, securityLevel = 1 };
             triopticcode39 = new TriopticCode39() { enable = false };
             code93 = new Code93() { enable = true, length1 = 4, length2 = 55 };
-            code128 = new Code128() { enable = true, length1 = 0, length2 = 0 };
+            code128 = new Code128() { enable = true, length1 = 0, length2 = 55, securitylevel = 1 };
             gs1128 = new GS1128() { enable = true, fieldSeparator = string.Empty, applicationIdentifierMark1 = string.Empty, applicationIdentifierMark2 = string.Empty };
-            isbt128 = new ISBT128() { enable = true, concatenationRedundancy = 10 };
+            isbt128 = new ISBT128() { enable = true, concatenation = 2, concatenationRedundancy = 10 };
             chinese2of5 = new Chinese2Of5() { enable = true, length1 = 11, length2 = 11 };
             industrial2of5 = new Industrial2Of5() { enable = true, length1 = 4, length2 = 55 };
             interleaved2of5 = new Interleaved2Of5() { enable = true, length1 = 4, length2 = 55, securitylevel = 1 };
             matrix2of5 = new Matrix2Of5() { enable = true, length1 = 4, length2 = 55 };
             korean3of5 = new Korean3Of5() { enable = false };
-            msi = new Msi() { enable = true, length1 = 4, length2 = 55, checkDigitOption = 0 };
+            msi = new Msi() { enable = true, length1 = 4, length2 = 55, checkDigitAlgorithm = 1 };
             gs1databar14 = new GS1DataBar14() { enable = true, securityLevel = 1 };
             gs1databarlimited = new GS1DataBarLimited() { enable = true, securityLevel = 3 };
             gs1databarexpanded = new GS1DataBarExpanded() { enable = true, fieldSeparator = string.Empty, securityLevel = 1 };
@@ -90,13 +90,13 @@ namespace MobileDeployment.Helper.Include
             dutchpostal = new DutchPostal() { enable = true };
             uspspostal = new USPSPostal() { enable = true };
             upuficspostal = new UPUFICSPostal() { enable = true };
-            composite = new Composite() { enableCc_C = true };
+            composite = new Composite() { enableCc_C = true, enableUpcMode = 1 };
             ean8 = new Ean8() { enable = true, transmitCheckDigit = true };
-            ean13 = new Ean13() { enable = true, transmitCheckDigit = true };
+            ean13 = new Ean13() { enable = true, transmitCheckDigit = true, securityLevel = -1 };
             upca = new UpcA() { enable = true, transmitCheckDigit = true, transmitSystemNumber = 1 };
-            upce = new UpcE() { enable = true, transmitCheckDigit = true, transmitSystemNumber = 1 };
+            upce = new UpcE() { enable = true, transmitCheckDigit = true, transmitSystemNumber = 1, selectionSystemNumber = -1 };
             upce1 = new UpcE1() { enable = false, transmitCheckDigit = true, transmitSystemNumber = 1 };
-            ucccoupon = new UccCoupon() { enable = false };
+            ucccoupon = new UccCoupon() { enable = false, couponReport = 2 };
             telepen = new Telepen() { enable = false, length1 = 4, length2 = 55 };
             plessey = new Plessey() { enable = false, length1 = 4, length2 = 55 };
             pharmacode = new FrenchPharmacode() { enable = false };
@@ -107,7 +107,7 @@ namespace MobileDeployment.Helper.Include
             microqr = new MicroQR() { enable = true };
             pdf417 = new PDF417() { enable = true };
             qrcode = new QRCode() { enable = true, length1 = 1, length2 = 7089, applicationIdentifierMark1 = string.Empty, applicationIdentifierMark2 = string.Empty };
-            mrz = new MRZ() { enable = false };
+            mrz = new MRZ() { enable = false, mode = 11 };
             hanxin = new Hanxin() { enable = false };
             dotcode = new DotCode() { enable = false };
         }
