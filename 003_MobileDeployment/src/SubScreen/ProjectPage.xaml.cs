@@ -364,12 +364,14 @@ namespace MobileDeployment.SubScreen
             AdcB.Clear();
             MDSHelper.GetBarcodeFileList().Clear();
 
-            GetModule("ItemTransfer");
             int count = 0;
-            foreach (KeyValuePair<string, UserControl> module in Modules.Where(m => m.Key != "ItemTransfer").Concat(Modules.Where(m => m.Key == "ItemTransfer")))
+            foreach (KeyValuePair<string, UserControl> module in Modules.Where(m => m.Key != "ItemTransfer"))
             {
                 count += Call(module.Value, "ProductPDF", AdcB) as int? ?? 0;
             }
+            // An unopened File transfer page still adds the queued files; it is not kept, so Save never takes its empty list.
+            UserControl transfer = Modules.TryGetValue("ItemTransfer", out UserControl opened) ? opened : new TransferPage();
+            count += Call(transfer, "ProductPDF", AdcB) as int? ?? 0;
             if (count == 0)
             {
                 AdcB.Dispose();
@@ -400,7 +402,8 @@ namespace MobileDeployment.SubScreen
 
         private void Btn_action_Click(object sender, RoutedEventArgs e)
         {
-            new UI.Flow.DeployActionWindow { Owner = Application.Current.MainWindow }.ShowDialog();
+            // Not modal: its password dialog opens on MainWindow's "MainDialogHost".
+            new UI.Flow.DeployActionWindow { Owner = Application.Current.MainWindow }.Show();
         }
 
         private void Btn_wizard_Click(object sender, RoutedEventArgs e)

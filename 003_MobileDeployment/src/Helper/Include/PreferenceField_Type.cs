@@ -1,20 +1,20 @@
 namespace MobileDeployment.Helper.Include
 {
     /// <summary>
-    /// 2D reader ids (CoreDefinition) under the field-set names Preference2DPage uses.
+    /// 2D reader ids (CoreDefinition) under the field-set names Preference2DPage uses; the sets
+    /// follow the settings ReaderProductBarcode sends for each reader.
     /// </summary>
     public enum PreferenceField_Type
     {
-        Zebra = CoreDefinition.Moto_2D_4500,
-        Sunlux = CoreDefinition.SE4750SR_2D,
-        Imager = CoreDefinition.SE4750MR_2D,
+        Sunlux = CoreDefinition.Moto_2D_4500,
+        Imager = CoreDefinition.SE4750SR_2D,
+        Strike = CoreDefinition.SE4750MR_2D,
         Qbit = CoreDefinition.CL_2D_SM2,
         Opticon = CoreDefinition.PL3307_SE4750,
-        LX3280 = CoreDefinition.SE4750SR_L_2D,
-        Strike = CoreDefinition.SE4850ER_2D,
+        Zebra = CoreDefinition.SE4750SR_L_2D,
+        Revo_Y = CoreDefinition.SE4850ER_2D,
         Honeywell = CoreDefinition.CL_2D_SM2_SDC,
-        Mindeo = CoreDefinition.N6703_2D,
-        Revo_Y = CoreDefinition.SE4770_2D,
+        LX3280 = CoreDefinition.SE4770_2D,
         Datalogic = CoreDefinition.SM4_SDC_2D,
         Unitech = CoreDefinition.SE4750DPM_2D,
         AT46123 = CoreDefinition.SE4100_2D,
@@ -22,6 +22,7 @@ namespace MobileDeployment.Helper.Include
         MorovisionK4 = CoreDefinition.SE5800ER_2D,
         Newton = CoreDefinition.SE4720_2D,
         Newton2 = CoreDefinition.SE4780_2D,
+        Mindeo = CoreDefinition.HK_1010_MG,
         Bridge3 = CoreDefinition.MAIN_CAM_SDC
     }
 }

@@ -1178,6 +1178,7 @@ namespace MobileDeployment.Helper.Include
                 mProfileEnable = this.mProfileEnable,
                 ParserVersion = this.ParserVersion,
                 _Generator = this._Generator,
+                GeneratorFormatting = this.GeneratorFormatting,
 
                 mNotification = this.mNotification.Clone(),
                 mOutput = this.mOutput.Clone(),
