@@ -70,8 +70,11 @@ namespace MobileDeployment.SubScreen
             if (!string.IsNullOrEmpty(ProjectLocation))
             {
                 CopyInfo info = new CopyInfo { OpenPath = ProjectLocation };
-                // Slot 0 (Description.json) sets model, reader and SDK that the later slots read.
-                for (int index = Global.XML_DESCRIPTION; index <= Global.XML_EINK; index++)
+                // Slot 0 (Description.json) sets model, reader and SDK that the later slots read; slot 24 resets
+                // the app list that a version 0 project's slots 1 and 2 then fill, so it is read before them.
+                IEnumerable<int> order = new[] { Global.XML_DESCRIPTION, Global.XML_PROGRAM }
+                    .Concat(Enumerable.Range(1, Global.XML_EINK).Where(i => i != Global.XML_PROGRAM));
+                foreach (int index in order)
                 {
                     MDSErr err = MDSHelper.ReadSettingFile(index, ref info);
                     if (err != MDSErr.NONE)
@@ -221,6 +224,11 @@ namespace MobileDeployment.SubScreen
             CopyInfo info = new CopyInfo { SourcePath = folder, Encryped = MDSHelper.GetEncryped() };
             for (int index = Global.XML_DESCRIPTION; index <= Global.XML_EINK; index++)
             {
+                // Global.InitialModule makes no trigger or SIP data for RS20: none is written.
+                if (MDSHelper.GetModelID() == DeviceModel.Device_RS20 && (index == Global.XML_SOFTWARE_TRIGGER || index == Global.XML_SIP_CONTROL))
+                {
+                    continue;
+                }
                 MDSErr err = MDSHelper.WriteSettingFile(index, info);
                 if (err != MDSErr.NONE)
                 {

@@ -55,6 +55,8 @@ namespace MobileDeployment.Helper.Document
                     if (mm.mSymbology.ReaderID == 0)
                         mm.mSymbology.ReaderID = _Common.ReaderID;
                     mm.mSymbology.CheckAllSymbology();
+                    if (mm.mFormatting == null)
+                        mm.mFormatting = new List<ReaderFormatting>();
                     SysBarcode = new ReaderProfileList();
                     SysBarcode.Add(mm);
                 } else {

@@ -113,6 +113,7 @@ namespace MobileDeployment.Helper.Document
             }
 
             // Entity.json
+            EntityBase.Collect.Clear();
             if (!ReplaceParameters(ref SysTerminal))
             {
                 // EntityFilename begins with a backslash, so it is appended straight to the

@@ -156,6 +156,9 @@ namespace MobileDeployment.Helper.Include
                 enable = this.enable,
                 convertToUpcEan = this.convertToUpcEan,
                 securityLevel = this.securityLevel,
+                selectionCodeID = this.selectionCodeID,
+                transmitCheckDigit = this.transmitCheckDigit,
+                transmitApplicationId = this.transmitApplicationId,
                 generator = this.generator,
             };
         }

@@ -70,7 +70,7 @@ namespace MobileDeployment.Helper.Include
         {
             laserOnTime = 3000;
             redundancyLevel = 1;
-            securityLevel = 1;
+            securityLevel = 0;
             triggerMode = 0;
             timeoutBetweenSameSymbol = 1000;
             timeoutPresentationMode = 60000;

@@ -774,7 +774,7 @@ namespace MobileDeployment.Helper.Inner
 
         /// <summary>
         /// A version not matched here falls back to the last option for that model. For example,
-        /// RK25 with "8.1" gives RK25_9N.
+        /// RK25 with "8.1" gives RK25_A11.
         /// </summary>
         public ClModel GetTargetModel()
         {
@@ -1486,6 +1486,8 @@ namespace MobileDeployment.Helper.Inner
                     // for the value each string gives.
                     info.Encryped = this.GetEncryped();
                     ADCSQL sqlHelper = ADCSQL.getInstance();
+                    // The opened project's own database (PROJECT_LOG_FILE), not the last one InitialModule made.
+                    sqlHelper.CreateDatabase(string.Format("{0}\\Log", info.OpenPath));
                     // The protect password comes from the project database, not from the
                     // description file. WriteSettingFile index 0 writes it back through
                     // UpdatePassword.
@@ -1703,6 +1705,7 @@ namespace MobileDeployment.Helper.Inner
                 case 9:
                     return this.TransferDoc.Open(path);
                 case 11:
+                    this.TEDoc.Common = this.CommonInfo;
                     return this.TEDoc.Open(path);
                 case 10:
                     return this.AppLockDoc.Open(path);

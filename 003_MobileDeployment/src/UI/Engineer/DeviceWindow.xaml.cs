@@ -9,6 +9,7 @@ using MobileDeployment.Model;
 using MobileDeployment.Helper.Inner;
 using Serilog;
 using System.Windows.Threading;
+using AndroidKeyEvent = MobileDeployment.Helper.Include.SystemKeyCode;
 
 namespace MobileDeployment.UI.Engineer
 {
