@@ -7,6 +7,7 @@ using MobileDeployment.Helper.Extern;
 using MobileDeployment.Helper.Inner;
 using MobileDeployment.Properties;
 using MobileDeployment.SubScreen;
+using Serilog;
 
 namespace MobileDeployment
 {
@@ -17,7 +18,7 @@ namespace MobileDeployment
     {
         public MainWindow()
         {
-            LogHelp.onResume();
+            StartLogging();
 
             Global MDSHelper = Global.getInstance();
             // The server root holds Properties.bin and the Languages and Font folders.
@@ -38,6 +39,19 @@ namespace MobileDeployment
             splash.ShowDialog();
 
             MainFrame.Navigate(new OpenPage());
+        }
+
+        /// <summary>
+        /// Serilog writes a daily file in the stored path when the LogFile setting is on.
+        /// </summary>
+        private static void StartLogging()
+        {
+            LoggerConfiguration configuration = new LoggerConfiguration().MinimumLevel.Debug();
+            if (Settings.Default.LogFile)
+            {
+                configuration.WriteTo.File(Path.Combine(App.GetStoredPath(), "MobileDeployment_.log"), rollingInterval: RollingInterval.Day);
+            }
+            Log.Logger = configuration.CreateLogger();
         }
 
         /// <summary>

@@ -497,8 +497,7 @@ namespace MobileDeployment
             attr.TopOfPage = title;
             attr.Destination = outputPath;
 
-            // Clear runs after AddTitleName, so the title has to survive Clear for it to reach the
-            // PDF.
+            // The title is on the attributes, so Clear does not remove it.
             tobarCode.Clear();
             // SDUpdate true only for a web-address package, so the device is told not to update
             // over the air and is given the address. Any other choice, including a local zip,
@@ -513,12 +512,11 @@ namespace MobileDeployment
                 tobarCode.AddItem(2L, true);
             }
 
-            // The generator result is logged only. The worker always reports MDSErr.NONE, so a
-            // failed generation still opens the folder on completion.
+            // A failed generation is reported as a write failure, so the folder is not opened.
             ADCtoBarcode.ToBarERR PDFRusult = tobarCode.GenerateBarcode(attr);
             Logger.WriteToLogFile(MDSHelper.LogFile, System.String.Format("Create {0} = {1}", outputPath, PDFRusult));
 
-            e.Result = MDSErr.NONE;
+            e.Result = PDFRusult == ADCtoBarcode.ToBarERR.ToBarERR_OK ? MDSErr.NONE : MDSErr.FILE_WRITE_FAIL;
 
             Logger.WriteToLogFile(MDSHelper.LogFile, System.String.Format("[Get] PDF Error={0}", (int)(MDSErr)e.Result));
 
@@ -555,6 +553,11 @@ namespace MobileDeployment
                 {
                     ShowErrorMessage(MDSErr.MICROSOFT_EXCEPTION);
                 }
+            }
+            else if ((MDSErr)e.Result != MDSErr.NONE)
+            {
+                this.DisappearProgressArea();
+                ShowErrorMessage((MDSErr)e.Result);
             }
             else
             {

@@ -15,6 +15,7 @@ using MobileDeployment.Helper.Inner;
 using MobileDeployment.Model;
 using MobileDeployment.Properties;
 using Microsoft.Win32;
+using Configuration;
 
 namespace MobileDeployment
 {

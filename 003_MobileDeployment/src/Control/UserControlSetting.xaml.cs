@@ -11,6 +11,7 @@ using MobileDeployment.Dialogs;
 using MobileDeployment.Model;
 using MobileDeployment.Helper.Inner;
 using MobileDeployment.Helper.Extern;
+using Configuration;
 
 namespace MobileDeployment.Control
 {
