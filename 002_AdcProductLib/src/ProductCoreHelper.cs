@@ -11,7 +11,19 @@ namespace AdcProductLib
             TalvaVel,
             ValderiaWave,
             LANMEMEX,
-            Regal, CL, PELBEVIK, Newland, QuaveNia_ADC, UNION, TORRERO, XBOW, TYPE_RALRARIA, Industrial, EM, LUCAS, IxleraChina
+            Regal,
+            CL,
+            PELBEVIK,
+            Newland,
+            QuaveNia_ADC,
+            UNION,
+            TORRERO,
+            XBOW,
+            TYPE_RALRARIA,
+            Industrial,
+            EM,
+            LUCAS,
+            IxleraChina
         }
 
         /// <summary>

@@ -109,7 +109,7 @@ namespace MobileDeployment
             data.ProjectName = name;
             data.DeviceName = target.ModelName;
             data.DeviceVer = (cbo_os.SelectedItem as ComboBoxStringItem)?.Value ?? string.Empty;
-            data.Common.ReaderID = (cbo_reader.SelectedItem as ComboBoxIntegerItem)?.Value ?? 99;
+            data.Common.ReaderID = (cbo_reader.SelectedItem as ComboBoxIntegerItem)?.Value ?? Helper.Include.CoreDefinition.NoReader;
             data.Common.KeypadMapping = (cbo_keypad.SelectedItem as ComboBoxIntegerItem)?.Value ?? 0;
             data.UHFModule = target.UHF ? (cbo_uhf.SelectedItem as ComboBoxStringItem)?.Value : string.Empty;
             data.UHFCountryCode = "US";

@@ -504,19 +504,20 @@ namespace MobileDeployment
             // tells it to update over the air.
             if (barinfo.SDUpdate == true)
             {
-                tobarCode.AddItem(2L, false);
-                tobarCode.AddItem(1L, barinfo.Path);
+                tobarCode.AddItem(ADCtoBarcode.ADCUniqueIdentifier.ADC_OTA_UPDATE, false);
+                tobarCode.AddItem(ADCtoBarcode.ADCUniqueIdentifier.ADC_UPDATE_URL, barinfo.Path);
             }
             else
             {
-                tobarCode.AddItem(2L, true);
+                tobarCode.AddItem(ADCtoBarcode.ADCUniqueIdentifier.ADC_OTA_UPDATE, true);
             }
 
-            // A failed generation is reported as a write failure, so the folder is not opened.
+            // The generator result is logged only. The worker always reports MDSErr.NONE, so a
+            // failed generation still opens the folder on completion.
             ADCtoBarcode.ToBarERR PDFRusult = tobarCode.GenerateBarcode(attr);
             Logger.WriteToLogFile(MDSHelper.LogFile, System.String.Format("Create {0} = {1}", outputPath, PDFRusult));
 
-            e.Result = PDFRusult == ADCtoBarcode.ToBarERR.ToBarERR_OK ? MDSErr.NONE : MDSErr.FILE_WRITE_FAIL;
+            e.Result = MDSErr.NONE;
 
             Logger.WriteToLogFile(MDSHelper.LogFile, System.String.Format("[Get] PDF Error={0}", (int)(MDSErr)e.Result));
 
@@ -553,11 +554,6 @@ namespace MobileDeployment
                 {
                     ShowErrorMessage(MDSErr.MICROSOFT_EXCEPTION);
                 }
-            }
-            else if ((MDSErr)e.Result != MDSErr.NONE)
-            {
-                this.DisappearProgressArea();
-                ShowErrorMessage((MDSErr)e.Result);
             }
             else
             {

@@ -64,7 +64,7 @@ namespace MobileDeployment
             }
             catch (Exception ex)
             {
-                LoggerManager.Print(ex);
+                Helper.Inner.LoggerManager.Print(ex);
             }
             return IntPtr.Zero;
         }

@@ -116,10 +116,6 @@ namespace MaterialDesignThemes.Wpf
         {
             if (e.Key == Key.Enter)
                 CommitText();
-            else if (e.Key == Key.Up)
-                Value += 1;
-            else if (e.Key == Key.Down)
-                Value -= 1;
         }
     }
 }

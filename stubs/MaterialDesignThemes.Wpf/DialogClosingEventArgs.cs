@@ -18,7 +18,7 @@ namespace MaterialDesignThemes.Wpf
         /// <summary>The CommandParameter of the CloseDialogCommand that asked to close.</summary>
         public object Parameter { get; }
 
-        public bool IsCancelled { get; private set; }
+        internal bool IsCancelled { get; private set; }
 
         /// <summary>Keeps the dialog open.</summary>
         public void Cancel()

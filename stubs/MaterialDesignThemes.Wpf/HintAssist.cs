@@ -62,8 +62,6 @@ namespace MaterialDesignThemes.Wpf
                 textBox.TextChanged += (s, e) => adorner.InvalidateVisual();
             else if (element is PasswordBox passwordBox)
                 passwordBox.PasswordChanged += (s, e) => adorner.InvalidateVisual();
-            else if (element is ComboBox comboBox)
-                comboBox.SelectionChanged += (s, e) => adorner.InvalidateVisual();
             element.IsVisibleChanged += (s, e) => adorner.InvalidateVisual();
         }
 
@@ -82,8 +80,6 @@ namespace MaterialDesignThemes.Wpf
                         return string.IsNullOrEmpty(textBox.Text);
                     case PasswordBox passwordBox:
                         return string.IsNullOrEmpty(passwordBox.Password);
-                    case ComboBox comboBox:
-                        return comboBox.SelectedItem == null && string.IsNullOrEmpty(comboBox.Text);
                     default:
                         return false;
                 }

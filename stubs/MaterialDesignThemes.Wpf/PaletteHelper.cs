@@ -8,7 +8,6 @@ namespace MaterialDesignThemes.Wpf
     {
         internal const string PrimaryLightKey = "PrimaryHueLightBrush";
         internal const string PrimaryMidKey = "PrimaryHueMidBrush";
-        internal const string PrimaryDarkKey = "PrimaryHueDarkBrush";
         internal const string PrimaryMidForegroundKey = "PrimaryHueMidForegroundBrush";
         internal const string BackgroundKey = "MaterialDesignBackground";
         internal const string PaperKey = "MaterialDesignPaper";
@@ -22,7 +21,6 @@ namespace MaterialDesignThemes.Wpf
             theme.SetPrimaryColor(Color.FromRgb(0x67, 0x3A, 0xB7));
             theme.PrimaryLight = Read(PrimaryLightKey, theme.PrimaryLight);
             theme.PrimaryMid = Read(PrimaryMidKey, theme.PrimaryMid);
-            theme.PrimaryDark = Read(PrimaryDarkKey, theme.PrimaryDark);
             theme.PrimaryMidForeground = Read(PrimaryMidForegroundKey, theme.PrimaryMidForeground);
             theme.Background = Read(BackgroundKey, theme.Background);
             theme.Paper = Read(PaperKey, theme.Paper);
@@ -36,7 +34,6 @@ namespace MaterialDesignThemes.Wpf
             ResourceDictionary resources = Application.Current.Resources;
             Write(resources, PrimaryLightKey, theme.PrimaryLight);
             Write(resources, PrimaryMidKey, theme.PrimaryMid);
-            Write(resources, PrimaryDarkKey, theme.PrimaryDark);
             Write(resources, PrimaryMidForegroundKey, theme.PrimaryMidForeground);
             Write(resources, BackgroundKey, theme.Background);
             Write(resources, PaperKey, theme.Paper);

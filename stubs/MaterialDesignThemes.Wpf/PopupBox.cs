@@ -1,4 +1,4 @@
-// Stands in for MaterialDesignThemes: a button that opens its PopupContent in a popup.
+// Stands in for MaterialDesignThemes: the popup box whose IsPopupOpen Symbology1DPage's wheel handler closes.
 using System.Windows;
 using System.Windows.Controls;
 
@@ -6,23 +6,9 @@ namespace MaterialDesignThemes.Wpf
 {
     public class PopupBox : ContentControl
     {
-        public static readonly DependencyProperty PopupContentProperty = DependencyProperty.Register(
-            nameof(PopupContent), typeof(object), typeof(PopupBox), new PropertyMetadata(null));
-
         public static readonly DependencyProperty IsPopupOpenProperty = DependencyProperty.Register(
             nameof(IsPopupOpen), typeof(bool), typeof(PopupBox),
             new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
-
-        static PopupBox()
-        {
-            DefaultStyleKeyProperty.OverrideMetadata(typeof(PopupBox), new FrameworkPropertyMetadata(typeof(PopupBox)));
-        }
-
-        public object PopupContent
-        {
-            get => GetValue(PopupContentProperty);
-            set => SetValue(PopupContentProperty, value);
-        }
 
         public bool IsPopupOpen
         {

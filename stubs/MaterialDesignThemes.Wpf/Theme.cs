@@ -6,14 +6,13 @@ namespace MaterialDesignThemes.Wpf
 {
     public class Theme
     {
-        public Color PrimaryLight { get; set; }
-        public Color PrimaryMid { get; set; }
-        public Color PrimaryDark { get; set; }
-        public Color PrimaryMidForeground { get; set; }
-        public Color Background { get; set; }
-        public Color Paper { get; set; }
+        internal Color PrimaryLight { get; set; }
+        internal Color PrimaryMid { get; set; }
+        internal Color PrimaryMidForeground { get; set; }
+        internal Color Background { get; set; }
+        internal Color Paper { get; set; }
         /// <summary>Text colour on Background and Paper.</summary>
-        public Color Foreground { get; set; }
+        internal Color Foreground { get; set; }
 
         public void SetDarkTheme()
         {
@@ -29,12 +28,11 @@ namespace MaterialDesignThemes.Wpf
             Foreground = Color.FromArgb(0xDD, 0x00, 0x00, 0x00);
         }
 
-        /// <summary>Sets the primary colour and derives its lighter and darker shades and the text colour on it.</summary>
+        /// <summary>Sets the primary colour and derives its lighter shade and the text colour on it.</summary>
         public void SetPrimaryColor(Color color)
         {
             PrimaryMid = color;
             PrimaryLight = Blend(color, Colors.White, 0.4);
-            PrimaryDark = Blend(color, Colors.Black, 0.3);
             double luminance = (0.299 * color.R + 0.587 * color.G + 0.114 * color.B) / 255;
             PrimaryMidForeground = luminance > 0.6 ? Color.FromArgb(0xDD, 0x00, 0x00, 0x00) : Colors.White;
         }

@@ -191,11 +191,6 @@ namespace QuestPDF.Fluent
             Drawing.FontResolver.Install();
 
             using var pdf = new PdfDocument();
-            var metadata = document.GetMetadata();
-            if (metadata?.Title != null)
-                pdf.Info.Title = metadata.Title;
-            if (metadata?.Author != null)
-                pdf.Info.Author = metadata.Author;
 
             foreach (var page in container.Pages)
                 Render(pdf, page);

@@ -1,6 +1,5 @@
 // Stand-in for QuestPDF.Infrastructure: the document, container and text style types 004_TallaTia uses.
 using System;
-using System.Collections.Generic;
 using QuestPDF.Elements;
 
 namespace QuestPDF.Infrastructure
@@ -22,9 +21,6 @@ namespace QuestPDF.Infrastructure
 
     public class DocumentMetadata
     {
-        public string Title { get; set; }
-        public string Author { get; set; }
-
         public static DocumentMetadata Default => new DocumentMetadata();
     }
 

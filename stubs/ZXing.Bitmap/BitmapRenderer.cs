@@ -9,9 +9,6 @@ namespace ZXing.Rendering
 {
     public class BitmapRenderer : IBarcodeRenderer<Bitmap>
     {
-        public Color Foreground { get; set; } = Color.Black;
-        public Color Background { get; set; } = Color.White;
-
         public Bitmap Render(BitMatrix matrix, BarcodeFormat format, string content)
             => Render(matrix, format, content, null);
 
@@ -24,7 +21,7 @@ namespace ZXing.Rendering
             try
             {
                 var row = new int[width];
-                int black = Foreground.ToArgb(), white = Background.ToArgb();
+                int black = Color.Black.ToArgb(), white = Color.White.ToArgb();
                 for (int y = 0; y < height; y++)
                 {
                     for (int x = 0; x < width; x++)

@@ -1,11 +1,14 @@
 // Stand-in for AlternativeFile\adb.exe (Android Debug Bridge), so the program's device code runs without a
 // device. It emulates one device whose storage is a folder: by default "device" beside this exe, or the folder
 // named by the environment variable ADB_STAND_IN_DEVICE. Device paths map into it (/sdcard -> storage/emulated/0).
-// It answers the command forms MobileDeployment's AdbCommand sends:
+// It answers the command forms MobileDeployment's AdbCommand and ConnectManager send:
 //   devices [-l], start-server, kill-server, tcpip, connect, disconnect, push, pull,
 //   shell getprop | ls -l /storage | dumpsys battery | rm -r | mkdir -p | screencap -p | screenrecord | am | input
-// Properties come from <device>\getprop.txt ("name=value" lines) over the defaults below; a file
-// <device>\unauthorized makes the device unauthorized. Every command line is recorded in <device>\commands.log.
+// The device's state is files in its folder: getprop.txt ("name=value" lines) over the defaults below,
+// battery.txt ("key: value" lines, as dumpsys prints them) over the defaults below, screen.png and screen.mp4 (what
+// screencap and screenrecord take; without them they fail), tcpip (the port "tcpip" opened), connected (the addresses
+// "connect" joined, listed by "devices"), and a file "unauthorized" making the device unauthorized.
+// Every command line is recorded in <device>\commands.log.
 // An "am broadcast -a <package>.<Command>" copies the files under <device>\agent\<Command>\ into /sdcard/ADC/,
 // the way the ADC client on a device answers its Get... commands.
 // Put in place: build this project and copy its output (adb.exe and the files beside it) into the
@@ -31,6 +34,7 @@ namespace AdbStandIn
                 Root = Path.Combine(AppContext.BaseDirectory, "device");
             }
             Directory.CreateDirectory(Local("/storage/emulated/0"));
+            Directory.CreateDirectory(Local("/storage/self"));
             File.AppendAllText(Path.Combine(Root, "commands.log"), string.Join(" ", args) + NL);
 
             if (args.Length == 0)
@@ -43,17 +47,19 @@ namespace AdbStandIn
                 case "devices":
                     return Devices(args.Contains("-l"));
                 case "start-server":
+                    return 0;
                 case "kill-server":
+                    // The network connections live in the server, so they end with it.
+                    File.Delete(Path.Combine(Root, "connected"));
                     return 0;
                 case "tcpip":
+                    File.WriteAllText(Path.Combine(Root, "tcpip"), args.Length > 1 ? args[1] : "5555");
                     Write("restarting in TCP mode port: " + (args.Length > 1 ? args[1] : "5555") + NL);
                     return 0;
                 case "connect":
-                    Write("connected to " + (args.Length > 1 ? args[1] : string.Empty) + NL);
-                    return 0;
+                    return args.Length > 1 ? Connect(args[1]) : 1;
                 case "disconnect":
-                    Write("disconnected " + (args.Length > 1 ? args[1] : string.Empty) + NL);
-                    return 0;
+                    return args.Length > 1 ? Disconnect(args[1]) : 1;
                 case "push":
                     return args.Length >= 3 ? Push(args[1], args[2]) : 1;
                 case "pull":
@@ -61,7 +67,7 @@ namespace AdbStandIn
                 case "shell":
                     return Shell(string.Join(" ", args.Skip(1)).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
                 default:
-                    Write("adb: unknown command " + args[0] + NL);
+                    Console.Error.Write("adb: unknown command " + args[0] + NL);
                     return 1;
             }
         }
@@ -84,40 +90,109 @@ namespace AdbStandIn
                 ["ro.custom.version.release"] = "RS35_11_0001",
                 ["ro.serialno"] = "RS35EMU000000001",
                 ["sys.device.id"] = "RS35EMU000000001",
-                ["persist.sys.rfid.rate"] = string.Empty,
             };
-            string file = Path.Combine(Root, "getprop.txt");
+            return State(props, "getprop.txt", '=');
+        }
+
+        private static Dictionary<string, string> Battery()
+        {
+            var battery = new Dictionary<string, string>
+            {
+                ["AC powered"] = "false",
+                ["USB powered"] = "true",
+                ["level"] = "100",
+            };
+            return State(battery, "battery.txt", ':');
+        }
+
+        /// <summary>
+        /// The values of a state file of the device ("name{separator}value" lines) over the defaults.
+        /// </summary>
+        private static Dictionary<string, string> State(Dictionary<string, string> values, string name, char separator)
+        {
+            string file = Path.Combine(Root, name);
             if (File.Exists(file))
             {
                 foreach (string line in File.ReadAllLines(file))
                 {
-                    int index = line.IndexOf('=');
+                    int index = line.IndexOf(separator);
                     if (index > 0)
                     {
-                        props[line.Substring(0, index).Trim()] = line.Substring(index + 1).Trim();
+                        values[line.Substring(0, index).Trim()] = line.Substring(index + 1).Trim();
                     }
                 }
             }
-            return props;
+            return values;
+        }
+
+        private static List<string> Connected()
+        {
+            string file = Path.Combine(Root, "connected");
+            return File.Exists(file) ? File.ReadAllLines(file).Where(l => l.Length > 0).ToList() : new List<string>();
+        }
+
+        /// <summary>
+        /// Joins the device over the network when "tcpip" opened the port the address names.
+        /// </summary>
+        private static int Connect(string address)
+        {
+            string port = Path.Combine(Root, "tcpip");
+            if (!address.Contains(':'))
+            {
+                address += ":5555";
+            }
+            if (!File.Exists(port) || File.ReadAllText(port).Trim() != address.Substring(address.LastIndexOf(':') + 1))
+            {
+                Write(string.Format("failed to connect to '{0}': Connection refused{1}", address, NL));
+                return 1;
+            }
+            var connected = Connected();
+            if (connected.Contains(address))
+            {
+                Write("already connected to " + address + NL);
+                return 0;
+            }
+            connected.Add(address);
+            File.WriteAllLines(Path.Combine(Root, "connected"), connected);
+            Write("connected to " + address + NL);
+            return 0;
+        }
+
+        private static int Disconnect(string address)
+        {
+            var connected = Connected();
+            if (!connected.Remove(address))
+            {
+                Console.Error.WriteLine(string.Format("error: no such device '{0}'", address));
+                return 1;
+            }
+            File.WriteAllLines(Path.Combine(Root, "connected"), connected);
+            Write("disconnected " + address + NL);
+            return 0;
         }
 
         private static int Devices(bool detail)
         {
             var props = Properties();
-            string serial = props["ro.serialno"];
+            var serials = new List<string> { props["ro.serialno"] };
+            serials.AddRange(Connected());
+            bool unauthorized = File.Exists(Path.Combine(Root, "unauthorized"));
             Write("List of devices attached" + NL);
-            if (File.Exists(Path.Combine(Root, "unauthorized")))
+            for (int i = 0; i < serials.Count; i++)
             {
-                Write(serial.PadRight(22) + " unauthorized" + (detail ? " usb:1-1 transport_id:1" : string.Empty) + NL);
-            }
-            else if (detail)
-            {
-                Write(string.Format("{0} device product:{1} model:{2} device:{3} transport_id:1{4}", serial.PadRight(22),
-                    props["ro.product.name"], props["ro.product.model"].Replace(' ', '_'), props["ro.product.device"], NL));
-            }
-            else
-            {
-                Write(serial + "\tdevice" + NL);
+                if (!detail)
+                {
+                    Write(serials[i] + "\t" + (unauthorized ? "unauthorized" : "device") + NL);
+                }
+                else if (unauthorized)
+                {
+                    Write(string.Format("{0} unauthorized transport_id:{1}{2}", serials[i].PadRight(22), i + 1, NL));
+                }
+                else
+                {
+                    Write(string.Format("{0} device product:{1} model:{2} device:{3} transport_id:{4}{5}", serials[i].PadRight(22),
+                        props["ro.product.name"], props["ro.product.model"].Replace(' ', '_'), props["ro.product.device"], i + 1, NL));
+                }
             }
             Write(NL);
             return 0;
@@ -140,16 +215,43 @@ namespace AdbStandIn
             return Path.Combine(new[] { Root }.Concat(parts).ToArray());
         }
 
-        private static void CopyDirectory(string source, string destination)
+        /// <summary>
+        /// Copies a folder tree and returns the number of files copied.
+        /// </summary>
+        private static int CopyDirectory(string source, string destination)
         {
             Directory.CreateDirectory(destination);
+            int count = 0;
             foreach (string file in Directory.GetFiles(source))
             {
                 File.Copy(file, Path.Combine(destination, Path.GetFileName(file)), true);
+                count++;
             }
             foreach (string folder in Directory.GetDirectories(source))
             {
-                CopyDirectory(folder, Path.Combine(destination, Path.GetFileName(folder)));
+                count += CopyDirectory(folder, Path.Combine(destination, Path.GetFileName(folder)));
+            }
+            return count;
+        }
+
+        /// <summary>
+        /// Copies one file in blocks, writing "[ nn%] name" after each block as adb redraws its progress line.
+        /// </summary>
+        private static void CopyWithProgress(string source, string destination, string name)
+        {
+            using (var input = File.OpenRead(source))
+            using (var output = File.Create(destination))
+            {
+                var buffer = new byte[64 * 1024];
+                long done = 0;
+                int read;
+                Write(string.Format("[{0,3}%] {1}\r", 0, name));
+                while ((read = input.Read(buffer, 0, buffer.Length)) > 0)
+                {
+                    output.Write(buffer, 0, read);
+                    done += read;
+                    Write(string.Format("[{0,3}%] {1}\r", done * 100 / input.Length, name));
+                }
             }
         }
 
@@ -157,7 +259,7 @@ namespace AdbStandIn
         {
             if (!File.Exists(local) && !Directory.Exists(local))
             {
-                Write(string.Format("adb: error: cannot stat '{0}': No such file or directory{1}", local, NL));
+                Console.Error.Write(string.Format("adb: error: cannot stat '{0}': No such file or directory{1}", local, NL));
                 return 1;
             }
             string target = Local(remote);
@@ -165,20 +267,18 @@ namespace AdbStandIn
             {
                 target = Path.Combine(target, Path.GetFileName(local.TrimEnd('\\', '/')));
             }
+            int count;
             if (Directory.Exists(local))
             {
-                CopyDirectory(local, target);
+                count = CopyDirectory(local, target);
             }
             else
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(local, target, true);
+                CopyWithProgress(local, target, remote);
+                count = 1;
             }
-            foreach (int percent in new[] { 0, 50, 100 })
-            {
-                Write(string.Format("[{0,3}%] {1}\r", percent, remote));
-            }
-            Write(string.Format("{0}: 1 file pushed.{1}", local, NL));
+            Write(string.Format("{0}: {1} file{2} pushed.{3}", local, count, count == 1 ? string.Empty : "s", NL));
             return 0;
         }
 
@@ -187,9 +287,10 @@ namespace AdbStandIn
             string source = Local(remote);
             string name = Path.GetFileName(source);
             string target = Directory.Exists(local) ? Path.Combine(local, name) : local;
+            int count = 1;
             if (Directory.Exists(source))
             {
-                CopyDirectory(source, target);
+                count = CopyDirectory(source, target);
             }
             else if (File.Exists(source))
             {
@@ -199,10 +300,10 @@ namespace AdbStandIn
             }
             else
             {
-                Write(string.Format("adb: error: failed to stat remote object '{0}': No such file or directory{1}", remote, NL));
+                Console.Error.Write(string.Format("adb: error: failed to stat remote object '{0}': No such file or directory{1}", remote, NL));
                 return 1;
             }
-            Write(string.Format("{0}: 1 file pulled.{1}", remote, NL));
+            Write(string.Format("{0}: {1} file{2} pulled.{3}", remote, count, count == 1 ? string.Empty : "s", NL));
             return 0;
         }
 
@@ -236,10 +337,11 @@ namespace AdbStandIn
                 case "dumpsys":
                     if (cmd.Length > 1 && cmd[1] == "battery")
                     {
-                        Write("Current Battery Service state:" + NL + "  AC powered: false" + NL + "  USB powered: true" + NL +
-                              "  Wireless powered: false" + NL + "  status: 2" + NL + "  health: 2" + NL + "  present: true" + NL +
-                              "  level: 87" + NL + "  scale: 100" + NL + "  voltage: 4120" + NL + "  temperature: 280" + NL +
-                              "  technology: Li-ion" + NL);
+                        Write("Current Battery Service state:" + NL);
+                        foreach (var pair in Battery())
+                        {
+                            Write(string.Format("  {0}: {1}{2}", pair.Key, pair.Value, NL));
+                        }
                     }
                     return 0;
                 case "rm":
@@ -259,25 +361,31 @@ namespace AdbStandIn
                     Directory.CreateDirectory(Local(cmd.Last()));
                     return 0;
                 case "screencap":
-                    {
-                        string path = Local(cmd.Last());
-                        Directory.CreateDirectory(Path.GetDirectoryName(path));
-                        File.WriteAllBytes(path, Convert.FromBase64String(
-                            "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="));
-                        return 0;
-                    }
+                    return Screen("screen.png", cmd.Last());
                 case "screenrecord":
-                    {
-                        string path = Local(cmd.Last());
-                        Directory.CreateDirectory(Path.GetDirectoryName(path));
-                        File.WriteAllBytes(path, new byte[0]);
-                        return 0;
-                    }
+                    return Screen("screen.mp4", cmd.Last());
                 case "am":
                     return ActivityManager(cmd);
                 default:
                     return 0;
             }
+        }
+
+        /// <summary>
+        /// The device's screen (a file of its state) saved at the device path; a device without one has no display.
+        /// </summary>
+        private static int Screen(string state, string remote)
+        {
+            string screen = Path.Combine(Root, state);
+            if (!File.Exists(screen))
+            {
+                Console.Error.WriteLine("Error: no display");
+                return 1;
+            }
+            string path = Local(remote);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.Copy(screen, path, true);
+            return 0;
         }
 
         /// <summary>
@@ -288,23 +396,19 @@ namespace AdbStandIn
             string path = Local(remote);
             if (!Directory.Exists(path))
             {
-                Write(string.Format("ls: {0}: No such file or directory{1}", remote, NL));
+                Console.Error.Write(string.Format("ls: {0}: No such file or directory{1}", remote, NL));
                 return 1;
             }
-            var names = Directory.GetDirectories(path).Select(Path.GetFileName).ToList();
-            if (remote.TrimEnd('/') == "/storage" && !names.Contains("self"))
+            var folders = new DirectoryInfo(path).GetDirectories().OrderBy(d => d.Name, StringComparer.Ordinal).ToList();
+            var files = new DirectoryInfo(path).GetFiles().OrderBy(f => f.Name, StringComparer.Ordinal).ToList();
+            Write("total " + (folders.Count + files.Count) + NL);
+            foreach (var folder in folders)
             {
-                names.Add("self");
+                Write(string.Format("drwxr-xr-x 4 root sdcard_rw 4096 {0:yyyy-MM-dd HH:mm} {1}{2}", folder.LastWriteTime, folder.Name, NL));
             }
-            names.Sort(StringComparer.Ordinal);
-            Write("total " + names.Count + NL);
-            foreach (string name in names)
+            foreach (var file in files)
             {
-                Write(string.Format("drwxr-xr-x 4 root sdcard_rw 4096 2024-01-01 00:00 {0}{1}", name, NL));
-            }
-            foreach (string file in Directory.GetFiles(path).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal))
-            {
-                Write(string.Format("-rw-rw---- 1 root sdcard_rw 0 2024-01-01 00:00 {0}{1}", file, NL));
+                Write(string.Format("-rw-rw---- 1 root sdcard_rw {0} {1:yyyy-MM-dd HH:mm} {2}{3}", file.Length, file.LastWriteTime, file.Name, NL));
             }
             return 0;
         }

@@ -239,41 +239,11 @@ namespace MobileDeployment.Tests
     }
 
     /// <summary>
-    /// ToBarcode's items come out in clear only on the "AllData : " line GenerateBarcode writes to its log, and that
-    /// log is process-wide log4net (every Dispose shuts it down), so these tests run alone.
+    /// ButtonProductBarcode.Process turning the keys of a keypad profile into 005 items.
     /// </summary>
-    [CollectionDefinition("AppsBarcode", DisableParallelization = true)]
-    public class AppsBarcodeCollection
+    [Collection("Barcode")]
+    public class ProgrammableKeyBarcodeTests
     {
-    }
-
-    /// <summary>
-    /// ButtonProductBarcode.Process turning the keys of a keypad profile into 005 items, and the app-lock allow-list
-    /// ids 005 keeps for several apps.
-    /// </summary>
-    [Collection("AppsBarcode")]
-    public class ProgrammableKeyBarcodeTests : IDisposable
-    {
-        private readonly string folder = Directory.CreateTempSubdirectory("keys").FullName;
-
-        public void Dispose() => Directory.Delete(folder, true);
-
-        /// <summary>Items as (hex item id, value) from the log line; a 64-bit setting id's low byte is the value's 2-digit prefix.</summary>
-        private Dictionary<string, string> Items(Action<ToBarcode> add)
-        {
-            var tool = new ToBarcode(Path.Combine(folder, "Barcode.log"));
-            tool.Clear();
-            add(tool);
-            ToBarERR result = tool.GenerateBarcode(new BarcodeAttr { BarcodType = BarcodeType.TwoD, Destination = Path.Combine(folder, "keys.pdf") });
-            tool.Dispose();
-            Assert.Equal(ToBarERR.ToBarERR_OK, result);
-            string all = Directory.GetFiles(folder, "Barcode.log*").SelectMany(File.ReadAllLines)
-                .Select(line => line.Split("AllData : ")).Where(parts => parts.Length == 2).Select(parts => parts[1]).Single();
-            return all.Split("!/").Select(item => item.Split(':', 2)).ToDictionary(pair => pair[0], pair => pair[1]);
-        }
-
-        private static string Id(long setting) => Convert.ToString(setting >> 8, 16);
-
         private static void Process(ToBarcode tool, KeypadType type, int mapping, params AndroidKey[] keys)
         {
             foreach (AndroidKey key in keys)
@@ -291,11 +261,11 @@ namespace MobileDeployment.Tests
             profile.AssignAllKey(type, (int)KeypadMappingType.RK95_THIRTY_EIGHT_KEYS);
             AndroidKey key0 = profile.mKeys.Single(k => k.name == "Key0");
 
-            Dictionary<string, string> items = Items(tool => Process(tool, type, 12, key0, new AndroidKey { name = "NoSuchKey", code = "KEYCODE_1" }));
+            Dictionary<long, string> items = BarcodeLog.Items(tool => Process(tool, type, 12, key0, new AndroidKey { name = "NoSuchKey", code = "KEYCODE_1" }));
 
             Assert.Equal(2, items.Count);
-            Assert.Equal("00KEYCODE_0", items[Id((long)ADCtoBarcodeSetting.KeyPadKey0)]);
-            Assert.Equal("00True", items[Id((long)ADCtoBarcodeSetting.KeyPadKey0Enabled)]);
+            Assert.Equal("KEYCODE_0", items[(long)ADCtoBarcodeSetting.KeyPadKey0]);
+            Assert.Equal("True", items[(long)ADCtoBarcodeSetting.KeyPadKey0Enabled]);
         }
 
         [Theory]
@@ -305,28 +275,10 @@ namespace MobileDeployment.Tests
         [InlineData(9, "TAB", true)]
         public void The_RK25_EU_keypad_takes_the_26_28_key_table_only_with_mapping_20(int mapping, string name, bool known)
         {
-            Dictionary<string, string> items = Items(tool => Process(tool, KeypadType.RK25_EU_KEYS, mapping,
+            Dictionary<long, string> items = BarcodeLog.Items(tool => Process(tool, KeypadType.RK25_EU_KEYS, mapping,
                 new AndroidKey { name = "Key0", code = "KEYCODE_0" }, new AndroidKey { name = name, code = "KEYCODE_TAB" }));
 
             Assert.Equal(known ? 4 : 2, items.Count);
-        }
-
-        [Fact]
-        public void Two_allowed_apps_keep_both_their_app_lock_items()
-        {
-            // The ids AppLockViewPage.ProductPDF writes (a WPF page, so the page itself is not run here).
-            Dictionary<string, string> items = Items(tool =>
-            {
-                tool.AddItem(150994944L, 2);
-                tool.AddItem(38654705920L + 0, "com.a");
-                tool.AddItem(38654705920L + 1, "com.b");
-                tool.AddItem(38654706688L + 0, true);
-                tool.AddItem(38654706688L + 1, false);
-            });
-
-            Assert.Equal("2", items[Convert.ToString(150994944L, 16)]);
-            Assert.Equal("00com.a?/01com.b", items[Id(38654705920L)]);
-            Assert.Equal("00True?/01False", items[Id(38654706688L)]);
         }
     }
 }

@@ -278,30 +278,33 @@ namespace MobileDeployment.Tests
     /// <summary>
     /// ToBarcode keeps its items private and has no decode path for its DES payload; the one place the items come out
     /// in clear is the "AllData : " line GenerateBarcode writes to the log the caller names (ProjectPage passes the
-    /// project's barcode log). That log is process-wide log4net, so this collection runs alone.
+    /// project's barcode log). That log is process-wide log4net, so the barcode tests of every area run alone, in this
+    /// one collection.
     /// </summary>
-    [CollectionDefinition("DeviceBarcode", DisableParallelization = true)]
-    public class DeviceBarcodeCollection
+    [CollectionDefinition("Barcode", DisableParallelization = true)]
+    public class BarcodeCollection
     {
     }
 
-    [Collection("DeviceBarcode")]
-    public class DeviceBarcodeTests
+    internal static class BarcodeLog
     {
-        /// <summary>Items as (id as passed to AddItem, value) from the log line; the low byte is the 2-digit prefix AddItem puts on the value.</summary>
-        private static Dictionary<long, string> Items(Action<ToBarcode> add)
+        /// <summary>Items as (id as passed to AddItem, value) from the log line; the low byte is the 2-digit prefix AddItem puts on the value. None when the tool was given nothing.</summary>
+        public static Dictionary<long, string> Items(Action<ToBarcode> add)
         {
-            string folder = Directory.CreateTempSubdirectory("devicebc").FullName;
+            string folder = Directory.CreateTempSubdirectory("barcode").FullName;
             try
             {
                 var tool = new ToBarcode(Path.Combine(folder, "Barcode.log"));
                 tool.Clear();
                 add(tool);
-                Assert.Equal(ToBarERR.ToBarERR_OK, tool.GenerateBarcode(new BarcodeAttr { BarcodType = BarcodeType.TwoD, Destination = Path.Combine(folder, "WiFi.pdf") }));
+                ToBarERR result = tool.GenerateBarcode(new BarcodeAttr { BarcodType = BarcodeType.TwoD, Destination = Path.Combine(folder, "Items.pdf") });
                 tool.Dispose();
+                var items = new Dictionary<long, string>();
+                if (result == ToBarERR.ToBarERR_PARAMETER)
+                    return items;
+                Assert.Equal(ToBarERR.ToBarERR_OK, result);
                 string all = Directory.GetFiles(folder, "Barcode.log*").SelectMany(File.ReadAllLines)
                     .Select(line => line.Split("AllData : ")).Where(parts => parts.Length == 2).Select(parts => parts[1]).Single();
-                var items = new Dictionary<long, string>();
                 foreach (string item in all.Split("!/"))
                 {
                     string[] keyValue = item.Split(':', 2);
@@ -317,7 +320,11 @@ namespace MobileDeployment.Tests
                 Directory.Delete(folder, true);
             }
         }
+    }
 
+    [Collection("Barcode")]
+    public class DeviceBarcodeTests
+    {
         [Theory]
         [InlineData("12.0", true)]
         [InlineData("11.0", false)]
@@ -331,7 +338,7 @@ namespace MobileDeployment.Tests
                 IPType = 1, Address = "10.0.0.5", Gateway = "10.0.0.1", PrefixLength = 24, DNS1 = "10.0.0.2", Privacy = 1
             };
 
-            Dictionary<long, string> items = Items(tool => WifiProductBarcode.Process(ref tool, config, 1));
+            Dictionary<long, string> items = BarcodeLog.Items(tool => WifiProductBarcode.Process(ref tool, config, 1));
 
             var expected = new Dictionary<long, string>
             {
@@ -353,7 +360,7 @@ namespace MobileDeployment.Tests
             using var project = new DeviceProject("RK25", "12.0");
             var config = new WiFiConfiguration { SSID = "Guest", SecurityType = 0 };
 
-            Dictionary<long, string> items = Items(tool => WifiProductBarcode.Process(ref tool, config, 0));
+            Dictionary<long, string> items = BarcodeLog.Items(tool => WifiProductBarcode.Process(ref tool, config, 0));
 
             Assert.Equal(new Dictionary<long, string> { [0x0601000100] = "Guest", [0x0601000200] = "0", [0x0601000300] = "", [0x0601000400] = "", [0x0601000500] = "False" }.OrderBy(i => i.Key),
                 items.OrderBy(i => i.Key));

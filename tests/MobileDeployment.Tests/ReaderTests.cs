@@ -203,49 +203,18 @@ namespace MobileDeployment.Tests
     }
 
     /// <summary>
-    /// ToBarcode's items come out in clear only on the "AllData : " line GenerateBarcode writes to its log, which is
-    /// process-wide log4net: this collection runs alone.
-    /// </summary>
-    [CollectionDefinition("ReaderBarcode", DisableParallelization = true)]
-    public class ReaderBarcodeCollection
-    {
-    }
-
-    /// <summary>
     /// ReaderProfilePage.ProductPDF's job: ReaderProductBarcode.Process turning one profile at its slot into 005 items.
     /// </summary>
-    [Collection("ReaderBarcode")]
+    [Collection("Barcode")]
     public class ReaderBarcodeTests
     {
         /// <summary>Items as (id as passed to AddItem, value); none when the tool was given nothing.</summary>
         private static Dictionary<long, string> Items(ReaderDefinition profile, int slot, bool forced, out int groups)
         {
-            string folder = Directory.CreateTempSubdirectory("readerbc").FullName;
-            try
-            {
-                var tool = new ToBarcode(Path.Combine(folder, "Barcode.log"));
-                tool.Clear();
-                groups = ReaderProductBarcode.Process(ref tool, profile, slot, forced);
-                ToBarERR result = tool.GenerateBarcode(new BarcodeAttr { BarcodType = BarcodeType.TwoD, Destination = Path.Combine(folder, "Reader.pdf") });
-                tool.Dispose();
-                var items = new Dictionary<long, string>();
-                if (result == ToBarERR.ToBarERR_PARAMETER)
-                    return items;
-                Assert.Equal(ToBarERR.ToBarERR_OK, result);
-                string all = Directory.GetFiles(folder, "Barcode.log*").SelectMany(File.ReadAllLines)
-                    .Select(line => line.Split("AllData : ")).Where(parts => parts.Length == 2).Select(parts => parts[1]).Single();
-                foreach (string item in all.Split("!/"))
-                {
-                    string[] keyValue = item.Split(':', 2);
-                    foreach (string value in keyValue[1].Split("?/"))
-                        items.Add((Convert.ToInt64(keyValue[0], 16) << 8) + int.Parse(value.Substring(0, 2)), value.Substring(2));
-                }
-                return items;
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
+            int count = 0;
+            Dictionary<long, string> items = BarcodeLog.Items(tool => count = ReaderProductBarcode.Process(ref tool, profile, slot, forced));
+            groups = count;
+            return items;
         }
 
         private static ReaderDefinition Profile(int readerId) => new ReaderDefinition(readerId) { mProfileName = "P" };

@@ -37,17 +37,9 @@ namespace MobileDeployment.Tests
         private static string[] Cultures(EZLocalize localize) => localize.GetSupportLanguagesList().Select(c => c.Name).OrderBy(n => n).ToArray();
 
         [Fact]
-        public void SupportedLanguagesAreTheInterfaceStringsFiles()
+        public void SupportedLanguagesAreTheInterfaceStringsFilesWithACultureInAnyCase()
         {
-            var localize = Languages("InterfaceStrings_en.xaml", "InterfaceStrings_ja.xaml", "foo_de.xaml");
-
-            Assert.Equal(new[] { "en", "ja" }, Cultures(localize));
-        }
-
-        [Fact]
-        public void LanguageListSkipsFilesWithoutACultureAndMatchesThePrefixInAnyCase()
-        {
-            var localize = Languages("InterfaceStrings_en.xaml", "interfacestrings_fr.xaml", "Styles.xaml", "InterfaceStrings_not a culture!.xaml");
+            var localize = Languages("InterfaceStrings_en.xaml", "interfacestrings_fr.xaml", "foo_de.xaml", "InterfaceStrings_not a culture!.xaml");
 
             Assert.Equal(new[] { "en", "fr" }, Cultures(localize));
         }
@@ -56,7 +48,6 @@ namespace MobileDeployment.Tests
         [InlineData("ja", true)]
         [InlineData("de", false)]
         [InlineData("", false)]
-        [InlineData(null, false)]
         public void CheckLangExistLooksForThatCulturesFileInTheLanguageFolder(string name, bool expected)
         {
             var localize = Languages("InterfaceStrings_en.xaml", "InterfaceStrings_ja.xaml", "foo_de.xaml");

@@ -162,7 +162,7 @@ namespace MobileDeployment.Tests
         }
 
         [Fact]
-        public void Settings_older_than_2_0_move_protection_and_volume_up_escape_into_the_new_places()
+        public void Settings_older_than_2_0_move_protection_and_volume_up_escape_into_the_new_places_dropping_any_earlier_script()
         {
             var old = new TESettingV2();
             old.Common.SettingVersion = "1.0";
@@ -172,6 +172,7 @@ namespace MobileDeployment.Tests
             string file = Path.Combine(folder, "TE_settings.json");
             File.WriteAllText(file, JsonConvert.SerializeObject(old));
             var document = new Helper.Document.TerminalDocument();
+            document.GetEntityData().Collect.Add(new ADCScript { HexCode = "539", NewValue = "connect", Remark = "P1", Category = 1 });
 
             Assert.Equal(MDSErr.NONE, document.Open(file));
 
@@ -182,22 +183,7 @@ namespace MobileDeployment.Tests
             Assert.Equal(string.Empty, data.Protect.Password);
             Assert.Contains(document.GetEntityData().Collect, s => s.HexCode == "24" && s.NewValue == "hex:0x1B" && s.Category == 0);
             Assert.Contains(document.GetEntityData().Collect, s => s.HexCode == "66" && s.NewValue == "0x61,0x62" && s.Remark == "ENTER");
-        }
-
-        [Fact]
-        public void An_old_project_opened_after_another_keeps_none_of_its_key_script()
-        {
-            var old = new TESettingV2();
-            old.Common.SettingVersion = "1.0";
-            old.SETTINGS.Add(new TE_setting { VTVolumeUpEsc = true });
-            string file = Path.Combine(folder, "TE_settings.json");
-            File.WriteAllText(file, JsonConvert.SerializeObject(old));
-            var document = new Helper.Document.TerminalDocument();
-            document.GetEntityData().Collect.Add(new ADCScript { HexCode = "539", NewValue = "connect", Remark = "P1", Category = 1 });
-
-            document.Open(file);
-
-            Assert.Equal("24", document.GetEntityData().Collect.Single().HexCode);
+            Assert.DoesNotContain(document.GetEntityData().Collect, s => s.HexCode == "539");
         }
 
         [Fact]
@@ -261,38 +247,18 @@ namespace MobileDeployment.Tests
     }
 
     /// <summary>
-    /// ToBarcode's items come out in clear only on the "AllData : " line GenerateBarcode writes to its log, which is
-    /// process-wide log4net (every Dispose shuts it down): this collection runs alone.
-    /// </summary>
-    [CollectionDefinition("TerminalBarcode", DisableParallelization = true)]
-    public class TerminalBarcodeCollection
-    {
-    }
-
-    /// <summary>
     /// TerminalMainPage.ProductPDF's job: TEProductBarcode.Process turning a ticked session at its index into 005 items,
     /// plus the TE count and version items.
     /// </summary>
-    [Collection("TerminalBarcode")]
+    [Collection("Barcode")]
     public class TerminalBarcodeTests : IDisposable
     {
         private readonly string folder = Directory.CreateTempSubdirectory("tebc").FullName;
 
         public void Dispose() => Directory.Delete(folder, true);
 
-        /// <summary>The items ToBarcode was given, read back from its own log ("AllData : key:value!/..."), keyed by identifier; each value keeps the 2-digit session prefix AddItem puts on it.</summary>
-        private Dictionary<long, List<string>> Items(Action<ToBarcode> add)
-        {
-            string log = Path.Combine(folder, "Barcode_V1.log");
-            var tool = new ToBarcode(log);
-            add(tool);
-            tool.GenerateBarcode(new BarcodeAttr { BarcodType = BarcodeType.TwoD, Destination = Path.Combine(folder, "TE(2D).pdf") });
-            tool.Dispose();
-            string data = File.ReadAllLines(log).Single(line => line.Contains("AllData : "));
-            return data.Substring(data.IndexOf("AllData : ") + 10).Split("!/")
-                .Select(item => item.Split(':', 2))
-                .ToDictionary(pair => Convert.ToInt64(pair[0], 16), pair => pair[1].Split("?/").ToList());
-        }
+        /// <summary>The key of an item of the session at index as BarcodeLog.Items gives it.</summary>
+        private static long Id(long identifier, int index) => (identifier << 8) + index;
 
         [Fact]
         public void A_ticked_vt_session_gives_its_items_under_its_session_byte_and_no_tn_items()
@@ -300,22 +266,22 @@ namespace MobileDeployment.Tests
             var session = new TE_setting();
             session.LoadKeyMapping(13, 0);
 
-            var items = Items(tool =>
+            var items = BarcodeLog.Items(tool =>
             {
                 TEProductBarcode.Process(ref tool, session, 2);
                 tool.AddItem((long)ADCTags.ADC_TE_Count, 3);
                 tool.AddItem((long)ADCTags.ADC_TE_Ver, "2.0");
             });
 
-            Assert.Equal(new[] { "020" }, items[ADCUniqueIdentifier.TE_ISTN]);
-            Assert.Equal(new[] { "02vt100" }, items[ADCUniqueIdentifier.TE_TERMNAME]);
-            Assert.Equal(new[] { "0223" }, items[ADCUniqueIdentifier.TE_TELNETPORT]);
-            Assert.Equal(new[] { "02#00FF00" }, items[ADCUniqueIdentifier.TE_FONTCOLOR]);
-            Assert.DoesNotContain(ADCUniqueIdentifier.TE_TERMNAMETN, items.Keys);
-            Assert.DoesNotContain(ADCUniqueIdentifier.TE_TELANGUAGE, items.Keys);
-            Assert.DoesNotContain(ADCUniqueIdentifier.TE_ERRORROWINDEX, items.Keys);
-            Assert.EndsWith("3", items[ADCUniqueIdentifier.TE_SESSION_NUM].Single());
-            Assert.EndsWith("2.0", items[ADCUniqueIdentifier.TE_SETTING_VERSION].Single());
+            Assert.Equal("0", items[Id(ADCUniqueIdentifier.TE_ISTN, 2)]);
+            Assert.Equal("vt100", items[Id(ADCUniqueIdentifier.TE_TERMNAME, 2)]);
+            Assert.Equal("23", items[Id(ADCUniqueIdentifier.TE_TELNETPORT, 2)]);
+            Assert.Equal("#00FF00", items[Id(ADCUniqueIdentifier.TE_FONTCOLOR, 2)]);
+            Assert.DoesNotContain(Id(ADCUniqueIdentifier.TE_TERMNAMETN, 2), items.Keys);
+            Assert.DoesNotContain(Id(ADCUniqueIdentifier.TE_TELANGUAGE, 2), items.Keys);
+            Assert.DoesNotContain(Id(ADCUniqueIdentifier.TE_ERRORROWINDEX, 2), items.Keys);
+            Assert.Equal("3", items[(long)ADCTags.ADC_TE_Count]);
+            Assert.Equal("2.0", items[(long)ADCTags.ADC_TE_Ver]);
         }
 
         [Fact]
@@ -324,13 +290,13 @@ namespace MobileDeployment.Tests
             var session = new TE_setting { isTN = 1, TermNameTN = "ibm5250" };
             session.LoadKeyMapping(13, 0);
 
-            var items = Items(tool => TEProductBarcode.Process(ref tool, session, 0));
+            var items = BarcodeLog.Items(tool => TEProductBarcode.Process(ref tool, session, 0));
 
-            Assert.Equal(new[] { "001" }, items[ADCUniqueIdentifier.TE_ISTN]);
-            Assert.Equal(new[] { "00ibm5250" }, items[ADCUniqueIdentifier.TE_TERMNAMETN]);
-            Assert.Equal(new[] { "0023" }, items[ADCUniqueIdentifier.TE_ERRORROWINDEX]);
-            Assert.DoesNotContain(ADCUniqueIdentifier.TE_TERMNAME, items.Keys);
-            Assert.DoesNotContain(ADCUniqueIdentifier.TE_LINEBUFFER, items.Keys);
+            Assert.Equal("1", items[Id(ADCUniqueIdentifier.TE_ISTN, 0)]);
+            Assert.Equal("ibm5250", items[Id(ADCUniqueIdentifier.TE_TERMNAMETN, 0)]);
+            Assert.Equal("23", items[Id(ADCUniqueIdentifier.TE_ERRORROWINDEX, 0)]);
+            Assert.DoesNotContain(Id(ADCUniqueIdentifier.TE_TERMNAME, 0), items.Keys);
+            Assert.DoesNotContain(Id(ADCUniqueIdentifier.TE_LINEBUFFER, 0), items.Keys);
         }
 
         [Theory]
@@ -347,9 +313,9 @@ namespace MobileDeployment.Tests
             session.g_ReaderParam.goodFeedBackSoundPath = remote;
             int queued = global.GetBarcodeFileList().Count;
 
-            var items = Items(tool => TEProductBarcode.Process(ref tool, session, 1));
+            var items = BarcodeLog.Items(tool => TEProductBarcode.Process(ref tool, session, 1));
 
-            Assert.Equal(new[] { fetched ? "01" + remote : "01" }, items[ADCUniqueIdentifier.TE_GOODFEEDBACKSOUNDPATH]);
+            Assert.Equal(fetched ? remote : string.Empty, items[Id(ADCUniqueIdentifier.TE_GOODFEEDBACKSOUNDPATH, 1)]);
             Assert.Equal(queued + (fetched ? 1 : 0), global.GetBarcodeFileList().Count);
         }
     }

@@ -54,8 +54,8 @@ namespace MobileDeployment.Control
 			chk_traffic.IsChecked = new bool?(settings.Ssh_ReKey1G);
 			var tempVar = settings.Ssh_ProxyType;
 			var tempVar2 = "SOCKS4";
-			// The stored proxy type is compared ordinally, case-sensitively, against the resource
-			// strings. Any other value, including null, selects index 0. The indexes must match
+			// The stored proxy type is compared ordinally, case-sensitively, against the names
+			// GetProxyType writes. Any other value, including null, selects index 0. The indexes must match
 			// the ones GetProxyType returns.
 			if (string.Compare(tempVar, tempVar2 == null ? "" : tempVar2.ToString()) == 0)
 			{

@@ -246,7 +246,7 @@ namespace MobileDeployment.Control
             string cfgpath = MDSHelper.GetFolderLocation(3009, false);
             try
             {
-                // Rows are appended to the shared transfer list held under key 9. If that list is
+                // Pending rows of the transfer list under key 9 are replaced by this page's. If that list is
                 // null nothing is saved, but the method still returns true. It returns false only
                 // when an exception is caught.
                 TransferList list = MDSHelper.GetApplicationData(9) as TransferList;
@@ -570,7 +570,7 @@ namespace MobileDeployment.Control
 
         private void Item_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // Only changes to the barcode tick are forwarded, as id 14, together with the new
+            // Only changes to the barcode tick are forwarded, as id 12, together with the new
             // ticked state.
             if (e.PropertyName == "Generator")
             {

@@ -175,7 +175,7 @@ namespace MobileDeployment.Control
                 App.UpdateRegistry();
             }
 
-            MDSHelper.SetRootFolder(2001, txt_path.Text);
+            MDSHelper.SetRootFolder(EnumFolder.AssetsDeployment, txt_path.Text);
 
             DialogAgent.ShowMessage(Application.Current.FindResource("STR_SettingsSaved") as string, "SettingHost");
         }
@@ -318,7 +318,7 @@ namespace MobileDeployment.Control
             }
 
             bool b = false;
-            var logFiles = Directory.GetFiles(MDSHelper.GetFolderLocation(2001, false), "*.log").ToList();
+            var logFiles = Directory.GetFiles(MDSHelper.GetFolderLocation(EnumFolder.AssetsDeployment, false), "*.log").ToList();
             if (logFiles.Count != 0)
             {
                 foreach (var fileName in logFiles)

@@ -89,13 +89,13 @@ namespace GaldeVik.Declare
 
         RS20_A16 = 90,
 
-        TK93_A8,
+        TK93_A8 = 100,
 
-        TC51_A3,
+        TC51_A3 = 110,
 
-        TC51_A6,
+        TC51_A6 = 111,
 
-        TK95_A6,
+        TK95_A6 = 120,
     }
 
     /// <summary>

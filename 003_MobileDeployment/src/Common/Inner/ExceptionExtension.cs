@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using MobileDeployment.Helper.Inner;
 
 namespace MobileDeployment.Common.Inner
 {

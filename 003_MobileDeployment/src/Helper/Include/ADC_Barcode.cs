@@ -1,3 +1,5 @@
+using ADCtoBarcode;
+
 namespace MobileDeployment.Helper.Include
 {
     /// <summary>
@@ -8,14 +10,14 @@ namespace MobileDeployment.Helper.Include
     {
         public enum Command : long
         {
-            ExtracerBarcodeWifiCount = 0x06000001,          // WIFI_RECORD_NUM
-            ExtracerBarcodeWifiCertCount = 0x10400000,      // CERTIFICATION_NUM
-            ExtracerBarcodeWifiIndex3000 = 0x1040000100,    // CERTIFICATION_NAME
-            ExtracerBarcodeWifiIndex3001 = 0x1040000200,    // CERTIFICATION_FILEPATH
-            ExtracerBarcodeWifiIndex3002 = 0x1040000300,    // CERTIFICATION_LOCALPATH
-            ExtracerBarcodeWifiIndex3003 = 0x1040000400,    // CERTIFICATION_PASSWORD
-            ExtracerBarcodeWifiIndex3004 = 0x1040000500,    // CERTIFICATION_TYPE
-            ExtracerBarcodeWifiIndex3005 = 0x1040000600     // CERTIFICATION_CONTENT
+            ExtracerBarcodeWifiCount = ADCUniqueIdentifier.WIFI_RECORD_NUM,
+            ExtracerBarcodeWifiCertCount = ADCUniqueIdentifier.CERTIFICATION_NUM,
+            ExtracerBarcodeWifiIndex3000 = ADCUniqueIdentifier.CERTIFICATION_NAME << 8,
+            ExtracerBarcodeWifiIndex3001 = ADCUniqueIdentifier.CERTIFICATION_FILEPATH << 8,
+            ExtracerBarcodeWifiIndex3002 = ADCUniqueIdentifier.CERTIFICATION_LOCALPATH << 8,
+            ExtracerBarcodeWifiIndex3003 = ADCUniqueIdentifier.CERTIFICATION_PASSWORD << 8,
+            ExtracerBarcodeWifiIndex3004 = ADCUniqueIdentifier.CERTIFICATION_TYPE << 8,
+            ExtracerBarcodeWifiIndex3005 = ADCUniqueIdentifier.CERTIFICATION_CONTENT << 8
         }
     }
 }

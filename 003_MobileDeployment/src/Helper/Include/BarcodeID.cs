@@ -1,3 +1,5 @@
+using ADCtoBarcode;
+
 namespace MobileDeployment.Helper.Include
 {
     /// <summary>
@@ -5,14 +7,14 @@ namespace MobileDeployment.Helper.Include
     /// </summary>
     public enum BarcodeID
     {
-        SIP_CONTROL_ENABLE = 0x0F000001,
-        SIP_CONTROL_SIZE_SELECTION = 0x0F000002,
-        SIP_CONTROL_AUTO_START = 0x0F000003,
-        SIP_CONTROL_FORCE = 0x0F000004,
-        SIP_CONTROL_KEYBOARD1 = 0x0F000005,
-        SIP_CONTROL_KEYBOARD2 = 0x0F000006,
-        SOFTWARE_TRIGGER_ENABLE = 0x0C000001,
-        SOFTWARE_TRIGGER_SIZE_SELECTION = 0x0C000002,
-        SOFTWARE_TRIGGER_AUTO_START = 0x0C000003
+        SIP_CONTROL_ENABLE = (int)ADCUniqueIdentifier.SIP_CONTROL_ENABLE,
+        SIP_CONTROL_SIZE_SELECTION = (int)ADCUniqueIdentifier.SIP_CONTROL_SIZE,
+        SIP_CONTROL_AUTO_START = (int)ADCUniqueIdentifier.SIP_CONTROL_AUTOSTART,
+        SIP_CONTROL_FORCE = (int)ADCUniqueIdentifier.SIP_CONTROL_FORCE,
+        SIP_CONTROL_KEYBOARD1 = (int)ADCUniqueIdentifier.SIP_CONTROL_KEYBOARD1,
+        SIP_CONTROL_KEYBOARD2 = (int)ADCUniqueIdentifier.SIP_CONTROL_KEYBOARD2,
+        SOFTWARE_TRIGGER_ENABLE = (int)ADCUniqueIdentifier.SW_TRIGGER_ENABLE,
+        SOFTWARE_TRIGGER_SIZE_SELECTION = (int)ADCUniqueIdentifier.SW_TRIGGER_SIZE,
+        SOFTWARE_TRIGGER_AUTO_START = (int)ADCUniqueIdentifier.SW_TRIGGER_AUTOSTART
     }
 }

@@ -1,3 +1,5 @@
+using ADCtoBarcode;
+
 namespace MobileDeployment.Helper.Include
 {
     /// <summary>
@@ -6,8 +8,8 @@ namespace MobileDeployment.Helper.Include
     /// </summary>
     public enum BarcodeSuffix : long
     {
-        ButtonKeyCodeItem = 0x0B00000100L,
-        ButtonKeyNameItem = 0x0B00000200L,
-        ButtonWakeupItem = 0x0B00000300L
+        ButtonKeyCodeItem = ADCUniqueIdentifier.BUTTON_KEYCODE << 8,
+        ButtonKeyNameItem = ADCUniqueIdentifier.BUTTON_KEYNAME << 8,
+        ButtonWakeupItem = ADCUniqueIdentifier.BUTTON_WAKEUP << 8
     }
 }

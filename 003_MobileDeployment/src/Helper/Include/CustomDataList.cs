@@ -1,3 +1,5 @@
+using MobileDeployment.Helper.Inner;
+
 namespace MobileDeployment.Helper.Include
 {
     /// <summary>
@@ -5,6 +7,6 @@ namespace MobileDeployment.Helper.Include
     /// </summary>
     public enum CustomDataList
     {
-        Custom = 22
+        Custom = Global.XML_CUSTOMIZE
     }
 }

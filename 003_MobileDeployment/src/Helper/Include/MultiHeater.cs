@@ -1,3 +1,5 @@
+using ADCtoBarcode;
+
 namespace MobileDeployment.Helper.Include
 {
     /// <summary>
@@ -5,7 +7,7 @@ namespace MobileDeployment.Helper.Include
     /// </summary>
     public enum MultiHeater
     {
-        MASTER_SWITCH = 0x0E000014,             // ENTERPRISE_MASTER_SWITCH
-        PROFILE_COUNTER = 0x0E000015            // ENTERPRISE_HEATER_PROFILE_NUM
+        MASTER_SWITCH = (int)ADCUniqueIdentifier.ENTERPRISE_MASTER_SWITCH,
+        PROFILE_COUNTER = (int)ADCUniqueIdentifier.ENTERPRISE_HEATER_PROFILE_NUM
     }
 }

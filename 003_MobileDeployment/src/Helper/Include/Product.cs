@@ -1,3 +1,5 @@
+using ADCtoBarcode;
+
 namespace MobileDeployment.Helper.Include
 {
     /// <summary>
@@ -8,14 +10,14 @@ namespace MobileDeployment.Helper.Include
     {
         public enum ID : long
         {
-            CellularCount = 0x07000000,                 // CELLULAR_NUM
-            CellularEntryName = 0x0700000100,           // CELLULAR_ENTRYNAME
-            CellularUserName = 0x0700000200,            // CELLULAR_USERNAME
-            CellularPassword = 0x0700000300,            // CELLULAR_PASSWORD
-            CellularApn = 0x0700000400,                 // CELLULAR_ACCESSPOINT
-            CellularProtocol = 0x0700000600,            // CELLULAR_PROTOCOL
-            CellularRoamingProtocol = 0x0700000700,     // CELLULAR_ROAMING_PROTOCOL
-            CellularType = 0x0700000800                 // CELLULAR_TYPE
+            CellularCount = ADCUniqueIdentifier.CELLULAR_NUM,
+            CellularEntryName = ADCUniqueIdentifier.CELLULAR_ENTRYNAME << 8,
+            CellularUserName = ADCUniqueIdentifier.CELLULAR_USERNAME << 8,
+            CellularPassword = ADCUniqueIdentifier.CELLULAR_PASSWORD << 8,
+            CellularApn = ADCUniqueIdentifier.CELLULAR_ACCESSPOINT << 8,
+            CellularProtocol = ADCUniqueIdentifier.CELLULAR_PROTOCOL << 8,
+            CellularRoamingProtocol = ADCUniqueIdentifier.CELLULAR_ROAMING_PROTOCOL << 8,
+            CellularType = ADCUniqueIdentifier.CELLULAR_TYPE << 8
         }
     }
 }

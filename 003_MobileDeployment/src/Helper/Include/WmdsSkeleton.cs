@@ -1,3 +1,5 @@
+using ADCtoBarcode;
+
 namespace MobileDeployment.Helper.Include
 {
     /// <summary>
@@ -5,8 +7,8 @@ namespace MobileDeployment.Helper.Include
     /// </summary>
     public enum WmdsSkeleton
     {
-        SvpAgentBroadcastTcpPort = 0x10200001,      // WMDS_BROADCAST_SERVERPORT
-        SvpAgentDeploymentIpAddress = 0x10200002,   // WMDS_DEPLOYMENT_SERVERIP
-        SvpAgentDeploymentTcpPort = 0x10200003      // WMDS_DEPLOYMENT_SERVERPORT
+        SvpAgentBroadcastTcpPort = (int)ADCUniqueIdentifier.WMDS_BROADCAST_SERVERPORT,
+        SvpAgentDeploymentIpAddress = (int)ADCUniqueIdentifier.WMDS_DEPLOYMENT_SERVERIP,
+        SvpAgentDeploymentTcpPort = (int)ADCUniqueIdentifier.WMDS_DEPLOYMENT_SERVERPORT
     }
 }

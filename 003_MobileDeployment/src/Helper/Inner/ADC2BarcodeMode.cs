@@ -5,6 +5,6 @@ namespace MobileDeployment.Helper.Inner
     /// </summary>
     public enum ADC2BarcodeMode
     {
-        Enable = 1
+        Enable = (int)WORK_MODE.Kiosk
     }
 }

@@ -5,6 +5,6 @@ namespace MobileDeployment.Helper.Inner
     /// </summary>
     public static class ADCModuleID
     {
-        public const int Apps = 24;
+        public const int Apps = Global.XML_PROGRAM;
     }
 }

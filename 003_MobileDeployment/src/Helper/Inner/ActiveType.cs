@@ -5,6 +5,6 @@ namespace MobileDeployment.Helper.Inner
     /// </summary>
     public enum ActiveType
     {
-        OnlyAction = 28
+        OnlyAction = Global.XML_ACTION
     }
 }

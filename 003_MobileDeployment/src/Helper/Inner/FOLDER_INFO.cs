@@ -1,3 +1,5 @@
+using MobileDeployment.Helper.Route;
+
 namespace MobileDeployment.Helper.Inner
 {
     /// <summary>
@@ -5,8 +7,8 @@ namespace MobileDeployment.Helper.Inner
     /// </summary>
     public enum FOLDER_INFO
     {
-        SSH = 2004,
-        PDF_FOLDER = 2009,
-        TE_FOLDER = 3008
+        SSH = ProjectRoute.PROJECT_SSH,
+        PDF_FOLDER = ProjectRoute.PROJECT_DOCUMENT,
+        TE_FOLDER = AndroidRoute.ANDROID_SSH
     }
 }

@@ -1,3 +1,5 @@
+using MobileDeployment.Helper.Route;
+
 namespace MobileDeployment.Helper.Inner
 {
     public static class FileBuffer
@@ -8,8 +10,8 @@ namespace MobileDeployment.Helper.Inner
         /// </summary>
         public enum TYPE
         {
-            TERMINAL_EMU = 11,
-            TERMINAL_EMU_JSON = 2003
+            TERMINAL_EMU = Global.XML_TERMINAL,
+            TERMINAL_EMU_JSON = ProjectRoute.PROJECT_WAV
         }
     }
 }

@@ -1,3 +1,5 @@
+using MobileDeployment.Helper.Include;
+
 namespace MobileDeployment.Helper.Inner
 {
     /// <summary>
@@ -6,9 +8,9 @@ namespace MobileDeployment.Helper.Inner
     /// </summary>
     public enum KeyPadMapping
     {
-        KeyPadMapping_VT100_HBM_9700A = 3,
-        KeyPadMapping_VT100_HBM_RK95_AppKeypad = 13,
-        KeyPadMapping_VT100_HBM_RK95_NewLine = 14,
-        KeyPadMapping_VT100_HBM_9800AU = 15
+        KeyPadMapping_VT100_HBM_9700A = (int)KeypadMappingType.THIRTY_KEYS,
+        KeyPadMapping_VT100_HBM_RK95_AppKeypad = (int)KeypadMappingType.RK95_FIFTY_TWO_KEYS_US,
+        KeyPadMapping_VT100_HBM_RK95_NewLine = (int)KeypadMappingType.RK95_FIFTY_TWO_KEYS_JP,
+        KeyPadMapping_VT100_HBM_9800AU = (int)KeypadMappingType.RK95_FIFTY_TWO_KEYS_FR
     }
 }

@@ -1,3 +1,5 @@
+using MobileDeployment.Helper.Route;
+
 namespace MobileDeployment.Helper.Inner
 {
     /// <summary>
@@ -6,7 +8,7 @@ namespace MobileDeployment.Helper.Inner
     /// </summary>
     public enum MDSFolderId
     {
-        QRCODE = 2006,
-        ARCHIVE_SETUP = 2009
+        QRCODE = ProjectRoute.PROJECT_LOG_FILE,
+        ARCHIVE_SETUP = ProjectRoute.PROJECT_DOCUMENT
     }
 }

@@ -1,3 +1,5 @@
+using MobileDeployment.Helper.Route;
+
 namespace MobileDeployment.Helper.Inner
 {
     /// <summary>
@@ -5,9 +7,9 @@ namespace MobileDeployment.Helper.Inner
     /// </summary>
     public enum PathType
     {
-        Temp_ActionType = 2001,
-        Program_PdfRoute = 2006,
-        Temp_PdfType = 2009,
-        Temp_Deploy = 3004
+        Temp_ActionType = ProjectRoute.PROJECT_ROOT,
+        Program_PdfRoute = ProjectRoute.PROJECT_LOG_FILE,
+        Temp_PdfType = ProjectRoute.PROJECT_DOCUMENT,
+        Temp_Deploy = AndroidRoute.ANDROID_ADC_SETTING
     }
 }

@@ -1918,7 +1918,7 @@ namespace MobileDeployment.UI.Flow
                     launch.Name = item.AutoRun.Filename;
                     launch.PackageName = item.AutoRun.FilePath;
                     launch.RunOnce = item.AutoRun.RunOnce;
-                    // Any run condition other than "Reboot" maps to Install.
+                    // Any run condition other than "Reboot" maps to Now.
                     if (String.Compare(item.AutoRun.RunContion, "Reboot") == 0)
                     {
                         launch.RunCondition = ClLaunchCondition.Reboot;

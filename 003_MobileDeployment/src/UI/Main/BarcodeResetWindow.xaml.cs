@@ -116,10 +116,7 @@ namespace MobileDeployment.UI.Main
 
       DisappearProgressArea();
       if (!MDSErr.NONE.Equals(e.Result))
-      {
-        Log.Error(string.Format("[PDF error] result={0}", e.Result));
         return;
-      }
       StdOut.OpenFolder(PdfPath);
 
       DialogResult = true;
@@ -253,8 +250,8 @@ namespace MobileDeployment.UI.Main
         };
 
         var input = await DialogHost.Show(new PdfInputDialog(viewModel), "ResetDialogHost");
-        // If the dialog is cancelled, the default destination from GetPdfInformation is used and
-        // the top-of-page text stays unset.
+        // If the dialog is cancelled, no destination is set, so the PDF is not written and the
+        // folder is not opened.
         if (object.Equals(true, input))
         {
           pdfInfo.Attributes.Destination = Path.Combine(pdfInfo.OpenFolder, viewModel.Text1 + ".pdf");

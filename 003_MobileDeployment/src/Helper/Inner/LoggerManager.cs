@@ -3,7 +3,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using Serilog;
 
-namespace MobileDeployment
+namespace MobileDeployment.Helper.Inner
 {
     /// <summary>
     /// Writes a caught exception to the Serilog log with the place it was caught.
