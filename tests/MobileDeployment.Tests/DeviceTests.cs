@@ -303,22 +303,33 @@ namespace MobileDeployment.Tests
                 if (result == ToBarERR.ToBarERR_PARAMETER)
                     return items;
                 Assert.Equal(ToBarERR.ToBarERR_OK, result);
-                string all = Directory.GetFiles(folder, "Barcode.log*").SelectMany(File.ReadAllLines)
-                    .Select(line => line.Split("AllData : ")).Where(parts => parts.Length == 2).Select(parts => parts[1]).Single();
-                foreach (string item in all.Split("!/"))
-                {
-                    string[] keyValue = item.Split(':', 2);
-                    foreach (string value in keyValue[1].Split("?/"))
-                    {
-                        items.Add((Convert.ToInt64(keyValue[0], 16) << 8) + int.Parse(value.Substring(0, 2)), value.Substring(2));
-                    }
-                }
-                return items;
+                return Read(Path.Combine(folder, "Barcode.log"));
             }
             finally
             {
                 Directory.Delete(folder, true);
             }
+        }
+
+        /// <summary>The one "AllData" line (the items as "hexkey:value" joined by "!/") a ToBarcode given this log path wrote.</summary>
+        public static string AllData(string logPath)
+        {
+            return Directory.GetFiles(Path.GetDirectoryName(logPath), Path.GetFileName(logPath) + "*").SelectMany(File.ReadAllLines)
+                .Select(line => line.Split("AllData : ")).Where(parts => parts.Length == 2).Select(parts => parts[1]).Single();
+        }
+
+        private static Dictionary<long, string> Read(string logPath)
+        {
+            var items = new Dictionary<long, string>();
+            foreach (string item in AllData(logPath).Split("!/"))
+            {
+                string[] keyValue = item.Split(':', 2);
+                foreach (string value in keyValue[1].Split("?/"))
+                {
+                    items.Add((Convert.ToInt64(keyValue[0], 16) << 8) + int.Parse(value.Substring(0, 2)), value.Substring(2));
+                }
+            }
+            return items;
         }
     }
 

@@ -22,7 +22,7 @@ namespace MobileDeployment.Tests
     /// to its folder (plain or AES as CopyInfo allows) and opened again, documents falling back to their defaults,
     /// the project database's tables, and the project barcode sheet.
     /// </summary>
-    [Collection("Global")]
+    [Collection("Barcode")]
     public class ProjectTests : IDisposable
     {
         private readonly string folder = Directory.CreateTempSubdirectory("project").FullName;
@@ -153,12 +153,12 @@ namespace MobileDeployment.Tests
         /// hands its items to one ToBarcode through the generators it calls, then GenerateBarcode with the project's
         /// GetPdfInformation. History is the Properties.bin option HideOptionWindow sets.
         /// </summary>
-        private static ToBarERR ProjectSheet(Global global, string ssid, out PdfInfo pdfInfo)
+        private ToBarERR ProjectSheet(Global global, string ssid, out PdfInfo pdfInfo)
         {
             TalvavelProduct.GetEnhanceOption();
             TalvavelProduct.SetEnhanceOption(1, true);
             pdfInfo = global.GetPdfInformation(BarcodeType.TwoD, true);
-            var AdcB = new ToBarcode(string.Empty);
+            var AdcB = new ToBarcode(Path.Combine(folder, "Barcode.log"));
             AdcB.Clear();
             global.GetBarcodeFileList().Clear();
 
@@ -216,6 +216,11 @@ namespace MobileDeployment.Tests
                 Assert.Equal(string.Format("{0:D3}{1:D3}", i + 1, segments.Count), segments[i].Substring(2, 6));
             }
             Assert.Equal(segments.Count, ImageCount(pdfInfo.Attributes.Destination));
+            // What the segments encode: the Wi-Fi network, the reader profile's header and the system items.
+            string items = "!/" + BarcodeLog.AllData(Path.Combine(folder, "Barcode.log")) + "!/";
+            Assert.Contains("!/6010001:00Depot!/", items);
+            Assert.Contains("!/40000a0:00", items);
+            Assert.Contains(string.Format("!/a00000e:{0}!/", ((SystemSetting)global.GetApplicationData(Global.XML_SETTING)).Display.Sleep), items);
         }
 
         [Fact]
