@@ -45,7 +45,10 @@ namespace MobileDeployment
             cbo_reader.SelectedIndex = 0;
 
             List<ComboBoxIntegerItem> keypads = new List<ComboBoxIntegerItem>();
-            keypads.Add(new ComboBoxIntegerItem() { Text = (string)Application.Current.FindResource("STR_None"), Value = 0 });
+            if (target.Keypad_ID.Count == 0)
+            {
+                keypads.Add(new ComboBoxIntegerItem() { Text = (string)Application.Current.FindResource("STR_None"), Value = 0 });
+            }
             foreach (int id in target.Keypad_ID)
             {
                 // Pane ids name their layout as STR_Keyboard_<keys>[_<model>], e.g. PANE_KEYBOARD_28_RK25.
@@ -93,7 +96,7 @@ namespace MobileDeployment
                 MessageBox.Show(this, (string)Application.Current.FindResource("MSG_InvalidCharacters") + Environment.NewLine + @"\ / : * ? "" < > |", title, MessageBoxButton.OK, MessageBoxImage.Warning);
                 return;
             }
-            if (Directory.Exists(Path.Combine(App.GetStoredPath(), name)))
+            if (File.Exists(Path.Combine(App.GetStoredPath(), name, "Description.json")))
             {
                 MessageBox.Show(this, (string)Application.Current.FindResource("MSG_DuplicateFile"), title, MessageBoxButton.OK, MessageBoxImage.Warning);
                 return;
@@ -118,6 +121,8 @@ namespace MobileDeployment
 
             MDSHelper.SetTransition(data);
             MDSHelper.InitialModule();
+            // Sets Description.json's keypad id from the mapping (InitialModule leaves it at Transition.KeypadType, 0).
+            MDSHelper.RebuildButtonAssignment(data.Common.KeypadMapping);
 
             DialogResult = true;
             Close();
