@@ -192,8 +192,15 @@ namespace MobileDeployment.SubScreen
                     ? ((SettingPage)system).AutoRotate
                     : (MDSHelper.GetApplicationData(Global.XML_SETTING) as SystemSetting)?.Display.AutoRotate ?? false;
             }
-            GridMain.Children.Clear();
-            GridMain.Children.Add(Current);
+            // Each module is added to GridMain once and only the current one is shown, so its Loaded runs once.
+            if (!GridMain.Children.Contains(Current))
+            {
+                GridMain.Children.Add(Current);
+            }
+            foreach (UIElement child in GridMain.Children)
+            {
+                child.Visibility = child == Current ? Visibility.Visible : Visibility.Collapsed;
+            }
         }
 
         private bool SaveProject()
@@ -276,6 +283,7 @@ namespace MobileDeployment.SubScreen
             }
             Directory.CreateDirectory(folder);
             string settings = Path.Combine(folder, "Settings");
+            Directory.CreateDirectory(settings);
             UserControl module = Current;
 
             Mouse.OverrideCursor = Cursors.Wait;
@@ -380,12 +388,6 @@ namespace MobileDeployment.SubScreen
             // An unopened File transfer page still adds the queued files; it is not kept, so Save never takes its empty list.
             UserControl transfer = Modules.TryGetValue("ItemTransfer", out UserControl opened) ? opened : new TransferPage();
             count += Call(transfer, "ProductPDF", AdcB) as int? ?? 0;
-            if (count == 0)
-            {
-                AdcB.Dispose();
-                ShowErrorMessage(MDSErr.USER_TASK_EMPTY);
-                return;
-            }
 
             pdfInfo.Attributes.TopOfPage = string.Format("{0} : {1}", (string)Application.Current.FindResource("STR_ProjectName"), MDSHelper.GetProjectName());
             if (string.IsNullOrEmpty(pdfInfo.Attributes.Destination))
@@ -404,7 +406,9 @@ namespace MobileDeployment.SubScreen
             }
             else
             {
-                ShowErrorMessage(MDSErr.FILE_WRITE_FAIL);
+                // A module's count may leave out items it added (TerminalMainPage counts only its access block), so
+                // "nothing to send" is GenerateBarcode finding no item (ToBarERR_PARAMETER) where the count is 0 too.
+                ShowErrorMessage(ret == ToBarERR.ToBarERR_PARAMETER && count == 0 ? MDSErr.USER_TASK_EMPTY : MDSErr.FILE_WRITE_FAIL);
             }
         }
 

@@ -357,7 +357,7 @@ namespace MobileDeployment.UI.Flow
         }
 
         /// <summary>
-        /// Saves and closes the window with DialogResult true.
+        /// Saves and closes the window; ProjectPage opens it with Show(), where DialogResult cannot be set.
         /// </summary>
         private void Btn_save_Click(object sender, RoutedEventArgs e)
         {
@@ -367,7 +367,6 @@ namespace MobileDeployment.UI.Flow
             };
 
             SaveAllData(copyInfo);
-            this.DialogResult = new bool?(true);
             this.Close();
         }
 

@@ -79,6 +79,30 @@ namespace MobileDeployment.UI.Reader
             }
             formatting = new DataFormattingPage(profile.mFormatting);
             tab_formatting.Content = formatting;
+
+            // A TabControl holds only the selected tab's page, so each page moves to grid_pages (its tab keeps it in
+            // Tag): all load once with the profile and keep their edits; the tab strip only shows the selected one.
+            foreach (TabItem tab in tab_main.Items)
+            {
+                tab.Tag = tab.Content;
+                tab.Content = null;
+                if (tab.Tag is UIElement page)
+                {
+                    grid_pages.Children.Add(page);
+                }
+            }
+            Tab_main_SelectionChanged(tab_main, null);
+        }
+
+        private void Tab_main_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            foreach (TabItem tab in tab_main.Items)
+            {
+                if (tab.Tag is UIElement page)
+                {
+                    page.Visibility = tab == tab_main.SelectedItem ? Visibility.Visible : Visibility.Collapsed;
+                }
+            }
         }
 
         /// <summary>
@@ -101,7 +125,7 @@ namespace MobileDeployment.UI.Reader
         /// </summary>
         private void Btn_reset_Click(object sender, RoutedEventArgs e)
         {
-            object page = ((TabItem)tab_main.SelectedItem).Content;
+            object page = ((TabItem)tab_main.SelectedItem).Tag;
             if (page == preference1D) preference1D.ResetData();
             else if (page == preference2D) preference2D.ResetData();
             else if (page == preferenceEX25) preferenceEX25.ResetData();
