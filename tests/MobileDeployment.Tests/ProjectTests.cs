@@ -126,6 +126,25 @@ namespace MobileDeployment.Tests
         }
 
         [Fact]
+        public void A_firmware_file_chosen_on_the_PC_goes_with_the_upload_and_the_RFID_version_stays()
+        {
+            Global global = NewProject(new Global());
+            global.GetFirmwareList()[1].OriginVersion = 7;
+            string device = global.GetFolderLocation(3003, false);
+            // What FmUpdateWindow.List returns for a reader file chosen on the PC, UHF left at Default.
+            global.SetFirmwareList(new List<FirmwareInfo>
+            {
+                new FirmwareInfo { Type = "Reader", Startup = 2, PC_Path = "C:\\fw\\reader.dat", Filename = "reader.dat", Path = device },
+                new FirmwareInfo { Type = "UHF", Startup = 0, PC_Path = string.Empty, Filename = string.Empty, Path = string.Empty },
+            });
+            global.AddFirmwareItemToTransferList();
+
+            Assert.Equal(new[] { 0, 7 }, global.GetDescribe().Firmware.Select(f => f.OriginVersion));
+            Transfer item = Assert.Single((TransferList)global.GetApplicationData(9));
+            Assert.Equal(("reader.dat", "C:\\fw\\reader.dat", device), (item.Filename, item.LocalPath, item.DestinationPath));
+        }
+
+        [Fact]
         public void Missing_or_damaged_documents_open_with_their_defaults()
         {
             Global global = NewProject(new Global());

@@ -478,6 +478,25 @@ namespace MobileDeployment.Control
         }
 
         /// <summary>
+        /// Lists the keypad project's profiles under "Select profile", the selected one checked;
+        /// clicking one makes it the profile the other profile items act on.
+        /// </summary>
+        private void ContextMenu_Opened(object sender, RoutedEventArgs e)
+        {
+            menu_profile.Items.Clear();
+            if (MDSHelper.GetApplicationData((byte)DeviceDataItemID.BUTTON_ASSIGNMENT) is ProfileSet set)
+            {
+                for (int i = 0; i < set.profiles.Count; i++)
+                {
+                    int index = i;
+                    MenuItem item = new MenuItem { Header = set.profiles[i].mName, IsChecked = i == set.select };
+                    item.Click += (s, a) => set.select = index;
+                    menu_profile.Items.Add(item);
+                }
+            }
+        }
+
+        /// <summary>
         /// Projects with a keypad mapping keep key profiles (a ProfileSet) in data 3 instead of
         /// this page's key list. The selected profile is edited in ButtonDetailEditWindow.
         /// </summary>
@@ -509,6 +528,37 @@ namespace MobileDeployment.Control
                     set.profiles.Add(profile);
                     set.select = set.profiles.Count - 1;
                     MenuItem_Profile_Click(sender, e);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Copies (Tag 1), renames (2) or deletes (3) the selected profile through
+        /// ButtonAssignmentEditWindow in that mode. A copy becomes the selected profile; after a
+        /// delete the one before it is selected.
+        /// </summary>
+        private void MenuItem_ProfileMode_Click(object sender, RoutedEventArgs e)
+        {
+            if (MDSHelper.GetApplicationData((byte)DeviceDataItemID.BUTTON_ASSIGNMENT) is ProfileSet set && set.select >= 0 && set.select < set.profiles.Count)
+            {
+                int mode = Convert.ToInt32(((MenuItem)sender).Tag);
+                Profile current = set.profiles[set.select];
+                var window = new ButtonAssignmentEditWindow { DisplayType = mode };
+                if (window.ShowDialog() != true)
+                    return;
+                switch (mode)
+                {
+                    case 1:
+                        set.profiles.Add(new Profile { mName = window.EditName, mKeys = current.mKeys.Select(k => k.Clone()).ToList() });
+                        set.select = set.profiles.Count - 1;
+                        break;
+                    case 2:
+                        current.mName = window.EditName;
+                        break;
+                    case 3:
+                        set.profiles.RemoveAt(set.select);
+                        set.select = Math.Max(0, set.select - 1);
+                        break;
                 }
             }
         }

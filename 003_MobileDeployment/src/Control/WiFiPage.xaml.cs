@@ -1168,13 +1168,25 @@ namespace MobileDeployment.Control {
             }
             else
             {
-                // When editing, CertType is not written back from cbo_ca, so changing the type in
-                // the form has no effect on an existing entry.
                 CertificateDefinition config = (CertificateDefinition)CertificateList.SelectedItem;
                 config.CertName = txt_name.Text;
                 config.CertFilePath = txt_device_path.Text;
                 config.CertLocalPath = txt_pc_path.Text;
                 config.CertPassword = password_cert.Password;
+                switch (cbo_ca.SelectedIndex)
+                {
+                    case 0:
+                        config.CertType = "wifi";
+                        break;
+                    case 1:
+                        config.CertType = "vpn";
+                        break;
+                    case 2:
+                        config.CertType = "trust";
+                        break;
+                }
+                // CertType raises no change notice, so the list's Type column is read again.
+                CertificateList.Items.Refresh();
 
                 // If the name was changed, the new name is carried into every profile's CA
                 // reference so the link by name is kept. UserCert references are not updated here.

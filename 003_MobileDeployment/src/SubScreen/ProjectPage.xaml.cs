@@ -97,6 +97,8 @@ namespace MobileDeployment.SubScreen
 
             btn_pdf.Visibility = txt_count.Visibility = BarcodeMode ? Visibility.Visible : Visibility.Collapsed;
             btn_upload.Visibility = btn_sync.Visibility = BarcodeMode ? Visibility.Collapsed : Visibility.Visible;
+            // The hidden option (HideOptionWindow) shows the firmware update.
+            btn_firmware.Visibility = TalvavelProduct.GetEnhanceOption().FirmwareUpdate ? Visibility.Visible : Visibility.Collapsed;
 
             ListViewMenu.SelectedIndex = 0;
         }
@@ -315,6 +317,7 @@ namespace MobileDeployment.SubScreen
             if (Visible(ItemRfid)) MDSHelper.AddEZConfigItemToTransferList();
             if (Visible(ItemWiFi)) MDSHelper.AddCertificateItemToTransferList();
             MDSHelper.AddEInkItemToTransferList();
+            MDSHelper.AddFirmwareItemToTransferList();
             List<Transfer> queued = new List<Transfer>(transfer);
 
             string folder = Path.Combine(Path.GetTempPath(), "MobileDeployment", "Upload");
@@ -427,6 +430,20 @@ namespace MobileDeployment.SubScreen
         private void Btn_os_Click(object sender, RoutedEventArgs e)
         {
             new OperatingSystemWindow { Owner = Application.Current.MainWindow }.ShowDialog();
+        }
+
+        /// <summary>
+        /// Edits the project's firmware entries (Description.json); a file chosen on the PC goes
+        /// with the project's files on Upload.
+        /// </summary>
+        private void Btn_firmware_Click(object sender, RoutedEventArgs e)
+        {
+            UI.Main.FmUpdateWindow window = new UI.Main.FmUpdateWindow { Owner = Application.Current.MainWindow, List = MDSHelper.GetFirmwareList() };
+            if (window.ShowDialog() == true)
+            {
+                MDSHelper.SetFirmwareList(window.List);
+                MDSHelper.ProjectChanged = true;
+            }
         }
 
         private void Btn_information_Click(object sender, RoutedEventArgs e)

@@ -2613,6 +2613,30 @@ namespace MobileDeployment.Helper.Inner
             }
         }
 
+        /// <summary>
+        /// Each firmware entry of the description with a file chosen on the PC (FmUpdateWindow)
+        /// goes with the project's files, as the RFID firmware file does.
+        /// </summary>
+        public void AddFirmwareItemToTransferList()
+        {
+            TransferList data = this.TransferDoc.GetData();
+            foreach (FirmwareInfo current in this.DescriptionDoc.GetFirmwareList())
+            {
+                if (!string.IsNullOrEmpty(current.PC_Path))
+                {
+                    Transfer item = new Transfer
+                    {
+                        Filename = current.Filename,
+                        SourcePath = this.GetFolderLocation(3003, false),
+                        DestinationPath = current.Path,
+                        LocalPath = current.PC_Path,
+                        Status = 6002
+                    };
+                    data.Add(item);
+                }
+            }
+        }
+
         public bool AddCertificateItemToTransferList()
         {
             bool result = false;
@@ -3346,6 +3370,18 @@ namespace MobileDeployment.Helper.Inner
         public List<FirmwareInfo> GetFirmwareList()
         {
             return this.DescriptionDoc.GetFirmwareList();
+        }
+
+        /// <summary>
+        /// Takes the [Reader, UHF] entries FmUpdateWindow returns as the description's list; each
+        /// keeps the OriginVersion its type had, which the window does not carry.
+        /// </summary>
+        public void SetFirmwareList(List<FirmwareInfo> list)
+        {
+            List<FirmwareInfo> current = this.GetFirmwareList();
+            list.ForEach(x => x.OriginVersion = current.Find(y => y.Type == x.Type).OriginVersion);
+            current.Clear();
+            current.AddRange(list);
         }
     }
 }
