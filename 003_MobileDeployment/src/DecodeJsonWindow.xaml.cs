@@ -63,7 +63,7 @@ namespace MobileDeployment
                         wifiDoc = null;
                         break;
                     case 1://system setting
-                        SystemSettingDocument systemSettingDoc = new SystemSettingDocument();
+                        SystemSettingDocument systemSettingDoc = new SystemSettingDocument() { Common = new ADCCommon() { ModelID = Global.getInstance().GetModelID() } };
                         result = systemSettingDoc.Open(txt_source.Text);
                         if (result == MDSErr.NONE)
                         {

@@ -376,5 +376,32 @@ namespace MobileDeployment.Tests
             Assert.Equal(new Dictionary<long, string> { [0x0601000100] = "Guest", [0x0601000200] = "0", [0x0601000300] = "", [0x0601000400] = "", [0x0601000500] = "False" }.OrderBy(i => i.Key),
                 items.OrderBy(i => i.Key));
         }
+
+        /// <summary>The RK96 heater profiles' items, keyed as EnterpriseSettingPage.ProductPDF keys them (PROFILE_KEY + field offset + profile index).</summary>
+        [Fact]
+        public void Every_RK96_heater_profile_gives_its_items()
+        {
+            using var project = new DeviceProject("RK96", "11.0");
+            List<HeaterProfile> profiles = project.Data<HeaterDefinition>(29).Profiles;
+            profiles.Add(new HeaterProfile { ProfileName = "Cold room", HeatingMode = 1, LowBattery = 15 });
+            profiles.Add(new HeaterProfile { ProfileName = "Freezer", IsActive = true, ChillTime = 600 });
+            Func<HeaterProfile, object>[] fields = { p => p.ProfileName, p => p.IsActive, p => p.HeatingMode, p => p.HeatingState, p => p.LowBattery, p => p.PowerOnTime,
+                p => p.Blanking, p => p.ChillTime, p => p.Threshold, p => p.Preemptive.Heating, p => p.Preemptive.DutyCycle, p => p.Preemptive.DelayTime,
+                p => p.Temperature.Enable, p => p.Temperature.Disable, p => p.Monitor.Fast, p => p.Monitor.Slow, p => p.Duration.Heater, p => p.Duration.Scanner };
+            var expected = new Dictionary<long, string>();
+
+            Dictionary<long, string> items = BarcodeLog.Items(tool =>
+            {
+                for (int i = 0; i < profiles.Count; i++)
+                    for (int field = 0; field < fields.Length; field++)
+                    {
+                        tool.AddItem(0xE03000000 + 0x100 * field + i, fields[field](profiles[i]));
+                        expected[0xE03000000 + 0x100 * field + i] = Convert.ToString(fields[field](profiles[i]));
+                    }
+            });
+
+            Assert.Equal(3 * 18, expected.Count);
+            Assert.Equal(expected.OrderBy(i => i.Key), items.OrderBy(i => i.Key));
+        }
     }
 }

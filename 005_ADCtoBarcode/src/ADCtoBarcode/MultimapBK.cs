@@ -336,7 +336,7 @@ namespace ADCtoBarcode
                 string[] str = kvp.Key.ToString().Split('_');
 
                 if (str[0].IndexOf("TRANSFER") == 0 || str[0].IndexOf("INSTALLATION") == 0 ||
-                    OteherItem(str) ||
+                    OteherItem(str) || (Convert.ToInt32(kvp.Key) >= 0x0E030000 && Convert.ToInt32(kvp.Key) <= 0x0E030011) ||
                     str[0].IndexOf("WIFI") == 0 || str[0].IndexOf("CELLULAR") == 0 || str[0].IndexOf("TE") == 0 ||
                     str[0].IndexOf("BUTTON") == 0 || str[0].IndexOf("READER") == 0 || str[0].IndexOf("PERMISSION") == 0 ||
                     str[0].IndexOf("INTENT") == 0 || str[0].IndexOf("CERTIFICATION") == 0

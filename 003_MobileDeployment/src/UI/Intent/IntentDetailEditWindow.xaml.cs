@@ -135,15 +135,14 @@ namespace MobileDeployment.UI.Intent
                     {
                         // Package+class with no MIME means either "am broadcast -n" (2) or "am
                         // start -a -n" (4). The stored Delivery breaks the tie, mapping
-                        // BroadcastIntent to 4 and anything else to 2. This is the reverse of how
-                        // the getter maps these two indexes.
+                        // BroadcastIntent to 2 and anything else to 4, as the getter maps them.
                         if (value.Delivery == DeliveryType.BroadcastIntent)
                         {
-                            this.cbo_delivery.SelectedIndex = 4;
+                            this.cbo_delivery.SelectedIndex = 2;
                         }
                         else
                         {
-                            this.cbo_delivery.SelectedIndex = 2;
+                            this.cbo_delivery.SelectedIndex = 4;
                         }
                     }
                     else if (package_check == true && class_check == false && mime_check == false)
