@@ -205,6 +205,17 @@ namespace MobileDeployment.Tests
         }
 
         [Fact]
+        public void A_new_RK95_project_on_its_first_keypad_gets_that_keypad_id_and_its_keys()
+        {
+            // NewWindow: the model's first keypad (RK95_TWENTY_EIGHT_KEYS), InitialModule, then the id from the mapping.
+            Global project = NewProject("RK95", (int)KeypadMappingType.RK95_TWENTY_EIGHT_KEYS);
+            project.RebuildButtonAssignment((int)KeypadMappingType.RK95_TWENTY_EIGHT_KEYS);
+
+            Assert.Equal(2, project.GetDescribe().KeypadType);
+            Assert.NotEmpty(((ProfileSet)project.GetApplicationData(3)).profiles);
+        }
+
+        [Fact]
         public void Keypad_profiles_of_an_RK95_go_to_ButtonAssignment_json_in_the_version_2_form_and_come_back()
         {
             int mapping = (int)KeypadMappingType.RK95_THIRTY_EIGHT_KEYS;

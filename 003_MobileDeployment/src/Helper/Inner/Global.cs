@@ -2027,6 +2027,9 @@ namespace MobileDeployment.Helper.Inner
                 case 9:
                     this.DescriptionDoc.SetIdentify(DescriptionContent.Project_Keypad_ID, 9);
                     break;
+                case 11:
+                    this.DescriptionDoc.SetIdentify(DescriptionContent.Project_Keypad_ID, 2);
+                    break;
                 case 12:
                     this.DescriptionDoc.SetIdentify(DescriptionContent.Project_Keypad_ID, 3);
                     break;
