@@ -61,6 +61,10 @@ namespace MobileDeployment.Helper.Extern
 
             if(!Directory.Exists(ActionPath))    
                 Directory.CreateDirectory(ActionPath);            
+            // The device language lists (Prepar\*.json beside the executable) go to the Prepar
+            // folder, where SettingPage reads them.
+            foreach (string s in Directory.GetFiles(strRootPath + "\\" + "Prepar", "*.json"))
+                System.IO.File.Copy(s, Path.Combine(Global.getInstance().GetFolderLocation((int)ApplicationFolder.Initial, false), Path.GetFileName(s)), true);
             foreach (string s in FilesList)
             {
                 try
