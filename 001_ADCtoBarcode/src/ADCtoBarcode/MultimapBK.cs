@@ -86,6 +86,8 @@ namespace ADCtoBarcode
                 this.dispose = false;
                 this.dictMultiMap = new Dictionary<Key, List<Value>>();
 
+                this.NormalSize = new Font(Font.FontFamily.TIMES_ROMAN, (float)(4 * 3), Font.NORMAL);
+
                 // copy of all Key-Value pairs
                 if (DictToCopy != null)
                 {
@@ -1008,6 +1010,7 @@ namespace ADCtoBarcode
             catch (Exception e)
             {
                 WriteLog("[QRCode] error = " + e.Message);
+                return null;
             }
             WriteLog("[QRCode] count = " + barcode2DList.Count);
             return barcode2DList;
@@ -1066,6 +1069,7 @@ namespace ADCtoBarcode
             catch (Exception e)
             {
                 WriteLog("[Data Matrix] error = " + e.Message);
+                return null;
             }
             WriteLog("[Data Matrix] count = " + barcode2DList.Count);
             return barcode2DList;
@@ -1114,6 +1118,7 @@ namespace ADCtoBarcode
             catch (Exception e)
             {
                 WriteLog("[PDF417] error = " + e.Message);
+                return null;
             }
             WriteLog("[PDF417] count = " + barcode2DList.Count);
             return barcode2DList;
