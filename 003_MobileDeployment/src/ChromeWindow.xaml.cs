@@ -185,8 +185,8 @@ namespace MobileDeployment
                     // empty.
                     btn_apply.IsEnabled = false;
 
-                    char[] del = { ',' };
-                    string[] temp_Arry = IntentData.Split(del);
+                    string[] del = { ",\"" };
+                    string[] temp_Arry = IntentData.Split(del, StringSplitOptions.None);
                     if (temp_Arry == null) return;
 
                     if (temp_Arry[0].Contains("android.intent.action.VIEW"))
@@ -290,7 +290,7 @@ namespace MobileDeployment
 
             try
             {
-                string[] temp = str.Split(del);
+                string[] temp = str.Split(del, 3);
 
                 if (temp != null)
                 {
@@ -339,8 +339,8 @@ namespace MobileDeployment
                 }
             }
 
-            // Six characters are needed for the prefix comparison below. The dialog stays open,
-            // with the error style, until the URL starts with "https:" or "http:/".
+            // Anything shorter than six characters cannot hold a valid prefix. The dialog stays open,
+            // with the error style, until the URL starts with "https://" or "http://".
             if (txt_url.Text.Length < 6)
             {
                 txt_url.Style = this.FindResource("ADCTextStyle2") as Style;
@@ -348,13 +348,13 @@ namespace MobileDeployment
                 return;
             }
 
-            string str = txt_url.Text.Substring(0, 6);
+            string str = txt_url.Text;
             // UrlType 0 makes ShortcutIntent strip 8 characters, and 1 makes it strip 7.
-            if (str.Equals("https:"))
+            if (str.StartsWith("https://", StringComparison.Ordinal))
             {
                 UrlType = 0;
             }
-            else if (str.Equals("http:/"))
+            else if (str.StartsWith("http://", StringComparison.Ordinal))
             {
                 UrlType = 1;
             }
