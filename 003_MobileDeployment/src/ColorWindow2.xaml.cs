@@ -127,15 +127,13 @@ namespace MobileDeployment
             TextBox text = sender as TextBox;
             if (text != null)
             {
-                // The text is parsed only at exactly six characters, so partial input leaves the
-                // sliders as they are and keeps Apply disabled.
-                if (text.Text.Length == 6)
+                // The text is parsed only at exactly six hex digits, so partial or invalid input
+                // leaves the sliders as they are and keeps Apply disabled.
+                if (text.Text.Length == 6 && IsHexText(text.Text))
                 {
                     btn_apply.IsEnabled = true;
 
                     string str = text.Text;
-                    // Convert.ToInt32 throws on a non-hex character, and the key filter does not
-                    // stop pasted text.
                     mRed = Convert.ToInt32(str.Substring(0, 2), 16);
                     mGreen = Convert.ToInt32(str.Substring(2, 2), 16);
                     mBlue = Convert.ToInt32(str.Substring(4, 2), 16);
@@ -149,6 +147,16 @@ namespace MobileDeployment
                 else
                     btn_apply.IsEnabled = false;
             }
+        }
+
+        private static bool IsHexText(string str)
+        {
+            foreach (char c in str)
+            {
+                if (!Uri.IsHexDigit(c))
+                    return false;
+            }
+            return true;
         }
 
         /// <summary>
