@@ -886,6 +886,7 @@ namespace MobileDeployment.Control
             // instead of the app editor.
             if (!string.IsNullOrEmpty(currentObj.shortcut_Intent))//Web
             {
+                int otherIndex = Other_List.FindIndex(o => o.shortcut_Intent == currentObj.shortcut_Intent && o.sz_label == currentObj.sz_label);
                 var shortcut = new ShortcutModel
                 {
                     AppLabel = currentObj.sz_label,
@@ -906,6 +907,11 @@ namespace MobileDeployment.Control
                         currentObj.is_AutoStart = shortcut.AutoStart;
                         currentObj.is_ClearCache = shortcut.ClearCache;
                         KeepData = shortcut.LockSetting;
+                        if (otherIndex >= 0)
+                        {
+                            Other_List[otherIndex] = currentObj.Clone();
+                            Other_List[otherIndex].Generator = true;
+                        }
                     }
                     else if (wnd.GetStatus == ADCWinState.STATUS_REMOVE)
                     {
@@ -922,12 +928,11 @@ namespace MobileDeployment.Control
                             else allow_list.SelectedIndex = 0;
                         }
 
-                        // Web shortcuts are kept in Other_List as well. Removal from there is by
-                        // reference, so it only succeeds when currentObj is the same instance as
-                        // the one in Other_List.
+                        // Web shortcuts are kept in Other_List as well, as a separate copy that
+                        // was located by intent and label before the dialog opened.
                         if (string.IsNullOrEmpty(currentObj.sz_name) && string.Compare(currentObj.sz_packageName, "com.android.chrome") == 0)
                         {
-                            Other_List.Remove(currentObj);
+                            if (otherIndex >= 0) Other_List.RemoveAt(otherIndex);
                         }
                     }
                 }
