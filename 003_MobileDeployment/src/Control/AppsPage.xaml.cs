@@ -145,8 +145,6 @@ namespace MobileDeployment.Control
                             if ((bool)result == false) break;
                             // Copies the fields onto the existing record, so that record keeps its
                             // list position, its check state and its event subscription.
-                            // ClassName, AutoRunOnce, AutoRunContion and DeviceOwner are not
-                            // copied here.
                             record.Installation = new_app.Installation;
                             record.Run = new_app.Run;
                             record.Permission = new_app.Permission;
@@ -161,6 +159,11 @@ namespace MobileDeployment.Control
                             record.Accessibility = new_app.Accessibility;
                             record.DNDAccess = new_app.DNDAccess;
                             record.Manual = new_app.Manual;
+                            record.ClassName = new_app.ClassName;
+                            record.Version = new_app.Version;
+                            record.AutoRunOnce = new_app.AutoRunOnce;
+                            record.AutoRunContion = new_app.AutoRunContion;
+                            record.DeviceOwner = new_app.DeviceOwner;
                             break;
                         }
                     }
