@@ -534,9 +534,8 @@ namespace MobileDeployment.Control
         private void btn_down_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             int current = this.AutoRunList.SelectedIndex;
-            // When nothing is selected, current is -1 and current + 1 is 0, so with a non-empty
-            // list this branch runs with index -1.
-            if (current + 1 < this.AutoRunList.Items.Count)
+            // When nothing is selected, current is -1 and the branch is skipped.
+            if (current >= 0 && current + 1 < this.AutoRunList.Items.Count)
             {
                 var tmp = this.AutoRunList.Items[current];
                 this.AutoRunList.Items.RemoveAt(current);
@@ -788,14 +787,10 @@ namespace MobileDeployment.Control
             int ptr = 0;
             foreach (MobileDeployment.Helper.Inner.AdcFileRecord ListItem in this.ListFromInput.Items)
             {
-                // Scanning stops at the first row with an empty file name. A new blank row, or an
-                // earlier blank row, therefore gets that row's index.
-                if (String.IsNullOrEmpty(ListItem.Filename))
+                // Scanning stops at the row bound to the focused text box, so a blank row gets
+                // its own index.
+                if (ReferenceEquals(ListItem, adcFileRecord))
                     break;
-                if (string.Compare(ListItem.Filename, adcFileRecord.Filename) == 0)
-                {
-                    break;
-                }
                 ptr++;
             }
             this.ListFromInput.SelectedIndex = ptr;
