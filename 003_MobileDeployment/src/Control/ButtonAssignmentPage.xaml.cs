@@ -250,9 +250,14 @@ namespace MobileDeployment.Control
             else if (this.rdo_application.IsChecked == true)   //(應用程式)按鍵功能被選擇
             {
                 // Application choice relies on LoadDeviceProgramList having selected index 0, so
-                // SelectedItem is set; with no device programs it is the "None" placeholder whose
-                // LocalPath is then stored.
+                // SelectedItem is set; with no device programs it is the "None" placeholder, which
+                // closes the editor without changing the row.
                 AdcFileRecord AppInfo = (AdcFileRecord)this.cbo_application.SelectedItem;
+                if (string.IsNullOrEmpty(AppInfo.LocalPath))
+                {
+                    this.HideDetail();
+                    return;
+                }
                 select.KeyCode = AppInfo.LocalPath;
                 // Application mappings are disabled and stop waking the device.
                 select.Enable = false;
