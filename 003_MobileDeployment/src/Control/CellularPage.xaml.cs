@@ -328,6 +328,7 @@ namespace MobileDeployment.Control
             {
                 if (MDSHelper.GetApplicationData(6) is CellularList mgr)
                 {
+                    wanlist.Items.Clear();
                     foreach (var item in mgr)
                     {
                         // Each loaded item is subscribed and recorded so that Unloaded can detach
