@@ -1925,9 +1925,9 @@ namespace MobileDeployment.Control
             flag = true;
             if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
             {
-                // The combo index is sent, not the item value. With TriggerKeyChoice_1 both are
-                // the same (0, 1, 2).
-                AdcB.AddItem(218169345L, cbo_trigger.SelectedIndex);
+                // The item value is sent, not the combo index, since TriggerKeyChoice_2 skips
+                // value 1.
+                AdcB.AddItem(218169345L, (cbo_trigger.SelectedItem as ComboBoxIntegerItem)?.Value ?? cbo_trigger.SelectedIndex);
                 if (cbo_trigger.SelectedIndex == 0)
                 {
                     AdcB.AddItem(218693635L, (chk_emulation.IsChecked ?? false) ? true : false);
@@ -1940,9 +1940,9 @@ namespace MobileDeployment.Control
             flag = true;
             if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
             {
-                // Inverse of the load mapping: position 0..2 becomes click count 3..5. This holds
-                // only while FastChoice_New is the source.
-                AdcB.AddItem(218169355L, cbo_fast_mode.SelectedIndex + 3);
+                // The item value is sent: click count 3..5 with FastChoice_New, or 0 and 1 with
+                // FastChoice_old.
+                AdcB.AddItem(218169355L, (cbo_fast_mode.SelectedItem as ComboBoxIntegerItem)?.Value ?? cbo_fast_mode.SelectedIndex + 3);
                 result += 1;
             }
             @checked = chk_output_mode_selection.IsChecked;
