@@ -225,9 +225,8 @@ namespace MobileDeployment.Control
         private void Btn_down_Click(object sender, RoutedEventArgs e)
         {
             int index = InstallList.SelectedIndex;
-            // With no selection, index is -1 and the test passes with 0 < Count; RemoveAt(-1) then
-            // throws.
-            if (index + 1 < InstallList.Items.Count)
+            // The bottom row, or no selection (-1), cannot move down.
+            if (index >= 0 && index + 1 < InstallList.Items.Count)
             {
                 object selected = InstallList.Items[index];
                 InstallList.Items.RemoveAt(index);
@@ -330,8 +329,7 @@ namespace MobileDeployment.Control
                             // rather than added.
                             if (Equals(result, true))
                             {
-                                // Unlike edit, AutoRunOnce, AutoRunContion and the permission
-                                // fields beyond InstallUnknown are not copied on overwrite.
+                                // The run and permission fields are copied on overwrite as well.
                                 record.Installation = data.Installation;
                                 record.Run = data.Run;
                                 record.Permission = data.Permission;
@@ -343,6 +341,13 @@ namespace MobileDeployment.Control
                                 record.AllPermissions = data.AllPermissions;
                                 record.DeviceAdmin = data.DeviceAdmin;
                                 record.InstallUnknown = data.InstallUnknown;
+                                record.ClassName = data.ClassName;
+                                record.Version = data.Version;
+                                record.DeviceOwner = data.DeviceOwner;
+                                record.Accessibility = data.Accessibility;
+                                record.DNDAccess = data.DNDAccess;
+                                record.AutoRunOnce = data.AutoRunOnce;
+                                record.AutoRunContion = data.AutoRunContion;
                                 record.Manual = data.Manual;
                             }
 
