@@ -136,6 +136,8 @@ namespace MobileDeployment.Control
                         bAction = true;
                     }
                     IntentList.Items.Add(item);
+                    item.PropertyChanged += Item_PropertyChanged;
+                    _propertyChangedSubscriptions.Add(item);
                 }
                 else
                 {
@@ -148,6 +150,8 @@ namespace MobileDeployment.Control
                     IntentDefinition item = new IntentDefinition();
                     item.ProfileName = model.Text;
                     IntentList.Items.Add(item);
+                    item.PropertyChanged += Item_PropertyChanged;
+                    _propertyChangedSubscriptions.Add(item);
                     bAction = true;
                 }
                 // The new profile is selected so that Btn_edit_Click, which edits the selected
@@ -195,11 +199,14 @@ namespace MobileDeployment.Control
                     bool? result = dialog.ShowDialog();
                     if (result == true)
                     {
-                        // Swapping the row for dialog.Record makes the list show the edited object
-                        // even if the dialog returns a different instance.
+                        // Record builds a new object on every read, so it is read once; the row is
+                        // swapped for it and it gets the Generator handler.
+                        IntentDefinition record = dialog.Record;
                         int index = IntentList.SelectedIndex;
                         IntentList.Items.RemoveAt(index);
-                        IntentList.Items.Insert(index, dialog.Record);
+                        IntentList.Items.Insert(index, record);
+                        record.PropertyChanged += Item_PropertyChanged;
+                        _propertyChangedSubscriptions.Add(record);
                     }
                 }
             }
