@@ -78,6 +78,8 @@ namespace MobileDeployment.Control
                 // unless a change event removes them.
                 _objects = value;
                 _objects.CollectionChanged += Objects_CollectionChanged;
+                foreach (CanvasObjectData data in _objects)
+                    AddDataField(data);
                 RebuildDataInputRows();
             }
         }
