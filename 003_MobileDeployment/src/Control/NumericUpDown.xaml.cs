@@ -133,9 +133,10 @@ namespace MobileDeployment.Control
                 }
 
                 // The key filter admits only digits, so text is expected to be digits, but a paste
-                // can still bring in text that makes int.Parse throw. A digit string beyond int
-                // range also throws.
-                var number = int.Parse(tb.Text);
+                // can still bring in text that does not parse. A digit string beyond int range
+                // does not parse either; such text is left as it is.
+                if (!int.TryParse(tb.Text, out var number))
+                    return;
                 if (number > Max)
                     tb.Text = Max.ToString();
                 else if (number < 0) tb.Text = Min.ToString();
