@@ -179,6 +179,11 @@ namespace MobileDeployment.Control
                         temp.quietZoneLevel1D = (int)cbo_quitezone.SelectedIndex;
                         break;
                     case (int)PreferenceField_Type.Zebra:
+                        if (ModelID == DeviceModel.Device_RS31_C ||
+                            ModelID == DeviceModel.Device_RS50)
+                        {
+                            ApplyBetweenSymbolTimeout(temp);
+                        }
                         temp.timeoutAimMode = Convert.ToInt32(slider_aimer_timeout.Value) * 1000;
                         temp.negativeBarcodes = (int)cbo_inverse.SelectedIndex;
                         break;
@@ -193,6 +198,11 @@ namespace MobileDeployment.Control
                     case (int)PreferenceField_Type.Strike:
                     case (int)PreferenceField_Type.Revo_Y:
                         temp.timeoutPresentationMode = GetTimeoutPresentationMode();
+                        if (ModelID == DeviceModel.Device_RS31_C ||
+                            ModelID == DeviceModel.Device_RS50)
+                        {
+                            ApplyBetweenSymbolTimeout(temp);
+                        }
                         temp.timeoutAimMode = Convert.ToInt32(slider_aimer_timeout.Value) * 1000;
                         temp.negativeBarcodes = (int)cbo_inverse.SelectedIndex;
                         temp.decodingIlluminationPowerLevel = Convert.ToInt32(slider_power.Value);
@@ -202,6 +212,11 @@ namespace MobileDeployment.Control
                     case (int)PreferenceField_Type.Newland:
                     case (int)PreferenceField_Type.MorovisionK4:
                         temp.timeoutPresentationMode = GetTimeoutPresentationMode();
+                        if (ModelID == DeviceModel.Device_RS31_C ||
+                            ModelID == DeviceModel.Device_RS50)
+                        {
+                            ApplyBetweenSymbolTimeout(temp);
+                        }
                         temp.timeoutAimMode = Convert.ToInt32(slider_aimer_timeout.Value) * 1000;
                         temp.negativeBarcodes = (int)cbo_inverse.SelectedIndex;
                         ApplyMultiDecodeFields(temp);
