@@ -255,7 +255,7 @@ namespace MobileDeployment.Control
 
         public void ClearBarcodeState()
         {
-            chk_output_mode.IsChecked = chk_output_aimer.IsChecked = chk_output_centerdecoding.IsChecked = chk_output_tolerance.IsChecked = chk_output_illumination.IsChecked = false;
+            chk_output_mode.IsChecked = chk_output_aimer.IsChecked = chk_output_centerdecoding.IsChecked = chk_output_tolerance.IsChecked = chk_output_illumination.IsChecked = chk_output_aim.IsChecked = false;
         }
 
         private void Slider_tolerancey_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
