@@ -120,6 +120,8 @@ namespace MobileDeployment.Control
 
             this.cbo_keyboard1.ItemsSource = this.TempKeyboardList;
             this.cbo_keyboard2.ItemsSource = this.TempKeyboardList;
+            this.cbo_keyboard1.Items.Refresh();
+            this.cbo_keyboard2.Items.Refresh();
             
             // The saved keyboard is found by exact, case-sensitive package name. With no match the
             // first item is selected; with an empty list index 0 selects nothing.
