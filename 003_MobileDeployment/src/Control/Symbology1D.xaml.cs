@@ -174,7 +174,6 @@ namespace MobileDeployment.Control
                 case 26:
                 case 27:
                 case 31:
-                    this.cbo_gs1databar_expanded_security.SelectedIndex = (int)symbology.gs1databar14.securityLevel;
                     if (string.IsNullOrEmpty(symbology.gs1databarexpanded.fieldSeparator))
                     {
                         this.strExpanded = null;
@@ -187,10 +186,11 @@ namespace MobileDeployment.Control
                     }
                     this.cbo_gs1databar_expanded_security.ItemsSource = this.SecurityLevel_case1;
                     this.cbo_gs1databar_expanded_security.IsSynchronizedWithCurrentItem = new System.Nullable<bool>(true);
+                    this.cbo_gs1databar_expanded_security.SelectedIndex = (int)symbology.gs1databarexpanded.securityLevel;
                     return;
                 case 14:
-                    // Reader 14 hides row 0 of the expanded grid and is the only reader that fills
-                    // this security combo from the expanded settings.
+                    // Reader 14 hides row 0 of the expanded grid and fills this security combo
+                    // from the SecurityLevel_sm2 list.
                     this.grid_gs1databar_expanded.RowDefinitions[0].Height = new System.Windows.GridLength(0.0);
                     this.cbo_gs1databar_expanded_security.ItemsSource = this.SecurityLevel_sm2;
                     this.cbo_gs1databar_expanded_security.IsSynchronizedWithCurrentItem = new System.Nullable<bool>(true);
