@@ -204,41 +204,53 @@ namespace MobileDeployment.Control
         }
 
         /// <summary>
-        /// Fills every section for the given reader. One failing section stops every section after
-        /// it; the exception is logged and not rethrown.
+        /// Fills every section for the given reader. A failing section is logged and skipped, and
+        /// the sections after it still load; the exception is not rethrown.
         /// </summary>
         private void SetControlValue(ReaderSymbology symbology)
         {
             try
             {
-                LoadCodabar(symbology.ReaderID, symbology.codabar);
-                LoadCode11(symbology.ReaderID, symbology.code11);
-                LoadCode39(symbology.ReaderID, symbology.code39);
-                LoadTriopticCode39(symbology.ReaderID, symbology.triopticcode39);
-                LoadCode93(symbology.ReaderID, symbology.code93);
-                LoadCodel28(symbology.ReaderID, symbology.code128);
-                LoadGS1128(symbology.ReaderID, symbology.gs1128);
-                LoadISBT128(symbology.ReaderID, symbology.isbt128);
-                LoadChinese25(symbology.ReaderID, symbology.chinese2of5);
-                LoadDiscreate25(symbology.ReaderID, symbology.industrial2of5);
-                LoadInterleaved25(symbology.ReaderID, symbology.interleaved2of5);
-                LoadMatrix25(symbology.ReaderID, symbology.matrix2of5);
-                LoadComposite(symbology.ReaderID, symbology.composite);
+                LoadSection(() => LoadCodabar(symbology.ReaderID, symbology.codabar));
+                LoadSection(() => LoadCode11(symbology.ReaderID, symbology.code11));
+                LoadSection(() => LoadCode39(symbology.ReaderID, symbology.code39));
+                LoadSection(() => LoadTriopticCode39(symbology.ReaderID, symbology.triopticcode39));
+                LoadSection(() => LoadCode93(symbology.ReaderID, symbology.code93));
+                LoadSection(() => LoadCodel28(symbology.ReaderID, symbology.code128));
+                LoadSection(() => LoadGS1128(symbology.ReaderID, symbology.gs1128));
+                LoadSection(() => LoadISBT128(symbology.ReaderID, symbology.isbt128));
+                LoadSection(() => LoadChinese25(symbology.ReaderID, symbology.chinese2of5));
+                LoadSection(() => LoadDiscreate25(symbology.ReaderID, symbology.industrial2of5));
+                LoadSection(() => LoadInterleaved25(symbology.ReaderID, symbology.interleaved2of5));
+                LoadSection(() => LoadMatrix25(symbology.ReaderID, symbology.matrix2of5));
+                LoadSection(() => LoadComposite(symbology.ReaderID, symbology.composite));
                 // These two loaders take the whole settings object by reference, unlike the
                 // others, which take the reader ID and one section.
-                LoadGS1DataBar(ref symbology);
-                LoadKorean3Of5(symbology.ReaderID, symbology.korean3of5);
-                LoadMSI(symbology.ReaderID, symbology.msi);
-                LoadPostal(ref symbology);
-                LoadEAN8(symbology.ReaderID, symbology.ean8);
-                LoadEAN13(symbology.ReaderID, symbology.ean13);
-                LoadUpcA(symbology.ReaderID, symbology.upca);
-                LoadUpcE(symbology.ReaderID, symbology.upce);
-                LoadUpcE1(symbology.ReaderID, symbology.upce1);
-                LoadCoupon(symbology.ReaderID, symbology.ucccoupon);
-                LoadTelepen(symbology.ReaderID, symbology.telepen);
-                LoadPlessey(symbology.ReaderID, symbology.plessey);
-                LoadFrenchPharmacode(symbology.ReaderID, symbology.pharmacode);
+                LoadSection(() => LoadGS1DataBar(ref symbology));
+                LoadSection(() => LoadKorean3Of5(symbology.ReaderID, symbology.korean3of5));
+                LoadSection(() => LoadMSI(symbology.ReaderID, symbology.msi));
+                LoadSection(() => LoadPostal(ref symbology));
+                LoadSection(() => LoadEAN8(symbology.ReaderID, symbology.ean8));
+                LoadSection(() => LoadEAN13(symbology.ReaderID, symbology.ean13));
+                LoadSection(() => LoadUpcA(symbology.ReaderID, symbology.upca));
+                LoadSection(() => LoadUpcE(symbology.ReaderID, symbology.upce));
+                LoadSection(() => LoadUpcE1(symbology.ReaderID, symbology.upce1));
+                LoadSection(() => LoadCoupon(symbology.ReaderID, symbology.ucccoupon));
+                LoadSection(() => LoadTelepen(symbology.ReaderID, symbology.telepen));
+                LoadSection(() => LoadPlessey(symbology.ReaderID, symbology.plessey));
+                LoadSection(() => LoadFrenchPharmacode(symbology.ReaderID, symbology.pharmacode));
+            }
+            catch (Exception ex)
+            {
+                LoggerManager.Print(ex, nameof(SetControlValue), "D:\\old_project\\1.3.30\\MobileDeployment_org\\MobileDeployment\\Control\\Symbology1DPage.xaml.cs", 228);
+            }
+        }
+
+        private void LoadSection(Action load)
+        {
+            try
+            {
+                load();
             }
             catch (Exception ex)
             {
