@@ -34,11 +34,11 @@ namespace MobileDeployment.Control
 
                         break;
                     }
-                // HR72 has no format or encoding rows but does have both length sliders and the
-                // length option list.
+                // HR72 has no encoding row but does have the format row, both length sliders and
+                // the length option list.
                 case (int)ReaderModel.HR72: //For HR72
                     {
-                        (item_telepen_format.Height, item_telepen_encoding.Height) = (new GridLength(0), new GridLength(0));
+                        item_telepen_encoding.Height = new GridLength(0);
 
                         btn_telepen_info.Visibility = Visibility.Visible;
                         chk_telepen.IsChecked = telepen.enable;
