@@ -191,6 +191,12 @@ namespace MobileDeployment.Control {
                     symbology.datamatrix.rectangular = this.chk_datamatrix_rectangular.IsChecked.Value;
                     symbology.datamatrix.square = this.chk_datamatrix_square.IsChecked.Value;
                     break;
+
+                case 28:
+                case 29:
+                    symbology.datamatrix.length1 = Convert.ToInt32(this.slider_datamatrix_len1.Value);
+                    symbology.datamatrix.length2 = Convert.ToInt32(this.slider_datamatrix_len2.Value);
+                    break;
             }
         }
 
@@ -309,8 +315,9 @@ namespace MobileDeployment.Control {
                 case 29:
                     // The up-down controls hold a nullable decimal. When it is empty,
                     // Convert.ToInt32 on the boxed null gives 0.
-                    symbology.qrcode.length1 = Convert.ToInt32(this.updown_length1.Value);
-                    symbology.qrcode.length2 = Convert.ToInt32(this.updown_length2.Value);
+                    // Reader 27 hides the up-down controls, so it keeps the stored lengths.
+                    symbology.qrcode.length1 = symbology.ReaderID == 27 ? current.qrcode.length1 : Convert.ToInt32(this.updown_length1.Value);
+                    symbology.qrcode.length2 = symbology.ReaderID == 27 ? current.qrcode.length2 : Convert.ToInt32(this.updown_length2.Value);
                     symbology.qrcode.enableApplicationIdentifier = this.chk_qrcode_app.IsChecked.Value;
 
                     if (this.qrMark1 == null) {
@@ -932,8 +939,8 @@ namespace MobileDeployment.Control {
                     }
                     break;
 
-                // Reader 27 shows only the identifier and marks here. SaveQRCode still reads the
-                // hidden up-down controls for reader 27.
+                // Reader 27 shows only the identifier and marks here. SaveQRCode keeps the stored
+                // lengths for reader 27.
                 case 27:
                     this.item_gr_lenght1.Height = new GridLength(0);
                     this.item_gr_lenght2.Height = new GridLength(0);
