@@ -431,6 +431,7 @@ namespace MobileDeployment.Control
                     // edited values.
                     Session_List.Items.RemoveAt(selectedIndex);
                     Session_List.Items.Insert(selectedIndex, setting.CurrentSettings);
+                    Session_List.SelectedIndex = selectedIndex;
                 }
             }
         }
