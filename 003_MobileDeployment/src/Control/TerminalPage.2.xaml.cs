@@ -1723,13 +1723,12 @@ namespace MobileDeployment.Control
                 Text = "[DUP or <B> N]",
                 Value = (int)MobileDeployment.Define.Key.DUP_332
             };
-            // Insert stores INS_124 in this list, while this model's TN5250 list stores the
-            // literal 320 for its INS label. The two host lists of one model do not share an
-            // insert code.
+            // Insert stores the literal 320 in this list, the same code this model's TN5250 list
+            // stores for its INS label. The two host lists of one model share an insert code.
             ComboBoxIntegerItem Function9700A_TN3270_KeysChoice_Ins = new ComboBoxIntegerItem()
             {
                 Text = "[INS or <B> R]",
-                Value = (int)MobileDeployment.Define.Key.INS_124
+                Value = 320
             };
             ComboBoxIntegerItem Function9700A_TN3270_KeysChoice_Left2 = new ComboBoxIntegerItem()
             {
