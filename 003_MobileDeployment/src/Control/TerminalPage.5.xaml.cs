@@ -481,8 +481,7 @@ namespace MobileDeployment.Control
                     case 13: // Enter key
                         if (0 == string.Compare("Enter", current.Text))
                         {
-                            HideDetail();
-                            return;
+                            break;
                         }
                         else
                         {
@@ -494,8 +493,7 @@ namespace MobileDeployment.Control
                         if (0 == string.Compare("Escape", current.Text) ||
                             0 == string.Compare("Reset", current.Text))
                         {
-                            HideDetail();
-                            return;
+                            break;
                         }
                         else
                         {
@@ -839,14 +837,15 @@ namespace MobileDeployment.Control
                 this.txt_login_prompt.Visibility =
                     this.txt_password_prompt.Visibility =
                     this.txt_command_prompt.Visibility =
-                    this.txt_auto_command.Visibility = Visibility.Visible;
+                    this.txt_auto_command.Visibility =
+                    this.cbo_term_login.Visibility = Visibility.Visible;
             }
             else
             {
                 this.item_name_prompt.Height = this.item_pwd_prompt.Height =
                     this.item_cmd_prompt.Height = this.item_cmd.Height =
                     this.item_term_log.Height = new GridLength(0);
-                // Hiding also covers cbo_term_login, which the enable branch never makes visible
+                // Hiding also covers cbo_term_login, which the enable branch makes visible
                 // again.
                 this.txt_login_prompt.Visibility =
                     this.txt_password_prompt.Visibility =
