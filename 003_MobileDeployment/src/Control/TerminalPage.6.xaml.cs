@@ -117,8 +117,11 @@ namespace MobileDeployment.Control
         /// <summary>
         /// SSH Checked/Unchecked，根据当前选项激活/失效控件
         /// </summary>
-        private void Chk_ssh_Checked(object sender, RoutedEventArgs e) => 
+        private void Chk_ssh_Checked(object sender, RoutedEventArgs e)
+        {
+            txt_login_password.IsEnabled = txt_key_path.IsEnabled = btn_advanced.IsEnabled = true;
             Determine(cbo_auth.SelectedIndex);
+        }
 
         /// <summary>
         /// Only disables the controls and leaves their rows and visibility as they were, so
