@@ -227,6 +227,8 @@ namespace MobileDeployment.Control
                         ADCTransport m = HandleList.Items[i] as ADCTransport;
                         if (m != null && m.Status == 0)
                         {
+                            if (Settings.Default.WorkMode == 1 && m.Generator)
+                                CountEventPost?.Invoke(false, 12);
                             m.PropertyChanged -= Item_PropertyChanged;
                             HandleList.Items.Remove(m);
                         }
@@ -391,6 +393,8 @@ namespace MobileDeployment.Control
                             lsi.LocalPath = tmp.LocalPath;
                             lsi.DestinationPath = tmp.DestinationPath;
                             lsi.Filename = tmp.Filename;
+                            lsi.PropertyChanged += Item_PropertyChanged;
+                            _propertyChangedSubscriptions.Add(lsi);
                             HandleList.Items.Add(lsi);
                         }
                     }
@@ -435,7 +439,7 @@ namespace MobileDeployment.Control
             if(sender is TextBox text)
             {
                 ADCTransport lsi = text.DataContext as ADCTransport;
-                // This selects the first row whose Filename matches that of the text box's row. i
+                // This selects the text box's own row. i
                 // counts the rows before it.
                 int i = 0;
                 for(int j = 0; j < HandleList.Items.Count; j++)
@@ -443,7 +447,7 @@ namespace MobileDeployment.Control
                     ADCTransport ltmp = HandleList.Items[j] as ADCTransport;
                     if(lsi != null && ltmp != null)
                     {
-                        if(string.Compare(ltmp.Filename, lsi.Filename) == 0)
+                        if(ReferenceEquals(ltmp, lsi))
                         {
                             break;
                         }
