@@ -50,6 +50,7 @@ namespace MobileDeployment.Control
 
             SupportedCultures = localize.GetSupportLanguagesList();
 
+            cbo_language.Items.Clear();
             foreach (CultureInfo ci in SupportedCultures)
             {
                 cbo_language.Items.Add(ci.EnglishName);
@@ -62,6 +63,10 @@ namespace MobileDeployment.Control
                     cbo_language.SelectedIndex = i; break;
                 }
                 ++i;
+            }
+            if (cbo_language.SelectedIndex < 0 && cbo_language.Items.Count > 0)
+            {
+                cbo_language.SelectedIndex = 0;
             }
 
             chk_log.IsChecked = Properties.Settings.Default.LogFile;
@@ -150,6 +155,12 @@ namespace MobileDeployment.Control
             if (App.CheckIllegalPath(txt_path.Text))
             {
                 DialogAgent.ShowErrorMessage(Application.Current.FindResource("MSG_InvalidCharacters") as string + Environment.NewLine + @"/ : * ? "" < > |", "SettingHost");
+                return;
+            }
+
+            // A reselect after Modify or Add that finds no match leaves no language selected.
+            if (cbo_language.SelectedIndex < 0)
+            {
                 return;
             }
 
