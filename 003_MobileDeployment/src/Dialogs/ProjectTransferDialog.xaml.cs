@@ -118,10 +118,29 @@ namespace MobileDeployment.Dialogs
                     cbo_device.Items.Add(new ComboBoxIntegerItem() { Text = "RS36", Value = 36 });
                     cbo_device.Items.Add(new ComboBoxIntegerItem() { Text = "RS38", Value = 38 });
                     cbo_device.SelectedIndex = 0;
-                    // RS35 has two successors. The lists below are filled for RS36 only and are
-                    // not rebuilt when the user switches to RS38.
+                    // RS35 has two successors. The lists below are filled for RS36 first and are
+                    // rebuilt when the user switches the device.
                     cbo_device.IsEnabled = true;
                     target = catalog.Find(c => c.CodeName == 36);
+                    cbo_device.SelectionChanged += (s, args) =>
+                    {
+                        ProjectContent chosen = catalog.Find(c => c.CodeName == TargetModel);
+                        if (null == chosen)
+                        {
+                            return;
+                        }
+                        ComboBoxStringItem[] chosenSdks = chosen.GetSupportSDKList();
+                        cbo_os.ItemsSource = chosenSdks;
+                        int chosenSdkIndex = Array.FindIndex<ComboBoxStringItem>(chosenSdks,
+                            item => item.Value == viewModel.SDK_ID);
+                        cbo_os.SelectedIndex = (chosenSdkIndex >= 0) ? chosenSdkIndex : 0;
+                        ComboBoxIntegerItem[] chosenReaders = chosen.GetSupportReaderList();
+                        cbo_reader.ItemsSource = chosenReaders;
+                        int chosenReaderIndex = Array.FindIndex<ComboBoxIntegerItem>(chosenReaders,
+                            item => item.Value == viewModel.Reader_ID);
+                        cbo_reader.SelectedIndex = (chosenReaderIndex >= 0) ? chosenReaderIndex : 0;
+                        ShowKeypad(chosen.Keypad_ID, originKeypadId);
+                    };
                     break;
 
                 case DeviceModel.Device_RS36:
