@@ -400,6 +400,7 @@ namespace MobileDeployment.Helper.Document
                 case (int)KeypadMappingType.RK95_FIFTY_TWO_KEYS_US:
                 case (int)KeypadMappingType.RK95_FIFTY_TWO_KEYS_JP:
                 case (int)KeypadMappingType.RK95_FIFTY_TWO_KEYS_FR:
+                case (int)KeypadMappingType.RK95_FIFTY_TWO_KEYS_BR:
                     SysProfileList.keypadType = KeypadType.RK95_FIFTY_TWO_KEYS;
                     AssignCtrlKey("Blue", "Orange");
                     break;
