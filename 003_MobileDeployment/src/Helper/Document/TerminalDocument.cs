@@ -99,15 +99,18 @@ namespace MobileDeployment.Helper.Document
             // Terminal.json
             SSHBase.Clear();
 
-            // SSH keys are indexed by Name, so a file listing the same name twice makes Add throw
-            // here, unlike OpenCache, which keeps the first one.
+            // SSH keys are indexed by Name; as in OpenCache, when a name repeats the first key is
+            // kept.
             if (SysTerminal.Common != null)
             {
                 if (SysTerminal.Common.Ssh_Keys != null)
                 {
                     foreach (KeyElem temp in SysTerminal.Common.Ssh_Keys)
                     {
-                        SSHBase.Add(temp.Name, temp);
+                        if (!SSHBase.ContainsKey(temp.Name))
+                        {
+                            SSHBase.Add(temp.Name, temp);
+                        }
                     }
                 }
             }
