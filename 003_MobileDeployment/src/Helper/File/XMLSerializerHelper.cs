@@ -38,6 +38,7 @@ namespace MobileDeployment.Helper.File
                 }
                 catch
                 {
+                    throw;
                 }
                 finally
                 {
@@ -70,6 +71,7 @@ namespace MobileDeployment.Helper.File
                 }
                 catch
                 {
+                    throw;
                 }
                 finally
                 {
