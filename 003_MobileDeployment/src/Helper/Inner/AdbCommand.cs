@@ -175,10 +175,9 @@ namespace MobileDeployment.Helper.Inner
                                     // positive or negative indexes are handled.
                                     if (nIndex > 0)
                                     {
-                                        // Cuts seven characters before the status word to drop the
-                                        // separator padding; a serial shorter than that makes
-                                        // Substring throw and ends the whole listing in the catch.
-                                        string strBrand = line.Substring(0, nIndex - 7);   // take off space and tab
+                                        // Takes the text before the status word and trims the
+                                        // separator padding.
+                                        string strBrand = line.Substring(0, nIndex).Trim();   // take off space and tab
                                         DeviceStatus device = new DeviceStatus
                                         {
                                             Name = strBrand,
@@ -194,7 +193,7 @@ namespace MobileDeployment.Helper.Inner
                                         nIndex = line.IndexOf("device");
                                         if (nIndex > 0)
                                         {
-                                            string strBrand = line.Substring(0, nIndex - 7).Trim();
+                                            string strBrand = line.Substring(0, nIndex).Trim();
                                             // Takes the text after "device" plus one separator,
                                             // such as "product:x model:y device:z".
                                             string strDataAfterDevice = line.Substring(nIndex + 7, line.Length - nIndex - 7);
@@ -396,17 +395,18 @@ namespace MobileDeployment.Helper.Inner
                     proc.Start();
 
                     // 异步读取输出
-                    if (progressCallback != null)
+                    // Both streams are read on background tasks, with or without a callback, so
+                    // neither pipe fills and blocks the push.
+                    Task[] readers = new Task[]
                     {
-                        // Both streams are read on background tasks so neither pipe fills and
-                        // blocks the push.
-                        Task.Run(() => ReadStreamWithCarriageReturn(proc.StandardOutput, progressCallback));
-                        Task.Run(() => ReadStreamWithCarriageReturn(proc.StandardError, progressCallback));
-                    }
+                        Task.Run(() => ReadStreamWithCarriageReturn(proc.StandardOutput, progressCallback)),
+                        Task.Run(() => ReadStreamWithCarriageReturn(proc.StandardError, progressCallback))
+                    };
 
-                    // The result is ignored, so a push still running after six seconds is left
-                    // running and the reader tasks keep reporting progress after return.
-                    proc.WaitForExit(ADB_EVENT_TIMEOUT);
+                    // Waits for the push to finish and for the reader tasks to drain both streams
+                    // before the process is disposed.
+                    proc.WaitForExit();
+                    Task.WaitAll(readers);
                 }
 
             }
@@ -680,9 +680,9 @@ namespace MobileDeployment.Helper.Inner
             System.Threading.Thread.Sleep(200);
 
 
-            // Any non-empty output, including adb's connect failure text or an "Error:" string,
-            // yields "true".
-            if (string.IsNullOrEmpty(output))
+            // Only adb's "connected to" or "already connected to" reply yields "true".
+            if (string.IsNullOrEmpty(output)
+                || !(output.StartsWith("connected to") || output.StartsWith("already connected to")))
             {
                 return "false";
             }
