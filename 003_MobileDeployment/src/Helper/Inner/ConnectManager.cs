@@ -289,9 +289,9 @@ namespace MobileDeployment.Helper.Inner
                     continue;
                 }
 
-                // The name is the last column; for a symlink line that is the target path, which
-                // never matches the internal names and would be taken as the card.
-                string id = columns[columns.Length - 1];
+                // The name is the last column, or for a symlink line the column before "->".
+                int arrow = Array.IndexOf(columns, "->");
+                string id = arrow > 0 ? columns[arrow - 1] : columns[columns.Length - 1];
                 if (Array.IndexOf(InternalStorageNames, id.ToLowerInvariant()) < 0)
                 {
                     sdCardPath = $"/storage/{id}";
