@@ -28,9 +28,9 @@ namespace MobileDeployment.Helper.Inner
                 // e.g. "run" becomes "run.log".
                 if (!String.IsNullOrEmpty(path))
                 {
-                    // Throws if the path has no directory part, because GetDirectoryName then
+                    // A path with no directory part creates no directory, because GetDirectoryName then
                     // returns an empty string.
-                    if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(path)))
+                    if (!String.IsNullOrEmpty(System.IO.Path.GetDirectoryName(path)) && !System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(path)))
                     {
                         System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                     }
