@@ -275,8 +275,9 @@ namespace MobileDeployment.Helper.Setting
                 try
                 {
                     connection.Open();
+                    var saveTransaction = connection.BeginTransaction();
                     // Clear table
-                    using (var command = new SQLiteCommand($"DELETE FROM {tableName}", connection))
+                    using (var command = new SQLiteCommand($"DELETE FROM {tableName}", connection, saveTransaction))
                     {
                         int rowsAffected = command.ExecuteNonQuery();
                         Log.Information($"[Data] Table {tableName} cleared. {rowsAffected} rows deleted.");
@@ -284,7 +285,7 @@ namespace MobileDeployment.Helper.Setting
                     // insert into
                     if (record.Count > 0)
                     {
-                        using (var transaction = connection.BeginTransaction())
+                        using (var transaction = saveTransaction)
                         {
                             var command = connection.CreateCommand();
                             command.CommandText = $"INSERT INTO {tableName} (Name, Local, Remote, Number) VALUES (@Name, @Local, @Remote, @Number)";
@@ -319,6 +320,10 @@ namespace MobileDeployment.Helper.Setting
                             transaction.Commit();
                             Log.Information($"{tableName} Insert {record.Count} item");
                         }
+                    }
+                    else
+                    {
+                        saveTransaction.Commit();
                     }
                     // update [Declare].WAV info
                     tableName = "declare";
@@ -431,8 +436,9 @@ namespace MobileDeployment.Helper.Setting
                 try
                 {
                     connection.Open();
+                    var saveTransaction = connection.BeginTransaction();
                     // Clear table
-                    using (var command = new SQLiteCommand($"DELETE FROM {tableName}", connection))
+                    using (var command = new SQLiteCommand($"DELETE FROM {tableName}", connection, saveTransaction))
                     {
                         int rowsAffected = command.ExecuteNonQuery();
                         Log.Information($"[Data] Table {tableName} cleared. {rowsAffected} rows deleted.");
@@ -440,7 +446,7 @@ namespace MobileDeployment.Helper.Setting
                     // insert into
                     if (record.Count > 0)
                     {
-                        using (var transaction = connection.BeginTransaction())
+                        using (var transaction = saveTransaction)
                         {
                             var command = connection.CreateCommand();
                             command.CommandText = $"INSERT INTO {tableName} (HexCode, NewValue, Remark, Event, Category) VALUES (@HexCode, @NewValue, @Remark, @Event, @Category)";
@@ -480,6 +486,10 @@ namespace MobileDeployment.Helper.Setting
                             transaction.Commit();
                             Log.Information($"[Data] {tableName} Insert {record.Count} item");
                         }
+                    }
+                    else
+                    {
+                        saveTransaction.Commit();
                     }
 
                     // update [Declare].KeyScript info
