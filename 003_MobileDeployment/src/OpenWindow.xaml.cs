@@ -111,6 +111,10 @@ namespace MobileDeployment
                     {
                         Serilog.Log.Error(string.Format("[Delete Project] Error={0}", se.Message));
                     }
+                    catch (System.UnauthorizedAccessException se)
+                    {
+                        Serilog.Log.Error(string.Format("[Delete Project] Error={0}", se.Message));
+                    }
 
                     // Closes after any confirmed delete, even a failed one. DialogResult stays
                     // unset, so ShowDialog returns false.
