@@ -229,8 +229,7 @@ namespace MobileDeployment
             }
 
             barinfo = new OperatingSystemWindow.BarcodeInfo();
-            // True only for package plus web address. A local zip package is written to the sheet
-            // as an over-the-air update.
+            // True only for package plus web address.
             if (cbo_sd_path.SelectedIndex == 1 && rdo_sd_update.IsChecked == true)
                 barinfo.SDUpdate = true;
             else
@@ -440,7 +439,10 @@ namespace MobileDeployment
         private void UpdateOutputButton()
         {
             if (cbo_sd_path.SelectedIndex == 0 && rdo_sd_update.IsChecked == true)
+            {
                 chk_output_system_update.IsEnabled = false;
+                chk_output_system_update.IsChecked = false;
+            }
             else
                 chk_output_system_update.IsEnabled = true;
         }
