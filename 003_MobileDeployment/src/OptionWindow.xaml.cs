@@ -126,6 +126,7 @@ namespace MobileDeployment
                 return;
             }
             // The combo index is used directly as an index into SupportedCultures.
+            if (cbo_language.SelectedIndex < 0) { return; }
             CultureInfo info = SupportedCultures[cbo_language.SelectedIndex];
             localize.ChangeLanguage(info);
             // Index 0..5 maps to 5000..30000 ms in 5 s steps, e.g. index 3 gives 5000 + 3 * 5000 =
