@@ -268,7 +268,7 @@ namespace MobileDeployment
                     // Index 0 (None) collapses the three enrollment rows. Any other type gives
                     // each row 35 px and grows the window to 430.
                     item_timezone.Height = item_enrollment.Height = item_enable_default.Height = new GridLength(0);
-                    this.Height = HEIGHT_NARMAL;
+                    this.Height = Settings.Default.Enrollment ? HEIGHT_EXTEND : HEIGHT_NARMAL;
                 }
                 else
                 {
