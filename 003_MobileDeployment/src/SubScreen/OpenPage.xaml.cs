@@ -208,7 +208,7 @@ namespace MobileDeployment.SubScreen
                             }
                         }
 
-                        if (this.list_project.Items.Count == 0)
+                        if (this.list_project.Items.Count == 0 && String.IsNullOrEmpty(this.txt_search.Text))
                         {
                             Ctrl_Subitem(false);
                         }
@@ -222,6 +222,10 @@ namespace MobileDeployment.SubScreen
                     catch (IOException ioExc)
                     {
                         Log.Error(string.Format("[Delete Project] Error={0}", ioExc.Message));
+                    }
+                    catch (UnauthorizedAccessException uaExc)
+                    {
+                        Log.Error(string.Format("[Delete Project] Error={0}", uaExc.Message));
                     }
                 }
             }
