@@ -226,20 +226,23 @@ namespace MobileDeployment.SubScreen
             var article = MDSHelper.GetApplicationData(28) as ActionDefinition;
             if (article != null)
             {
+                var plain = new List<string>();
                 try
                 {
                     article.Actions.Clear();
                     foreach (ActionSubstance act in Items)
                     {
                         // Passwords are replaced by their encrypted form on the same objects that
-                        // stay in Items. The file is then marked Encryption = true so Page_Loaded
-                        // decrypts them.
+                        // stay in Items until the file is written, and put back afterwards. The file
+                        // is then marked Encryption = true so Page_Loaded decrypts them.
                         if (act.ConnectWifi != null)
                         {
+                            plain.Add(act.ConnectWifi.Password);
                             act.ConnectWifi.Password = JSONSerializerHelper.EncryptAndSerializeString(act.ConnectWifi.Password);
                         }
                         else if (act.InstallCert != null)
                         {
+                            plain.Add(act.InstallCert.CertPassword);
                             act.InstallCert.CertPassword = JSONSerializerHelper.EncryptAndSerializeString(act.InstallCert.CertPassword);
                         }
 
@@ -255,6 +258,23 @@ namespace MobileDeployment.SubScreen
                 catch (Exception ex)
                 {
                     LoggerManager.Print(ex);
+                }
+                finally
+                {
+                    int restored = 0;
+                    foreach (ActionSubstance act in Items)
+                    {
+                        if (restored >= plain.Count)
+                            break;
+                        if (act.ConnectWifi != null)
+                        {
+                            act.ConnectWifi.Password = plain[restored++];
+                        }
+                        else if (act.InstallCert != null)
+                        {
+                            act.InstallCert.CertPassword = plain[restored++];
+                        }
+                    }
                 }
             }
         }
@@ -520,7 +540,8 @@ namespace MobileDeployment.SubScreen
                 return -1;
             }
 
-            result = int.Parse(txt_delay.Text);
+            if (!int.TryParse(txt_delay.Text, out result))
+                return -1;
             if (result < 1)
                 result = 1;
             if (result > 255)
@@ -719,6 +740,7 @@ namespace MobileDeployment.SubScreen
 
         private void Btn_back_Click(object sender, RoutedEventArgs e)
         {
+            CurrentAction = null;
             HideDetail();
         }
 
