@@ -317,7 +317,7 @@ namespace MobileDeployment
                 new TZone(){Text = (string)Application.Current.FindResource("STR_Viadivostok"), AndroidID =  "Antarctica/Vostok"},
                 new TZone(){Text = (string)Application.Current.FindResource("STR_Davis"), AndroidID =  "Antarctica/Davis"},
                 new TZone(){Text = (string)Application.Current.FindResource("STR_Casey"), AndroidID =  "Antarctica/Casey"},
-                new TZone(){Text = (string)Application.Current.FindResource("STR_Dumont"), AndroidID =  "Antarctica/DumontDUville"},
+                new TZone(){Text = (string)Application.Current.FindResource("STR_Dumont"), AndroidID =  "Antarctica/DumontDUrville"},
                 new TZone(){Text = (string)Application.Current.FindResource("STR_McMurdo"), AndroidID =  "Antarctica/McMurdo"},
             };
 
