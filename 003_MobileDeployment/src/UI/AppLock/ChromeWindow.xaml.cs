@@ -44,7 +44,7 @@ namespace MobileDeployment.UI.AppLock
         /// <summary>
         /// Builds the shortcut intent as escaped JSON for the checked display mode. UrlType is set
         /// only in Btn_save_Click, so read this after Apply has succeeded. Window_Loaded reads this
-        /// string back by splitting on commas and indexing fields, so the field order here is part
+        /// string back by splitting on ," and indexing fields, so the field order here is part
         /// of the format.
         /// </summary>
         public string ShortcutIntent
@@ -81,7 +81,7 @@ namespace MobileDeployment.UI.AppLock
                     // Display mode 3 here and 4 in the full-screen branch is what Window_Loaded
                     // reads back, from the last character of field 4.
                     _intentStr.Append(",\"i.org.chromium.chrome.browser.webapp_display_mode\":3");
-                    // The title is optional, so these intents have 7 comma-separated fields with a
+                    // The title is optional, so these intents have 7 ,"-separated fields with a
                     // title and 6 without. Window_Loaded relies on that count.
                     if (!string.IsNullOrEmpty(txt_title.Text))
                     {
@@ -208,7 +208,7 @@ namespace MobileDeployment.UI.AppLock
                     // Fields are read by position from the layout ShortcutIntent writes. Index 3
                     // is the web-app ID in every mode, index 4 ends with the display mode, and the
                     // URL is the last field.
-                    string[] strArr = IntentData.Split(',');
+                    string[] strArr = IntentData.Split(new[] { ",\"" }, StringSplitOptions.None);
                     if (strArr != null)
                     {
                         WebApp_ID = GetWebApp_Name(strArr[3]);
@@ -284,7 +284,7 @@ namespace MobileDeployment.UI.AppLock
             char[] delimiterChars = { ':' };
             try
             {
-                string[] value = str.Split(delimiterChars);
+                string[] value = str.Split(delimiterChars, 2);
                 if (value != null)
                 {
                     _webAppId = value[1].Substring(1, value[1].Length - 2);
@@ -332,8 +332,9 @@ namespace MobileDeployment.UI.AppLock
                 }
             }
 
-            // The scheme must be "https:" or "http:/". Shorter text or any other prefix gets the
-            // error style and keeps the window open.
+            // The URL must start with "https://" or "http://", the 8 or 7 characters that
+            // ShortcutIntent strips. Shorter text or any other prefix gets the error style and
+            // keeps the window open.
             if (txt_url.Text.Length < 6)
             {
                 txt_url.Style = FindResource("ADCTextStyle2") as Style;
@@ -342,12 +343,11 @@ namespace MobileDeployment.UI.AppLock
             }
             else
             {
-                string strHttp = txt_url.Text.Substring(0, 6);
-                if (strHttp.Equals("https:"))
+                if (txt_url.Text.StartsWith("https://", StringComparison.Ordinal))
                 {
                     UrlType = ChromeURLType.Type_Encryption;
                 }
-                else if (strHttp.Equals("http:/"))
+                else if (txt_url.Text.StartsWith("http://", StringComparison.Ordinal))
                 {
                     UrlType = ChromeURLType.Type_NotEncrypted;
                 }
