@@ -1132,10 +1132,13 @@ namespace MobileDeployment.UI.Assignment
             else if (rdo_application.IsChecked == true) //Fix application program
             {
                 AdcFileRecord choice = (AdcFileRecord)cbo_application.SelectedItem;
-                // If no device apps exist, the only item is the None placeholder; the launch
-                // option is then disabled, so this branch is not normally reached with it.
-                editItem.CurrentValue = choice.LocalPath;
-                editItem.Display = String.Format("{0} {1}", (String)Application.Current.FindResource("STR_Launch"), choice.Filename);
+                // If no device apps exist, the only item is the None placeholder; it has no path,
+                // so the current code is kept.
+                if (!String.IsNullOrEmpty(choice.LocalPath))
+                {
+                    editItem.CurrentValue = choice.LocalPath;
+                    editItem.Display = String.Format("{0} {1}", (String)Application.Current.FindResource("STR_Launch"), choice.Filename);
+                }
             }
             else if (rdo_intent.IsChecked == true) //Fix intent value
             {
