@@ -1360,6 +1360,7 @@ namespace MobileDeployment.UI.Flow
         /// </summary>
         private void AssginItem()
         {
+            CurrentAction = null;
             if (NewItem)
             {
                 this.cbo_type.IsEnabled = true;
