@@ -57,9 +57,8 @@ namespace MobileDeployment.UI.TE
       ssh_list.Clear();
       foreach (KeyElem key in KeyList.Items)
       {
-        // Dictionary.Add throws on a duplicate name, so two keys imported with the same file name
-        // would make this fail.
-        ssh_list.Add(key.Name, key);
+        // A later key with the same file name replaces the earlier one, as its copied file did.
+        ssh_list[key.Name] = key;
       }
 
       DialogResult = true;
