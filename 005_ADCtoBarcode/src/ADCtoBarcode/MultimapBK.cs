@@ -880,6 +880,7 @@ namespace ADCtoBarcode
             catch (Exception e)
             {
                 LogHelp.WriteError("[QRCode] error = " + e.Message);
+                return null;
             }
             LogHelp.WriteInfo("[QRCode] Image Count = " + bitmaps.Count);
 
@@ -947,6 +948,7 @@ namespace ADCtoBarcode
             catch (Exception e)
             {
                 LogHelp.WriteError("[Data Matrix] error = " + e.Message);
+                return null;
             }
             LogHelp.WriteInfo("[Data Matrix] count = " + bitmaps.Count);
 
@@ -1003,6 +1005,7 @@ namespace ADCtoBarcode
             catch (Exception e)
             {
                 LogHelp.WriteError("[PDF417] error = " + e.Message);
+                return null;
             }
             LogHelp.WriteInfo("[PDF417] count = " + bitmaps.Count);
 
