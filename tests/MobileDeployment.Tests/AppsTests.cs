@@ -215,10 +215,13 @@ namespace MobileDeployment.Tests
             Assert.NotEmpty(((ProfileSet)project.GetApplicationData(3)).profiles);
         }
 
-        [Fact]
-        public void Keypad_profiles_of_an_RK95_go_to_ButtonAssignment_json_in_the_version_2_form_and_come_back()
+        [Theory]
+        [InlineData("RK95_THIRTY_EIGHT_KEYS", "RK95_THIRTY_EIGHT_KEYS")]
+        [InlineData("RK95_FIFTY_TWO_KEYS_BR", "RK95_FIFTY_TWO_KEYS")]
+        public void Keypad_profiles_of_an_RK95_go_to_ButtonAssignment_json_in_the_version_2_form_and_come_back(string keypadMapping, string keypad)
         {
-            int mapping = (int)KeypadMappingType.RK95_THIRTY_EIGHT_KEYS;
+            // The test runner does not discover InlineData of the program's enums, hence the names.
+            int mapping = (int)Enum.Parse<KeypadMappingType>(keypadMapping);
             Global project = NewProject("RK95", mapping);
             var set = (ProfileSet)project.GetApplicationData(3);
             set.profiles[0].mKeys.Single(k => k.name == "Key0").code = "KEYCODE_CAMERA";
@@ -228,7 +231,7 @@ namespace MobileDeployment.Tests
             Global other = NewProject("RK95", mapping);
             Assert.Equal(MDSErr.NONE, Read(other, 3, Plain));
             var back = (ProfileSet)other.GetApplicationData(3);
-            Assert.Equal((KeypadType.RK95_THIRTY_EIGHT_KEYS, MetaData_ButtonAssignment.Version_2), (back.keypadType, back.info.Version));
+            Assert.Equal((Enum.Parse<KeypadType>(keypad), MetaData_ButtonAssignment.Version_2), (back.keypadType, back.info.Version));
             Assert.Equal(new[] { "Blue", "Orange" }, back.switchKey.Select(k => k.KeyName));
             Assert.Equal("KEYCODE_CAMERA", back.profiles[0].mKeys.Single(k => k.name == "Key0").code);
         }
