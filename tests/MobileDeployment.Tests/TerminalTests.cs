@@ -11,6 +11,7 @@ using MobileDeployment.Helper.Inner;
 using MobileDeployment.Helper.Key;
 using MobileDeployment.Helper.Setting;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace MobileDeployment.Tests
@@ -56,6 +57,10 @@ namespace MobileDeployment.Tests
             Assert.Equal(MDSErr.NONE, global.WriteSettingFile(11, new CopyInfo { SourcePath = project }));
             string file = Path.Combine(project, "TE_settings.json");
             Assert.DoesNotContain("protectorPassword", File.ReadAllText(file));
+            // A file listing one key name twice still opens, keeping the first key.
+            JObject saved = JObject.Parse(File.ReadAllText(file));
+            ((JArray)saved["Common"]["Ssh_Keys"]).Add(new JObject { ["Name"] = "id_rsa", ["Path"] = "/sdcard/id_rsa" });
+            File.WriteAllText(file, saved.ToString());
 
             NewProject(folder);
             var info = new CopyInfo { OpenPath = project };
