@@ -250,7 +250,7 @@ namespace MobileDeployment
         }
 
         /// <summary>
-        /// Takes the piece after the first ':' and drops its first and last character, so
+        /// Takes everything after the first ':' and drops its first and last character, so
         /// "s.x":"abc" gives abc. On any exception it logs and returns an empty string.
         /// </summary>
         private string GetWebApp_Name(string str)
@@ -260,7 +260,7 @@ namespace MobileDeployment
 
             try
             {
-                string[] temp_1 = str.Split(del);
+                string[] temp_1 = str.Split(del, 2);
 
                 if (temp_1 != null)
                 {
