@@ -500,22 +500,30 @@ namespace MobileDeployment.Control {
         }
 
         /// <summary>
-        /// The Load calls share one try block. If one throws, the cards after it keep their
-        /// previous contents.
+        /// Each Load call has its own try block. A card that throws is logged and skipped, and the
+        /// cards after it still load.
         /// </summary>
         private void SetControlValue(ReaderSymbology symbology) {
             try {
-                this.LoadAztec(symbology.ReaderID, symbology.aztec);
-                this.LoadDatamatrix(symbology.ReaderID, symbology.datamatrix);
-                this.LoadMaxicode(symbology.ReaderID, symbology.maxicode);
-                this.LoadMicropdf417(symbology.ReaderID, symbology.micropdf417);
-                this.LoadMicroQR(symbology.ReaderID, symbology.microqr); 
-                this.LoadPdf417(symbology.ReaderID, symbology.pdf417);
-                this.LoadQRCode(symbology.ReaderID, symbology.qrcode);
-                this.LoadMRZ(symbology.ReaderID, symbology.mrz);
-                this.LoadHanxin(symbology.ReaderID, symbology.hanxin);
-                this.LoadDotCode(symbology.ReaderID, symbology.dotcode);
+                LoadSection(() => this.LoadAztec(symbology.ReaderID, symbology.aztec));
+                LoadSection(() => this.LoadDatamatrix(symbology.ReaderID, symbology.datamatrix));
+                LoadSection(() => this.LoadMaxicode(symbology.ReaderID, symbology.maxicode));
+                LoadSection(() => this.LoadMicropdf417(symbology.ReaderID, symbology.micropdf417));
+                LoadSection(() => this.LoadMicroQR(symbology.ReaderID, symbology.microqr)); 
+                LoadSection(() => this.LoadPdf417(symbology.ReaderID, symbology.pdf417));
+                LoadSection(() => this.LoadQRCode(symbology.ReaderID, symbology.qrcode));
+                LoadSection(() => this.LoadMRZ(symbology.ReaderID, symbology.mrz));
+                LoadSection(() => this.LoadHanxin(symbology.ReaderID, symbology.hanxin));
+                LoadSection(() => this.LoadDotCode(symbology.ReaderID, symbology.dotcode));
 
+            } catch (Exception ex) {
+                LoggerManager.Print(ex);
+            }
+        }
+
+        private void LoadSection(Action load) {
+            try {
+                load();
             } catch (Exception ex) {
                 LoggerManager.Print(ex);
             }
