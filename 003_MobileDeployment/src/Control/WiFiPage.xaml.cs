@@ -1111,7 +1111,7 @@ namespace MobileDeployment.Control {
         private void Btn_down_Click(object sender, RoutedEventArgs e)
         {
             int index = CertificateList.SelectedIndex;
-            if (index + 1 < CertificateList.Items.Count)
+            if (index >= 0 && index + 1 < CertificateList.Items.Count)
             {
                 object MoveItem = CertificateList.Items[index];
                 CertificateList.Items.RemoveAt(index);
