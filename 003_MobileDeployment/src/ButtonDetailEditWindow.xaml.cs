@@ -1495,9 +1495,13 @@ namespace MobileDeployment
                 AdcFileRecord record = (AdcFileRecord)cbo_application.SelectedItem;
                 // The record's LocalPath is stored as the code. On the next load it is recognized
                 // as an application only if it splits into two or more words on spaces and the
-                // first word is not "INTENT".
-                one.CurrentValue = record.LocalPath;
-                one.Display = String.Format("{0} {1}", (String)Application.Current.FindResource("STR_Launch"), record.Filename);
+                // first word is not "INTENT". The None placeholder has no path, so the current
+                // code is kept.
+                if (!String.IsNullOrEmpty(record.LocalPath))
+                {
+                    one.CurrentValue = record.LocalPath;
+                    one.Display = String.Format("{0} {1}", (String)Application.Current.FindResource("STR_Launch"), record.Filename);
+                }
             }
             else if (rdo_intent.IsChecked == true)
             {
