@@ -342,8 +342,7 @@ namespace MobileDeployment.Control
         }
         public void ClearBarcodeState()
         {
-            // chk_output_aim is not in this chain, so its checked state is left as it was.
-            chk_output_laser.IsChecked = chk_output_redundancy.IsChecked = chk_output_security.IsChecked = chk_output_angle.IsChecked = chk_output_mode.IsChecked = chk_output_timeout.IsChecked = chk_output_addon.IsChecked = false;
+            chk_output_laser.IsChecked = chk_output_redundancy.IsChecked = chk_output_security.IsChecked = chk_output_angle.IsChecked = chk_output_mode.IsChecked = chk_output_timeout.IsChecked = chk_output_addon.IsChecked = chk_output_aim.IsChecked = false;
         }
     }
 }
