@@ -36,9 +36,9 @@ namespace MobileDeployment
 
                 if (!string.IsNullOrEmpty(path))
                 {
-                    // GetDirectoryName returns an empty string for a bare file name, and
-                    // CreateDirectory throws on that; this call is outside the try block.
-                    if (!Directory.Exists(Path.GetDirectoryName(path)))
+                    // GetDirectoryName returns an empty string for a bare file name, which needs
+                    // no directory.
+                    if (!string.IsNullOrEmpty(Path.GetDirectoryName(path)) && !Directory.Exists(Path.GetDirectoryName(path)))
                         Directory.CreateDirectory(Path.GetDirectoryName(path));
 
                     string extension = Path.GetExtension(path);
