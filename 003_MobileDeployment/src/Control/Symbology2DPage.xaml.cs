@@ -191,6 +191,12 @@ namespace MobileDeployment.Control {
                     symbology.datamatrix.rectangular = this.chk_datamatrix_rectangular.IsChecked.Value;
                     symbology.datamatrix.square = this.chk_datamatrix_square.IsChecked.Value;
                     break;
+
+                case 28:
+                case 29:
+                    symbology.datamatrix.length1 = Convert.ToInt32(this.slider_datamatrix_len1.Value);
+                    symbology.datamatrix.length2 = Convert.ToInt32(this.slider_datamatrix_len2.Value);
+                    break;
             }
         }
 
@@ -309,8 +315,9 @@ namespace MobileDeployment.Control {
                 case 29:
                     // The up-down controls hold a nullable decimal. When it is empty,
                     // Convert.ToInt32 on the boxed null gives 0.
-                    symbology.qrcode.length1 = Convert.ToInt32(this.updown_length1.Value);
-                    symbology.qrcode.length2 = Convert.ToInt32(this.updown_length2.Value);
+                    // Reader 27 hides the up-down controls, so it keeps the stored lengths.
+                    symbology.qrcode.length1 = symbology.ReaderID == 27 ? current.qrcode.length1 : Convert.ToInt32(this.updown_length1.Value);
+                    symbology.qrcode.length2 = symbology.ReaderID == 27 ? current.qrcode.length2 : Convert.ToInt32(this.updown_length2.Value);
                     symbology.qrcode.enableApplicationIdentifier = this.chk_qrcode_app.IsChecked.Value;
 
                     if (this.qrMark1 == null) {
@@ -493,22 +500,30 @@ namespace MobileDeployment.Control {
         }
 
         /// <summary>
-        /// The Load calls share one try block. If one throws, the cards after it keep their
-        /// previous contents.
+        /// Each Load call has its own try block. A card that throws is logged and skipped, and the
+        /// cards after it still load.
         /// </summary>
         private void SetControlValue(ReaderSymbology symbology) {
             try {
-                this.LoadAztec(symbology.ReaderID, symbology.aztec);
-                this.LoadDatamatrix(symbology.ReaderID, symbology.datamatrix);
-                this.LoadMaxicode(symbology.ReaderID, symbology.maxicode);
-                this.LoadMicropdf417(symbology.ReaderID, symbology.micropdf417);
-                this.LoadMicroQR(symbology.ReaderID, symbology.microqr); 
-                this.LoadPdf417(symbology.ReaderID, symbology.pdf417);
-                this.LoadQRCode(symbology.ReaderID, symbology.qrcode);
-                this.LoadMRZ(symbology.ReaderID, symbology.mrz);
-                this.LoadHanxin(symbology.ReaderID, symbology.hanxin);
-                this.LoadDotCode(symbology.ReaderID, symbology.dotcode);
+                LoadSection(() => this.LoadAztec(symbology.ReaderID, symbology.aztec));
+                LoadSection(() => this.LoadDatamatrix(symbology.ReaderID, symbology.datamatrix));
+                LoadSection(() => this.LoadMaxicode(symbology.ReaderID, symbology.maxicode));
+                LoadSection(() => this.LoadMicropdf417(symbology.ReaderID, symbology.micropdf417));
+                LoadSection(() => this.LoadMicroQR(symbology.ReaderID, symbology.microqr)); 
+                LoadSection(() => this.LoadPdf417(symbology.ReaderID, symbology.pdf417));
+                LoadSection(() => this.LoadQRCode(symbology.ReaderID, symbology.qrcode));
+                LoadSection(() => this.LoadMRZ(symbology.ReaderID, symbology.mrz));
+                LoadSection(() => this.LoadHanxin(symbology.ReaderID, symbology.hanxin));
+                LoadSection(() => this.LoadDotCode(symbology.ReaderID, symbology.dotcode));
 
+            } catch (Exception ex) {
+                LoggerManager.Print(ex);
+            }
+        }
+
+        private void LoadSection(Action load) {
+            try {
+                load();
             } catch (Exception ex) {
                 LoggerManager.Print(ex);
             }
@@ -932,8 +947,8 @@ namespace MobileDeployment.Control {
                     }
                     break;
 
-                // Reader 27 shows only the identifier and marks here. SaveQRCode still reads the
-                // hidden up-down controls for reader 27.
+                // Reader 27 shows only the identifier and marks here. SaveQRCode keeps the stored
+                // lengths for reader 27.
                 case 27:
                     this.item_gr_lenght1.Height = new GridLength(0);
                     this.item_gr_lenght2.Height = new GridLength(0);
