@@ -172,9 +172,9 @@ namespace MobileDeployment
             Assembly was = Assembly.GetExecutingAssembly();
             // The tool's own assembly version is added next to the settings text, so the barcode
             // carries both.
-            Barcode.AddItem(3, was.GetName().Version.ToString());
+            Barcode.AddItem(ADCUniqueIdentifier.ADC_SW_VERSION, was.GetName().Version.ToString());
 
-            Barcode.AddItem(65538, strData);
+            Barcode.AddItem(ADCUniqueIdentifier.ADC_DEPLOY_ZIP_FILE, strData);
 
             background.ReportProgress(60, msg);
             Thread.Sleep(SLEEP_DURATION);

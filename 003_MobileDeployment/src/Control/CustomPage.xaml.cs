@@ -499,14 +499,14 @@ namespace MobileDeployment.Control
             if (chk_output_sensor.IsChecked == true)
             {
                 // Product :: 1  {268435457} custom enable BATTERY_SENSOR
-                AdcB.AddItem(268435457L, chk_sensor.IsChecked ?? true);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.CUSTOM_BATTERYSENSOR, chk_sensor.IsChecked ?? true);
                 RealBarcode++;
             }
 
             if (chk_output_network.IsChecked == true)
             {
                 // Product :: 2  {268435458} custom NETWORKS_TYPE
-                AdcB.AddItem(268435458L, cbo_network.SelectedItem is ComboBoxIntegerItem NetworkItem ? NetworkItem.Value : cbo_network.SelectedIndex);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.CUSTOM_NETWORKS_TYPE, cbo_network.SelectedItem is ComboBoxIntegerItem NetworkItem ? NetworkItem.Value : cbo_network.SelectedIndex);
                 RealBarcode++;
             }
 
@@ -519,7 +519,7 @@ namespace MobileDeployment.Control
                 }
 
                 // Product :: 3-1  {268435461} custom UNINSTALL_LIST_TOTAL
-                AdcB.AddItem(268435461L, uninstall_list.Items.Count);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.CUSTOM_UNINSTALL_NUM, uninstall_list.Items.Count);
                 RealBarcode++;
             }
 
@@ -530,21 +530,21 @@ namespace MobileDeployment.Control
                     AdcB.AddItem(68719477760L + num, delete_list.Items[num]);
 
                 // Product :: 4-1  {268435462} custom DELETE_LIST_TOTAL
-                AdcB.AddItem(268435462L, delete_list.Items.Count);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.CUSTOM_DELETE_NUM, delete_list.Items.Count);
                 RealBarcode++;
             }
 
             if (chk_output_verbose.IsChecked == true)
             {
                 // Product :: 5  {268435463} custom VERBOSE_LOGGING
-                AdcB.AddItem(268435463L, (bool)chk_verbose.IsChecked);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.CUSTOM_VERBOSE_LOGGING, (bool)chk_verbose.IsChecked);
                 RealBarcode++;
             }
 
             if (chk_output_clipboard.IsChecked == true)
             {
                 // Product :: 6  {268435464} custom DEVELOPER_OPTIONS_CLIPBOARD_ACCESS
-                AdcB.AddItem(268435464L, (bool)chk_clipboard_access.IsChecked);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.CUSTOM_CLIPBOARD_ACCESS, (bool)chk_clipboard_access.IsChecked);
                 RealBarcode++;
             }
 

@@ -1890,35 +1890,35 @@ namespace MobileDeployment.Control
             bool flag = true;
             if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
             {
-                AdcB.AddItem(218103810L, (chk_led.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_BATTERY_LED, (chk_led.IsChecked ?? false) ? true : false);
                 result += 1;
             }
             @checked = chk_output_beep.IsChecked;
             flag = true;
             if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
             {
-                AdcB.AddItem(218103809L, cbo_beeper.SelectedIndex);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_READER_BEEP, cbo_beeper.SelectedIndex);
                 result += 1;
             }
             @checked = chk_output_lowbattery.IsChecked;
             flag = true;
             if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
             {
-                AdcB.AddItem(218103811L, (chk_battery.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_BATTERY_BEEP, (chk_battery.IsChecked ?? false) ? true : false);
                 result += 1;
             }
             @checked = chk_output_temperature.IsChecked;
             flag = true;
             if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
             {
-                AdcB.AddItem(218103812L, (chk_temperature.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_MODUL_ETEMPERATURE, (chk_temperature.IsChecked ?? false) ? true : false);
                 result += 1;
             }
             @checked = chk_output_power.IsChecked;
             flag = true;
             if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
             {
-                AdcB.AddItem(218169347L, Convert.ToInt32(slider_power_level.Value));
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_TXPOWER, Convert.ToInt32(slider_power_level.Value));
                 result += 1;
             }
             @checked = chk_output_key.IsChecked;
@@ -1927,12 +1927,12 @@ namespace MobileDeployment.Control
             {
                 // The item value is sent, not the combo index, since TriggerKeyChoice_2 skips
                 // value 1.
-                AdcB.AddItem(218169345L, (cbo_trigger.SelectedItem as ComboBoxIntegerItem)?.Value ?? cbo_trigger.SelectedIndex);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_TRIGGERMODE, (cbo_trigger.SelectedItem as ComboBoxIntegerItem)?.Value ?? cbo_trigger.SelectedIndex);
                 if (cbo_trigger.SelectedIndex == 0)
                 {
-                    AdcB.AddItem(218693635L, (chk_emulation.IsChecked ?? false) ? true : false);
-                    AdcB.AddItem(218693636L, Convert.ToInt32(slider_char_delay.Value));
-                    AdcB.AddItem(218693637L, (chk_copy.IsChecked ?? false) ? true : false);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_KEYEVENT_OUTPUT, (chk_emulation.IsChecked ?? false) ? true : false);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_INTER_CHAR_DELAY, Convert.ToInt32(slider_char_delay.Value));
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_COPYPASTE_OUTPUT, (chk_copy.IsChecked ?? false) ? true : false);
                 }
                 result += 1;
             }
@@ -1942,7 +1942,7 @@ namespace MobileDeployment.Control
             {
                 // The item value is sent: click count 3..5 with FastChoice_New, or 0 and 1 with
                 // FastChoice_old.
-                AdcB.AddItem(218169355L, (cbo_fast_mode.SelectedItem as ComboBoxIntegerItem)?.Value ?? cbo_fast_mode.SelectedIndex + 3);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_FAST_SWITCHING_MODE, (cbo_fast_mode.SelectedItem as ComboBoxIntegerItem)?.Value ?? cbo_fast_mode.SelectedIndex + 3);
                 result += 1;
             }
             @checked = chk_output_mode_selection.IsChecked;
@@ -1953,7 +1953,7 @@ namespace MobileDeployment.Control
                 // three entries are ever written.
                 if (SwitchModeKeep.Count == 1)
                 {
-                    AdcB.AddItem(218169356L, SwitchModeKeep[0]);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_FAST_SWITCHING_SELECTION, SwitchModeKeep[0]);
                 }
                 else
                 {
@@ -1967,7 +1967,7 @@ namespace MobileDeployment.Control
                         builder.Append(SwitchModeKeep[0]).Append(",").Append(SwitchModeKeep[1]).Append(",")
                             .Append(SwitchModeKeep[2]);
                     }
-                    AdcB.AddItem(218169356L, builder);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_FAST_SWITCHING_SELECTION, builder);
                 }
                 result += 1;
             }
@@ -1980,7 +1980,7 @@ namespace MobileDeployment.Control
                 StorageQValueCahce(comboBoxIntegerItem.Value);
                 StorageRFLinkCahce(comboBoxIntegerItem.Value);
                 StorageGen2Cahce(comboBoxIntegerItem.Value);
-                AdcB.AddItem(218169346L, comboBoxIntegerItem.Value);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_WORKMODE, comboBoxIntegerItem.Value);
                 // One entry per work-mode value 0..7. Each keep list needs at least 8 elements
                 // here, and each item key is the base key plus the mode value.
                 for (int i = 0; i < 8; i++)
@@ -2004,12 +2004,12 @@ namespace MobileDeployment.Control
             flag = true;
             if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
             {
-                AdcB.AddItem(218628097L, (chk_9168.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218628098L, (chk_9180.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218628099L, (chk_9192.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218628100L, (chk_9204.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218628101L, (chk_9206.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218628102L, (chk_9208.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_916_8MHZ, (chk_9168.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_918_0MHZ, (chk_9180.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_919_2MHZ, (chk_9192.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_920_4MHZ, (chk_9204.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_920_6MHZ, (chk_9206.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_920_8MHZ, (chk_9208.IsChecked ?? false) ? true : false);
                 result += 1;
             }
             @checked = chk_output_prefix.IsChecked;
@@ -2018,11 +2018,11 @@ namespace MobileDeployment.Control
             {
                 if (strPrefix == null)
                 {
-                    AdcB.AddItem(218693633L, string.Empty);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_SZPREFIXCODE, string.Empty);
                 }
                 else
                 {
-                    AdcB.AddItem(218693633L, Encoding.Default.GetString(strPrefix));
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_SZPREFIXCODE, Encoding.Default.GetString(strPrefix));
                 }
                 result += 1;
             }
@@ -2032,11 +2032,11 @@ namespace MobileDeployment.Control
             {
                 if (strSuffix == null)
                 {
-                    AdcB.AddItem(218693634L, string.Empty);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_SZSUFFIXCODE, string.Empty);
                 }
                 else
                 {
-                    AdcB.AddItem(218693634L, Encoding.Default.GetString(strSuffix));
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_SZSUFFIXCODE, Encoding.Default.GetString(strSuffix));
                 }
                 result += 1;
             }
@@ -2044,7 +2044,7 @@ namespace MobileDeployment.Control
             flag = true;
             if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
             {
-                AdcB.AddItem(218693638L, (chk_xpc.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_XPC, (chk_xpc.IsChecked ?? false) ? true : false);
             }
             @checked = chk_output_filter.IsChecked;
             flag = true;
@@ -2093,50 +2093,50 @@ namespace MobileDeployment.Control
                         exclude.SetUpPatternLength(patternLength);
                         break;
                 }
-                AdcB.AddItem(218234881L, include.Enable);
-                AdcB.AddItem(218234882L, include.Startbit_MSB);
-                AdcB.AddItem(218234883L, include.Startbit_LSB);
-                AdcB.AddItem(218234884L, include.PatternLength_MSB);
-                AdcB.AddItem(218234885L, include.PatternLength_LSB);
-                AdcB.AddItem(218234886L, include.Scheme);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_INCLUDE_ENABLE, include.Enable);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_INCLUDE_STARTBIT_MSB, include.Startbit_MSB);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_INCLUDE_STARTBIT_LSB, include.Startbit_LSB);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_INCLUDE_PATTERNLENGTH_MSB, include.PatternLength_MSB);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_INCLUDE_PATTERNLENGTH_LSB, include.PatternLength_LSB);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_INCLUDE_SCHEME, include.Scheme);
                 // Null or empty patterns are sent as an empty string.
                 if (string.IsNullOrEmpty(include.EPCPattern1))
                 {
-                    AdcB.AddItem(218234887L, string.Empty);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_INCLUDE_EPCPATTERN1, string.Empty);
                 }
                 else
                 {
-                    AdcB.AddItem(218234887L, include.EPCPattern1);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_INCLUDE_EPCPATTERN1, include.EPCPattern1);
                 }
                 if (string.IsNullOrEmpty(include.EPCPattern2))
                 {
-                    AdcB.AddItem(218234888L, string.Empty);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_INCLUDE_EPCPATTERN2, string.Empty);
                 }
                 else
                 {
-                    AdcB.AddItem(218234888L, include.EPCPattern2);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_INCLUDE_EPCPATTERN2, include.EPCPattern2);
                 }
-                AdcB.AddItem(218300417L, exclude.Enable);
-                AdcB.AddItem(218300418L, exclude.Startbit_MSB);
-                AdcB.AddItem(218300419L, exclude.Startbit_LSB);
-                AdcB.AddItem(218300420L, exclude.PatternLength_MSB);
-                AdcB.AddItem(218300421L, exclude.PatternLength_LSB);
-                AdcB.AddItem(218300422L, exclude.Scheme);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_EXCLUDE_ENABLE, exclude.Enable);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_EXCLUDE_STARTBIT_MSB, exclude.Startbit_MSB);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_EXCLUDE_STARTBIT_LSB, exclude.Startbit_LSB);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_EXCLUDE_PATTERNLENGTH_MSB, exclude.PatternLength_MSB);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_EXCLUDE_PATTERNLENGTH_LSB, exclude.PatternLength_LSB);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_EXCLUDE_SCHEME, exclude.Scheme);
                 if (string.IsNullOrEmpty(exclude.EPCPattern1))
                 {
-                    AdcB.AddItem(218300423L, string.Empty);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_EXCLUDE_EPCPATTERN1, string.Empty);
                 }
                 else
                 {
-                    AdcB.AddItem(218300423L, exclude.EPCPattern1);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_EXCLUDE_EPCPATTERN1, exclude.EPCPattern1);
                 }
                 if (string.IsNullOrEmpty(exclude.EPCPattern2))
                 {
-                    AdcB.AddItem(218300424L, string.Empty);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_EXCLUDE_EPCPATTERN2, string.Empty);
                 }
                 else
                 {
-                    AdcB.AddItem(218300424L, exclude.EPCPattern2);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_EXCLUDE_EPCPATTERN2, exclude.EPCPattern2);
                 }
                 result += 1;
             }
@@ -2144,33 +2144,33 @@ namespace MobileDeployment.Control
             flag = true;
             if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
             {
-                AdcB.AddItem(218562571L, (chk_gdti96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562570L, (chk_gsrn96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562576L, (chk_gsrnp.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562574L, (chk_dod96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562561L, (chk_sgtin96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562563L, (chk_sscc96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562564L, (chk_sgln96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562566L, (chk_grai96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562568L, (chk_giai96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562573L, (chk_gid96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562562L, (chk_sgtin198.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562567L, (chk_grai170.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562569L, (chk_giai202.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562565L, (chk_sgln195.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562572L, (chk_gdti113.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562575L, (chk_adi.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562577L, (chk_cpi96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562578L, (chk_cpi.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562579L, (chk_gdti174.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(218562580L, (chk_sgcn96.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GDTI96, (chk_gdti96.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GSRN96, (chk_gsrn96.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GSRNP, (chk_gsrnp.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_DOD96, (chk_dod96.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGTIN96, (chk_sgtin96.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_SSCC96, (chk_sscc96.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGLN96, (chk_sgln96.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GRAI96, (chk_grai96.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GIAI96, (chk_giai96.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GID96, (chk_gid96.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGTIN198, (chk_sgtin198.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GRAI170, (chk_grai170.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GIAI202, (chk_giai202.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGLN195, (chk_sgln195.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GDTI113, (chk_gdti113.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_ADI, (chk_adi.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_CPI96, (chk_cpi96.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_CPI, (chk_cpi.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GDTI174, (chk_gdti174.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGCN96, (chk_sgcn96.IsChecked ?? false) ? true : false);
                 result += 1;
             }
             @checked = chk_output_powermode.IsChecked;
             flag = true;
             if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
             {
-                AdcB.AddItem(218169352L, cbo_power_mode.SelectedIndex);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_POWERMODE, cbo_power_mode.SelectedIndex);
                 result += 1;
             }
             @checked = chk_output_protect.IsChecked;
@@ -2179,7 +2179,7 @@ namespace MobileDeployment.Control
             {
                 // Index to degrees: 40 + index × 5, so index 3 gives 55. This matches the list
                 // from 40 to 70 in steps of 5.
-                AdcB.AddItem(218169353L, 40 + cbo_temperature.SelectedIndex * 5);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_PROTECT_TEMPERATURE, 40 + cbo_temperature.SelectedIndex * 5);
                 result += 1;
             }
             @checked = chk_output_repeated.IsChecked;
@@ -2191,11 +2191,11 @@ namespace MobileDeployment.Control
                 if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
                 {
                     // The duplicate filter is sent as 1 or 0, the same encoding SaveData uses.
-                    AdcB.AddItem(218169354L, 1);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_FILTER_DUPLICATE, 1);
                 }
                 else
                 {
-                    AdcB.AddItem(218169354L, 0);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_FILTER_DUPLICATE, 0);
                 }
                 result += 1;
             }

@@ -361,11 +361,11 @@ namespace MobileDeployment.Control
                     }
                     // Each item id pairs with a specific field, so the ids must not be reordered
                     // or reused.
-                    AdcB.AddItem(218497025L, strPsw);
-                    AdcB.AddItem(218497026L, this.chk_item1.IsChecked.HasValue ? this.chk_item1.IsChecked.GetValueOrDefault() : false);
-                    AdcB.AddItem(218497027L, this.chk_item2.IsChecked.HasValue ? this.chk_item2.IsChecked.GetValueOrDefault() : false);
-                    AdcB.AddItem(218497028L, this.chk_item3.IsChecked.HasValue ? this.chk_item3.IsChecked.GetValueOrDefault() : false);
-                    AdcB.AddItem(218497029L, this.chk_item4.IsChecked.HasValue ? this.chk_item4.IsChecked.GetValueOrDefault() : false);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_PASSWORD, strPsw);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_LOCKIMPORT, this.chk_item1.IsChecked.HasValue ? this.chk_item1.IsChecked.GetValueOrDefault() : false);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_LOCKEXPORT, this.chk_item2.IsChecked.HasValue ? this.chk_item2.IsChecked.GetValueOrDefault() : false);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_LOCKRESET, this.chk_item3.IsChecked.HasValue ? this.chk_item3.IsChecked.GetValueOrDefault() : false);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_LOCKUPDATE, this.chk_item4.IsChecked.HasValue ? this.chk_item4.IsChecked.GetValueOrDefault() : false);
                     count++;
                 }
             }

@@ -2127,13 +2127,13 @@ namespace MobileDeployment.Control
 
             if ((bool)chk_output_brightnes.IsChecked)
             {
-                AdcB.AddItem(0x0A00000C, slider_brightness.Value);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_BRIGHTNESS_LEVEL, slider_brightness.Value);
                 ++count;
             }
 
             if ((bool)chk_output_adaptive.IsChecked)
             {
-                AdcB.AddItem(0x0A00000D, chk_adaptive.IsChecked ?? false);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_BRIGHTNESS_ADAPTIVE, chk_adaptive.IsChecked ?? false);
                 ++count;
             }
 
@@ -2142,14 +2142,14 @@ namespace MobileDeployment.Control
                 // No item is written for an index outside 0–7, yet the count still rises.
                 switch (cbo_sleep.SelectedIndex)
                 {
-                    case 0: AdcB.AddItem(0x0A00000E, 0); break;
-                    case 1: AdcB.AddItem(0x0A00000E, 15); break;
-                    case 2: AdcB.AddItem(0x0A00000E, 30); break;
-                    case 3: AdcB.AddItem(0x0A00000E, 60); break;
-                    case 4: AdcB.AddItem(0x0A00000E, 120); break;
-                    case 5: AdcB.AddItem(0x0A00000E, 300); break;
-                    case 6: AdcB.AddItem(0x0A00000E, 600); break;
-                    case 7: AdcB.AddItem(0x0A00000E, 1800); break;
+                    case 0: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SLEEP_TIME, 0); break;
+                    case 1: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SLEEP_TIME, 15); break;
+                    case 2: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SLEEP_TIME, 30); break;
+                    case 3: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SLEEP_TIME, 60); break;
+                    case 4: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SLEEP_TIME, 120); break;
+                    case 5: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SLEEP_TIME, 300); break;
+                    case 6: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SLEEP_TIME, 600); break;
+                    case 7: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SLEEP_TIME, 1800); break;
                 }
 
                 ++count;
@@ -2157,7 +2157,7 @@ namespace MobileDeployment.Control
 
             if ((bool)chk_output_fontsize.IsChecked)
             {
-                AdcB.AddItem(0x0A00000F, Convert.ToInt32(slider_font.Value));
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_FONTSIZE, Convert.ToInt32(slider_font.Value));
                 ++count;
             }
 
@@ -2167,9 +2167,9 @@ namespace MobileDeployment.Control
                 // list. Each call with this box ticked adds one more entry.
                 if ((bool)chk_wallpaper.IsChecked == false)
                 {
-                    AdcB.AddItem(0x0A000009, true);
-                    AdcB.AddItem(0x0A00000A, txt_wallpaper.Text);
-                    AdcB.AddItem(0x0A00000B, PC_Path);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_WALLPAPER_UPDATE, true);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_WALLPAPER_PATH, txt_wallpaper.Text);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_WALLPAPER_PC_PATH, PC_Path);
 
                     Transfer transfer = new Transfer
                     {
@@ -2185,7 +2185,7 @@ namespace MobileDeployment.Control
                 }
                 else
                 {
-                    AdcB.AddItem(0x0A000009, false);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_WALLPAPER_UPDATE, false);
                 }
 
                 ++count;
@@ -2195,16 +2195,16 @@ namespace MobileDeployment.Control
             {
                 switch (Convert.ToInt32(slider_display.Value))
                 {
-                    case 0: AdcB.AddItem(0x0A000018, "Small"); break;
-                    case 1: AdcB.AddItem(0x0A000018, "Default"); break;
-                    case 2: AdcB.AddItem(0x0A000018, "Large"); break;
+                    case 0: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_DISPLAYSIZE, "Small"); break;
+                    case 1: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_DISPLAYSIZE, "Default"); break;
+                    case 2: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_DISPLAYSIZE, "Large"); break;
                 }
                 ++count;
             }
 
             if ((bool)chk_output_rotate.IsChecked)
             {
-                AdcB.AddItem(0x0A000010, chk_rotate.IsChecked ?? false);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_AUTO_ROTATE, chk_rotate.IsChecked ?? false);
                 ++count;
             }
 
@@ -2215,14 +2215,14 @@ namespace MobileDeployment.Control
                 // RK96 is added either way.
                 if (item != null)
                 {
-                    AdcB.AddItem(0x0A000024, item.Value);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_TOUCH_MODE, item.Value);
                     ++count;
                 }
 
                 switch (Model)
                 {
                     case DeviceModel.Device_RK96:
-                        AdcB.AddItem(0x0A000027, chk_protector.IsChecked ?? false);
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_TOUCH_MODE_PROTECTOR, chk_protector.IsChecked ?? false);
                         break;
                 }
             }
@@ -2231,7 +2231,7 @@ namespace MobileDeployment.Control
             {
                 if (cbo_home.SelectedItem is ApplicationInfo item)
                 {
-                    AdcB.AddItem(0x0A000014, item.PackageName);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_HOMELAUNCHER, item.PackageName);
                     ++count;
                 }
             }
@@ -2240,18 +2240,18 @@ namespace MobileDeployment.Control
             {
                 if (cbo_battery_mode.SelectedIndex == 1)
                 {
-                    AdcB.AddItem(0x0A000017, true);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_BATTERYPROTECTION, true);
                 }
                 else
                 {
-                    AdcB.AddItem(0x0A000017, false);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_BATTERYPROTECTION, false);
                 }
                 ++count;
             }
 
             if ((bool)chk_output_percentage.IsChecked)
             {
-                AdcB.AddItem(0x0A00001D, chk_percentage.IsChecked ?? false);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_BATTERYPERCENTAGE, chk_percentage.IsChecked ?? false);
                 ++count;
             }
 
@@ -2260,20 +2260,20 @@ namespace MobileDeployment.Control
                 ComboBoxIntegerItem item = cbo_lock_screen.SelectedItem as ComboBoxIntegerItem;
                 if (item != null)
                 {
-                    AdcB.AddItem(0x0A000019, item.Value);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_NOTIFICATION_LOCK, item.Value);
                     ++count;
                 }
             }
 
             if ((bool)chk_output_sound_media.IsChecked)
             {
-                AdcB.AddItem(0x0A00001B, Convert.ToInt32(slider_media.Value));
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_MUSIC, Convert.ToInt32(slider_media.Value));
                 ++count;
             }
 
             if ((bool)chk_output_sound_alarm.IsChecked)
             {
-                AdcB.AddItem(0x0A00001A, Convert.ToInt32(slider_alarm.Value));
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_ALARM, Convert.ToInt32(slider_alarm.Value));
                 ++count;
             }
 
@@ -2287,42 +2287,42 @@ namespace MobileDeployment.Control
                     // these boxes are ticked.
                     if ((bool)chk_output_sound_ring.IsChecked)
                     {
-                        AdcB.AddItem(0x0A00001C, GetNotifyVolume());
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_RING, GetNotifyVolume());
                     }
 
                     if ((bool)chk_output_sound_call.IsChecked)
                     {
-                        AdcB.AddItem(0x0A000025, Convert.ToInt32(slider_call.Value));
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_CALL, Convert.ToInt32(slider_call.Value));
                     }
 
                     if ((bool)chk_output_sound_notify.IsChecked)
                     {
                         if (SDK >= 14)
                         {
-                            AdcB.AddItem(0x0A000026, Convert.ToInt32(slider_notify.Value));
+                            AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_NOTIFY, Convert.ToInt32(slider_notify.Value));
                         }
                         else if (SDK >= 12)
                         {
                             // For SDK 12 and 13 this notify item is always sent as -1, matching
                             // SaveSound.
-                            AdcB.AddItem(0x0A000026, -1);
+                            AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_NOTIFY, -1);
                         }
                     }
                     break;
                 case DeviceModel.Device_RS38:
                     if ((bool)chk_output_sound_ring.IsChecked)
                     {
-                        AdcB.AddItem(0x0A00001C, GetNotifyVolume());
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_RING, GetNotifyVolume());
                     }
 
                     if ((bool)chk_output_sound_call.IsChecked)
                     {
-                        AdcB.AddItem(0x0A000025, Convert.ToInt32(slider_call.Value));
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_CALL, Convert.ToInt32(slider_call.Value));
                     }
 
                     if ((bool)chk_output_sound_notify.IsChecked)
                     {
-                        AdcB.AddItem(0x0A000026, Convert.ToInt32(slider_notify.Value));
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_NOTIFY, Convert.ToInt32(slider_notify.Value));
                     }
                     break;
                 case DeviceModel.Device_RS20:
@@ -2330,9 +2330,9 @@ namespace MobileDeployment.Control
                     {
                         // On RS20 the ring slider's value goes out as notification volume, and
                         // ring and call are sent as -1. This mirrors SaveSound for the same model.
-                        AdcB.AddItem(0x0A000026, GetNotifyVolume());
-                        AdcB.AddItem(0x0A00001C, -1);
-                        AdcB.AddItem(0x0A000025, -1);
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_NOTIFY, GetNotifyVolume());
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_RING, -1);
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_CALL, -1);
                     }
                     break;
                 case DeviceModel.Device_RK95:
@@ -2340,51 +2340,51 @@ namespace MobileDeployment.Control
                     {
                         if (SDK == 14)
                         {
-                            AdcB.AddItem(0x0A00001C, -1);
-                            AdcB.AddItem(0x0A000026, GetNotifyVolume());
+                            AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_RING, -1);
+                            AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_NOTIFY, GetNotifyVolume());
                         }
                         else
                         {
-                            AdcB.AddItem(0x0A00001C, GetNotifyVolume());
-                            AdcB.AddItem(0x0A000026, -1);
+                            AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_RING, GetNotifyVolume());
+                            AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_NOTIFY, -1);
                         }
-                        AdcB.AddItem(0x0A000025, -1);
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_CALL, -1);
                     }
                     break;
                 case DeviceModel.Device_RK96:
                     if ((bool)chk_output_sound_ring.IsChecked)
                     {
-                        AdcB.AddItem(0x0A000026, GetNotifyVolume());
-                        AdcB.AddItem(0x0A000025, -1);
-                        AdcB.AddItem(0x0A00001C, -1);
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_NOTIFY, GetNotifyVolume());
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_CALL, -1);
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_RING, -1);
                     }
                     break;
                 default:
 
                     if ((bool)chk_output_sound_ring.IsChecked)
                     {
-                        AdcB.AddItem(0x0A00001C, GetNotifyVolume());
-                        AdcB.AddItem(0x0A000025, -1);
-                        AdcB.AddItem(0x0A000026, -1);
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_RING, GetNotifyVolume());
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_CALL, -1);
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SOUND_STREAM_NOTIFY, -1);
                     }
                     break;
             }
 
             if ((bool)chk_output_phone.IsChecked)
             {
-                AdcB.AddItem(0x0A000021, cbo_phone_rington.SelectedIndex);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_PHONE_RINGTONE, cbo_phone_rington.SelectedIndex);
                 ++count;
             }
 
             if ((bool)chk_output_notification.IsChecked)
             {
-                AdcB.AddItem(0x0A000020, cbo_notification_rington.SelectedIndex);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_DEFAULT_NOTIFICATIONSOUND, cbo_notification_rington.SelectedIndex);
                 ++count;
             }
 
             if ((bool)chk_output_alarm.IsChecked)
             {
-                AdcB.AddItem(0x0A00001F, cbo_alarm_rington.SelectedIndex);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_DEFAULT_ALARMSOUND, cbo_alarm_rington.SelectedIndex);
                 ++count;
             }
 
@@ -2392,26 +2392,26 @@ namespace MobileDeployment.Control
             {
                 if (chk_gps.IsChecked == false)
                 {
-                    AdcB.AddItem(0x0A000011, 0);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_LOCATION_MODE, 0);
                 }  
                 else
                 {
                     if(SDK >= 10)
                     {
-                        AdcB.AddItem(0x0A000011, 1);
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_LOCATION_MODE, 1);
                     }
                     else
                     {
                         switch (cbo_mode.SelectedIndex)
                         {
                             case 0:
-                                AdcB.AddItem(0x0A000011, 3);
+                                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_LOCATION_MODE, 3);
                                 break;
                             case 1:
-                                AdcB.AddItem(0x0A000011, 2);
+                                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_LOCATION_MODE, 2);
                                 break;
                             case 2:
-                                AdcB.AddItem(0x0A000011, 1);
+                                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_LOCATION_MODE, 1);
                                 break;
                         }
                     }
@@ -2426,10 +2426,10 @@ namespace MobileDeployment.Control
                 // follows the order of LockChoice1. With LockChoice2 only indexes 0 and 1 exist.
                 switch (cbo_lock.SelectedIndex)
                 {
-                    case 0: AdcB.AddItem(0x0A000012, 0); break;
-                    case 1: AdcB.AddItem(0x0A000012, 1); break;
-                    case 2: AdcB.AddItem(0x0A000012, 3); break;
-                    case 3: AdcB.AddItem(0x0A000012, 4); break;
+                    case 0: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SECURITY_SCREENLOCK, 0); break;
+                    case 1: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SECURITY_SCREENLOCK, 1); break;
+                    case 2: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SECURITY_SCREENLOCK, 3); break;
+                    case 3: AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SECURITY_SCREENLOCK, 4); break;
                 }
 
                 // A password item is added only for the PIN and password entries (indexes 2 and 3
@@ -2438,7 +2438,7 @@ namespace MobileDeployment.Control
                 {
                     case 2:
                     case 3:
-                        AdcB.AddItem(0x0A000013, password_new.Password);
+                        AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SECURITY_PASSWORD, password_new.Password);
                         break;
                 }
             }
@@ -2446,27 +2446,27 @@ namespace MobileDeployment.Control
             // The unknown-sources item is also added without raising count.
             if ((bool)chk_output_unknown.IsChecked)
             {
-                AdcB.AddItem(0x0A000015, chk_unknown.IsChecked ?? false);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_UNKNOWNSOURCE, chk_unknown.IsChecked ?? false);
             }
 
             if ((bool)chk_output_language.IsChecked)
             {
                 if (cbo_language.SelectedItem is ClLanguage item)
                 {
-                    AdcB.AddItem(0x0A000001, item.Locale);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_LOCALEID, item.Locale);
                     ++count;
                 }
             }
 
             if ((bool)chk_output_spell.IsChecked)
             {
-                AdcB.AddItem(0x0A000016, chk_spell.IsChecked ?? false);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SPELLCHECKER_ENABLE, chk_spell.IsChecked ?? false);
                 ++count;
             }
 
             if ((bool)chk_output_virtual.IsChecked)
             {
-                AdcB.AddItem(0x0A00001E, chk_virtual.IsChecked ?? false);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_VIRTUALKEYBOARD_ENABLE, chk_virtual.IsChecked ?? false);
                 ++count;
             }
 
@@ -2474,7 +2474,7 @@ namespace MobileDeployment.Control
             {
                 if (cbo_datetime_type.SelectedItem is ComboBoxIntegerItem item)
                 {
-                    AdcB.AddItem(0x0A000003, item.Value);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SYNCTYPE, item.Value);
                     ++count;
                 }
             }
@@ -2491,7 +2491,7 @@ namespace MobileDeployment.Control
                         {
                             if (cbo_timezone.SelectedItem is TZone item)
                             {
-                                AdcB.AddItem(0x0A000002, item.AndroidID);
+                                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_TIMEZONEID, item.AndroidID);
                                 ++count;
                             }
                         }
@@ -2499,12 +2499,12 @@ namespace MobileDeployment.Control
                     default:
                         if ((bool)chk_output_auto.IsChecked)
                         {
-                            AdcB.AddItem(0x0A000004, chk_auto_timezone.IsChecked ?? false);
+                            AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_TIMESYNC, chk_auto_timezone.IsChecked ?? false);
                             if (chk_auto_timezone.IsChecked == false)
                             {
                                 if (cbo_timezone.SelectedItem is TZone item)
                                 {
-                                    AdcB.AddItem(0x0A000002, item.AndroidID);
+                                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_TIMEZONEID, item.AndroidID);
                                 }
                             }
                             ++count;
@@ -2520,20 +2520,20 @@ namespace MobileDeployment.Control
                     case DeviceModel.Device_RK96:
                         if ((bool)chk_output_timezone.IsChecked)
                         {
-                            AdcB.AddItem(0x0A000002, txt_timezone.Text);
+                            AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_TIMEZONEID, txt_timezone.Text);
                             ++count;
                         }
                         break;
                     default:
                         if ((bool)chk_output_auto.IsChecked)
                         {
-                            AdcB.AddItem(0x0A000004, chk_auto_timezone.IsChecked ?? false);
+                            AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_TIMESYNC, chk_auto_timezone.IsChecked ?? false);
                             if (chk_auto_timezone.IsChecked == false)
                             {
                                 // An empty time zone text is not sent.
                                 if (!String.IsNullOrEmpty((txt_timezone.Text)))
                                 {
-                                    AdcB.AddItem(0x0A000002, txt_timezone.Text);
+                                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_TIMEZONEID, txt_timezone.Text);
                                 }
                             }
                             ++count;
@@ -2547,13 +2547,13 @@ namespace MobileDeployment.Control
                 DateTime date = date_picker.SelectedDate ?? DateTime.Today;
                 DateTime time = time_picker.SelectedTime ?? DateTime.Today;
                 string data = new DateTime(date.Year, date.Month, date.Day, time.Hour, time.Minute, 0).ToString("yyyy/MM/dd HH:mm:ss");
-                AdcB.AddItem(0x0A000006, data);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_SYNCVALUE, data);
                 ++count;
             }
 
             if ((bool)chk_output_format.IsChecked)
             {
-                AdcB.AddItem(0x0A000005, chk_24format.IsChecked ?? false);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_HOURFORMAT, chk_24format.IsChecked ?? false);
                 ++count;
             }
 
@@ -2561,11 +2561,11 @@ namespace MobileDeployment.Control
             {
                 if (String.IsNullOrEmpty(txt_ntp.Text))
                 {
-                    AdcB.AddItem(0x0A000007, string.Empty);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_NTP_SERVER, string.Empty);
                 }
                 else
                 {
-                    AdcB.AddItem(0x0A000007, txt_ntp.Text);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_NTP_SERVER, txt_ntp.Text);
                 }
 
                 if (CheckNTPIntervalPermission())
@@ -2597,14 +2597,14 @@ namespace MobileDeployment.Control
                             break;
                     }
 
-                    AdcB.AddItem(0x0A000022, value);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_NTP_SERVER_UPDATE, value);
                 }
                 ++count;
             }
 
             if ((bool)chk_output_open_camera.IsChecked)
             {
-                AdcB.AddItem(0x0A000023, chk_open_camera.IsChecked ?? false);
+                AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.SYSTEM_QUICKLY_OPEN_CAMERA, chk_open_camera.IsChecked ?? false);
                 ++count;
             }
 

@@ -466,27 +466,27 @@ namespace MobileDeployment.Control
 			int num = 0;
 			if (chk_output_wifi.IsChecked == true)
 			{
-				AdcB.AddItem(83886081L, btn_wifi.IsChecked == true);
+				AdcB.AddItem(ADCUniqueIdentifier.WIRELESS_WIFI, btn_wifi.IsChecked == true);
 				num++;
 			}
 			if (chk_output_bluetooth.IsChecked == true)
 			{
-				AdcB.AddItem(83886082L, btn_bt.IsChecked == true);
+				AdcB.AddItem(ADCUniqueIdentifier.WIRELESS_BLUETOOTH, btn_bt.IsChecked == true);
 				num++;
 			}
 			if (chk_output_cellular1.IsChecked == true)
 			{
-				AdcB.AddItem(83886083L, btn_cellular1.IsChecked == true);
+				AdcB.AddItem(ADCUniqueIdentifier.WIRELESS_CELLULAR1, btn_cellular1.IsChecked == true);
 				num++;
 			}
 			if (chk_output_cellular2.IsChecked == true)
 			{
-				AdcB.AddItem(83886084L, btn_cellular2.IsChecked == true);
+				AdcB.AddItem(ADCUniqueIdentifier.WIRELESS_CELLULAR2, btn_cellular2.IsChecked == true);
 				num++;
 			}
 			if (chk_output_nfc.IsChecked == true)
 			{
-				AdcB.AddItem(83886085L, btn_nfc.IsChecked == true);
+				AdcB.AddItem(ADCUniqueIdentifier.WIRELESS_NFC, btn_nfc.IsChecked == true);
 				num++;
 			}
 			if (num > 0)
