@@ -1136,29 +1136,17 @@ namespace MobileDeployment.Control
                 // For module 1 in the JP region, at least one Japanese channel must stay checked.
                 if (RFID_ModuleID == 1 && string.Compare(CurrentRegion, "JP") == 0)
                 {
-                    bool? arg = chk_9168.IsChecked;
-                    bool rhs = false;
-                    if (arg.GetValueOrDefault() == rhs && arg.HasValue)
+                    if (chk_9168.IsChecked == false)
                     {
-                        arg = chk_9180.IsChecked;
-                        rhs = false;
-                        if (arg.GetValueOrDefault() == rhs && arg.HasValue)
+                        if (chk_9180.IsChecked == false)
                         {
-                            arg = chk_9192.IsChecked;
-                            rhs = false;
-                            if (arg.GetValueOrDefault() == rhs && arg.HasValue)
+                            if (chk_9192.IsChecked == false)
                             {
-                                arg = chk_9204.IsChecked;
-                                rhs = false;
-                                if (arg.GetValueOrDefault() == rhs && arg.HasValue)
+                                if (chk_9204.IsChecked == false)
                                 {
-                                    arg = chk_9206.IsChecked;
-                                    rhs = false;
-                                    if (arg.GetValueOrDefault() == rhs && arg.HasValue)
+                                    if (chk_9206.IsChecked == false)
                                     {
-                                        arg = chk_9208.IsChecked;
-                                        rhs = false;
-                                        if (arg.GetValueOrDefault() == rhs && arg.HasValue)
+                                        if (chk_9208.IsChecked == false)
                                         {
                                             DialogAgent.ShowErrorMessage((string)Application.Current.FindResource("MSG_RFID_ChannelError"), HostIdentifier);
                                             return MDSErr.UHF_JP_CHANNEL_ERROR;
@@ -1177,8 +1165,8 @@ namespace MobileDeployment.Control
         {
             definition.ReaderBeep = cbo_beeper.SelectedIndex;
             definition.BatteryLED = (chk_led.IsChecked ?? false);
-            definition.BatteryBeep = (bool)(chk_battery.IsChecked ?? false);
-            definition.ModuleTemperature = (bool)(chk_temperature.IsChecked ?? false);
+            definition.BatteryBeep = (chk_battery.IsChecked ?? false);
+            definition.ModuleTemperature = (chk_temperature.IsChecked ?? false);
         }
 
         private void SaveScanSetting(ref UHFDefinition definition)
@@ -1357,7 +1345,7 @@ namespace MobileDeployment.Control
             definition.KeyEventOutput = (chk_emulation.IsChecked ?? false);
             definition.CopyPasteOutput = (chk_copy.IsChecked ?? false);
             definition.InterCharDelay = Convert.ToInt32(slider_char_delay.Value);
-            definition.XPC = (bool)(chk_xpc.IsChecked ?? false);
+            definition.XPC = (chk_xpc.IsChecked ?? false);
         }
 
         private void Txt_TextChanged(object sender, TextChangedEventArgs e)
@@ -1406,9 +1394,8 @@ namespace MobileDeployment.Control
                         SaveChannel(ref definition);
                     }
                     definition.PowerMode = cbo_power_mode.SelectedIndex;
-                    bool? @checked = chk_duplicate.IsChecked;
                     // Only an explicit check counts. Unchecked or indeterminate saves 0.
-                    if (@checked.GetValueOrDefault() == true && @checked.HasValue)
+                    if (chk_duplicate.IsChecked == true)
                     {
                         definition.FilterDuplicate = 1;
                     }
@@ -1799,15 +1786,11 @@ namespace MobileDeployment.Control
         {
             bool ret_prefix = false;
             bool ret_suffix = false;
-            bool? @checked = chk_output_prefix.IsChecked;
-            bool flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue && strPrefix != null)
+            if (chk_output_prefix.IsChecked == true && strPrefix != null)
             {
                 ret_prefix = CheckCondition(Encoding.Default.GetString(strPrefix));
             }
-            @checked = chk_output_suffix.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue && strSuffix != null)
+            if (chk_output_suffix.IsChecked == true && strSuffix != null)
             {
                 ret_suffix = CheckCondition(Encoding.Default.GetString(strSuffix));
             }
@@ -1886,68 +1869,52 @@ namespace MobileDeployment.Control
         public int ProductPDF(ref ToBarcode AdcB)
         {
             int result = 0;
-            bool? @checked = chk_output_led.IsChecked;
-            bool flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_led.IsChecked == true)
             {
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_BATTERY_LED, (chk_led.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_BATTERY_LED, chk_led.IsChecked ?? false);
                 result += 1;
             }
-            @checked = chk_output_beep.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_beep.IsChecked == true)
             {
                 AdcB.AddItem(ADCUniqueIdentifier.UHF_READER_BEEP, cbo_beeper.SelectedIndex);
                 result += 1;
             }
-            @checked = chk_output_lowbattery.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_lowbattery.IsChecked == true)
             {
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_BATTERY_BEEP, (chk_battery.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_BATTERY_BEEP, chk_battery.IsChecked ?? false);
                 result += 1;
             }
-            @checked = chk_output_temperature.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_temperature.IsChecked == true)
             {
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_MODUL_ETEMPERATURE, (chk_temperature.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_MODUL_ETEMPERATURE, chk_temperature.IsChecked ?? false);
                 result += 1;
             }
-            @checked = chk_output_power.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_power.IsChecked == true)
             {
                 AdcB.AddItem(ADCUniqueIdentifier.UHF_TXPOWER, Convert.ToInt32(slider_power_level.Value));
                 result += 1;
             }
-            @checked = chk_output_key.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_key.IsChecked == true)
             {
                 // The item value is sent, not the combo index, since TriggerKeyChoice_2 skips
                 // value 1.
                 AdcB.AddItem(ADCUniqueIdentifier.UHF_TRIGGERMODE, (cbo_trigger.SelectedItem as ComboBoxIntegerItem)?.Value ?? cbo_trigger.SelectedIndex);
                 if (cbo_trigger.SelectedIndex == 0)
                 {
-                    AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_KEYEVENT_OUTPUT, (chk_emulation.IsChecked ?? false) ? true : false);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_KEYEVENT_OUTPUT, chk_emulation.IsChecked ?? false);
                     AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_INTER_CHAR_DELAY, Convert.ToInt32(slider_char_delay.Value));
-                    AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_COPYPASTE_OUTPUT, (chk_copy.IsChecked ?? false) ? true : false);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_COPYPASTE_OUTPUT, chk_copy.IsChecked ?? false);
                 }
                 result += 1;
             }
-            @checked = chk_output_fast.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_fast.IsChecked == true)
             {
                 // The item value is sent: click count 3..5 with FastChoice_New, or 0 and 1 with
                 // FastChoice_old.
                 AdcB.AddItem(ADCUniqueIdentifier.UHF_FAST_SWITCHING_MODE, (cbo_fast_mode.SelectedItem as ComboBoxIntegerItem)?.Value ?? cbo_fast_mode.SelectedIndex + 3);
                 result += 1;
             }
-            @checked = chk_output_mode_selection.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_mode_selection.IsChecked == true)
             {
                 // Modes are sent as one item when single, otherwise comma-joined. Only the first
                 // three entries are ever written.
@@ -1971,9 +1938,7 @@ namespace MobileDeployment.Control
                 }
                 result += 1;
             }
-            @checked = chk_output_mode.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue && cbo_work_mode.SelectedItem is ComboBoxIntegerItem comboBoxIntegerItem)
+            if (chk_output_mode.IsChecked == true && cbo_work_mode.SelectedItem is ComboBoxIntegerItem comboBoxIntegerItem)
             {
                 // Pulls any unsaved edits for the current mode into the caches first, so the
                 // barcode carries what the page shows.
@@ -2000,21 +1965,17 @@ namespace MobileDeployment.Control
                 }
                 result += 1;
             }
-            @checked = chk_output_freq.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_freq.IsChecked == true)
             {
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_916_8MHZ, (chk_9168.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_918_0MHZ, (chk_9180.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_919_2MHZ, (chk_9192.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_920_4MHZ, (chk_9204.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_920_6MHZ, (chk_9206.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_920_8MHZ, (chk_9208.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_916_8MHZ, chk_9168.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_918_0MHZ, chk_9180.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_919_2MHZ, chk_9192.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_920_4MHZ, chk_9204.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_920_6MHZ, chk_9206.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_JP_920_8MHZ, chk_9208.IsChecked ?? false);
                 result += 1;
             }
-            @checked = chk_output_prefix.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_prefix.IsChecked == true)
             {
                 if (strPrefix == null)
                 {
@@ -2026,9 +1987,7 @@ namespace MobileDeployment.Control
                 }
                 result += 1;
             }
-            @checked = chk_output_suffix.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_suffix.IsChecked == true)
             {
                 if (strSuffix == null)
                 {
@@ -2040,15 +1999,11 @@ namespace MobileDeployment.Control
                 }
                 result += 1;
             }
-            @checked = chk_output_xpc.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_xpc.IsChecked == true)
             {
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_XPC, (chk_xpc.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_OUTPUT_XPC, chk_xpc.IsChecked ?? false);
             }
-            @checked = chk_output_filter.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_filter.IsChecked == true)
             {
                 // Builds the same filters as SaveFilter, but locally, and writes both include and
                 // exclude items every time. The unused filter goes out with its default values.
@@ -2140,55 +2095,45 @@ namespace MobileDeployment.Control
                 }
                 result += 1;
             }
-            @checked = chk_output_scheme.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_scheme.IsChecked == true)
             {
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_GDTI96, (chk_gdti96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_GSRN96, (chk_gsrn96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_GSRNP, (chk_gsrnp.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_DOD96, (chk_dod96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGTIN96, (chk_sgtin96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_SSCC96, (chk_sscc96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGLN96, (chk_sgln96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_GRAI96, (chk_grai96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_GIAI96, (chk_giai96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_GID96, (chk_gid96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGTIN198, (chk_sgtin198.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_GRAI170, (chk_grai170.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_GIAI202, (chk_giai202.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGLN195, (chk_sgln195.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_GDTI113, (chk_gdti113.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_ADI, (chk_adi.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_CPI96, (chk_cpi96.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_CPI, (chk_cpi.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_GDTI174, (chk_gdti174.IsChecked ?? false) ? true : false);
-                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGCN96, (chk_sgcn96.IsChecked ?? false) ? true : false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GDTI96, chk_gdti96.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GSRN96, chk_gsrn96.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GSRNP, chk_gsrnp.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_DOD96, chk_dod96.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGTIN96, chk_sgtin96.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_SSCC96, chk_sscc96.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGLN96, chk_sgln96.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GRAI96, chk_grai96.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GIAI96, chk_giai96.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GID96, chk_gid96.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGTIN198, chk_sgtin198.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GRAI170, chk_grai170.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GIAI202, chk_giai202.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGLN195, chk_sgln195.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GDTI113, chk_gdti113.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_ADI, chk_adi.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_CPI96, chk_cpi96.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_CPI, chk_cpi.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_GDTI174, chk_gdti174.IsChecked ?? false);
+                AdcB.AddItem(ADCUniqueIdentifier.UHF_SGCN96, chk_sgcn96.IsChecked ?? false);
                 result += 1;
             }
-            @checked = chk_output_powermode.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_powermode.IsChecked == true)
             {
                 AdcB.AddItem(ADCUniqueIdentifier.UHF_POWERMODE, cbo_power_mode.SelectedIndex);
                 result += 1;
             }
-            @checked = chk_output_protect.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_protect.IsChecked == true)
             {
                 // Index to degrees: 40 + index × 5, so index 3 gives 55. This matches the list
                 // from 40 to 70 in steps of 5.
                 AdcB.AddItem(ADCUniqueIdentifier.UHF_PROTECT_TEMPERATURE, 40 + cbo_temperature.SelectedIndex * 5);
                 result += 1;
             }
-            @checked = chk_output_repeated.IsChecked;
-            flag = true;
-            if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+            if (chk_output_repeated.IsChecked == true)
             {
-                @checked = chk_duplicate.IsChecked;
-                flag = true;
-                if (@checked.GetValueOrDefault() == flag && @checked.HasValue)
+                if (chk_duplicate.IsChecked == true)
                 {
                     // The duplicate filter is sent as 1 or 0, the same encoding SaveData uses.
                     AdcB.AddItem(ADCUniqueIdentifier.UHF_FILTER_DUPLICATE, 1);
