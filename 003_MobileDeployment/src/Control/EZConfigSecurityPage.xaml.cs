@@ -222,10 +222,10 @@ namespace MobileDeployment.Control
                     }
 
                     // An indeterminate checkbox (null) counts as unlocked.
-                    setting.LockImport = this.chk_item1.IsChecked.HasValue ? this.chk_item1.IsChecked.GetValueOrDefault() : false;
-                    setting.LockExport = this.chk_item2.IsChecked.HasValue ? this.chk_item2.IsChecked.GetValueOrDefault() : false;
-                    setting.LockReset = this.chk_item3.IsChecked.HasValue ? this.chk_item3.IsChecked.GetValueOrDefault() : false;
-                    setting.LockUpdate = this.chk_item4.IsChecked.HasValue ? this.chk_item4.IsChecked.GetValueOrDefault() : false;
+                    setting.LockImport = this.chk_item1.IsChecked ?? false;
+                    setting.LockExport = this.chk_item2.IsChecked ?? false;
+                    setting.LockReset = this.chk_item3.IsChecked ?? false;
+                    setting.LockUpdate = this.chk_item4.IsChecked ?? false;
 
                     // 看選到到第幾項，1~4 依序為 5000、10000、15000、20000
                     setting.MaxItem = (this.cbo_scan_max.SelectedIndex + 1) * 5000;
@@ -362,10 +362,10 @@ namespace MobileDeployment.Control
                     // Each item id pairs with a specific field, so the ids must not be reordered
                     // or reused.
                     AdcB.AddItem(ADCUniqueIdentifier.UHF_PASSWORD, strPsw);
-                    AdcB.AddItem(ADCUniqueIdentifier.UHF_LOCKIMPORT, this.chk_item1.IsChecked.HasValue ? this.chk_item1.IsChecked.GetValueOrDefault() : false);
-                    AdcB.AddItem(ADCUniqueIdentifier.UHF_LOCKEXPORT, this.chk_item2.IsChecked.HasValue ? this.chk_item2.IsChecked.GetValueOrDefault() : false);
-                    AdcB.AddItem(ADCUniqueIdentifier.UHF_LOCKRESET, this.chk_item3.IsChecked.HasValue ? this.chk_item3.IsChecked.GetValueOrDefault() : false);
-                    AdcB.AddItem(ADCUniqueIdentifier.UHF_LOCKUPDATE, this.chk_item4.IsChecked.HasValue ? this.chk_item4.IsChecked.GetValueOrDefault() : false);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_LOCKIMPORT, this.chk_item1.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_LOCKEXPORT, this.chk_item2.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_LOCKRESET, this.chk_item3.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.UHF_LOCKUPDATE, this.chk_item4.IsChecked ?? false);
                     count++;
                 }
             }
