@@ -1865,195 +1865,162 @@ namespace MobileDeployment.Control
         public int GetCheckedCount()
         {
             int count = 0;
-            bool flag;
 
-            flag = (bool)chk_output_brightnes.IsChecked;
-            if (flag)
+            if ((bool)chk_output_brightnes.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_adaptive.IsChecked;
-            if (flag)
+            if ((bool)chk_output_adaptive.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_wallpaper.IsChecked;
-            if (flag)
+            if ((bool)chk_output_wallpaper.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_sleep.IsChecked;
-            if (flag)
+            if ((bool)chk_output_sleep.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_fontsize.IsChecked;
-            if (flag)
+            if ((bool)chk_output_fontsize.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_displaysize.IsChecked;
-            if (flag)
+            if ((bool)chk_output_displaysize.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_rotate.IsChecked;
-            if (flag)
+            if ((bool)chk_output_rotate.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_touch.IsChecked;
-            if (flag)
+            if ((bool)chk_output_touch.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_home.IsChecked;
-            if (flag)
+            if ((bool)chk_output_home.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_battery.IsChecked;
-            if (flag)
+            if ((bool)chk_output_battery.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_percentage.IsChecked;
-            if (flag)
+            if ((bool)chk_output_percentage.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_notifications.IsChecked;
-            if (flag)
+            if ((bool)chk_output_notifications.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_sound_media.IsChecked;
-            if (flag)
+            if ((bool)chk_output_sound_media.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_sound_alarm.IsChecked;
-            if (flag)
+            if ((bool)chk_output_sound_alarm.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_sound_ring.IsChecked;
-            if (flag)
+            if ((bool)chk_output_sound_ring.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_sound_call.IsChecked;
-            if (flag)
+            if ((bool)chk_output_sound_call.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_sound_notify.IsChecked;
-            if (flag)
+            if ((bool)chk_output_sound_notify.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_phone.IsChecked;
-            if (flag)
+            if ((bool)chk_output_phone.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_notification.IsChecked;
-            if (flag)
+            if ((bool)chk_output_notification.IsChecked)
             {
                 ++count;
             }
-            flag = (bool)chk_output_alarm.IsChecked;
-            if (flag)
-            {
-                ++count;
-            }
-
-            flag = (bool)chk_output_mode.IsChecked;
-            if (flag)
+            if ((bool)chk_output_alarm.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_screenlock.IsChecked;
-            if (flag)
+            if ((bool)chk_output_mode.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_unknown.IsChecked;
-            if (flag)
+            if ((bool)chk_output_screenlock.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_language.IsChecked;
-            if (flag)
+            if ((bool)chk_output_unknown.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_spell.IsChecked;
-            if (flag)
+            if ((bool)chk_output_language.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_virtual.IsChecked;
-            if (flag)
+            if ((bool)chk_output_spell.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_type.IsChecked;
-            if (flag)
+            if ((bool)chk_output_virtual.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_auto.IsChecked;
-            if (flag)
+            if ((bool)chk_output_type.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_datatime.IsChecked;
-            if (flag)
+            if ((bool)chk_output_auto.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_format.IsChecked;
-            if (flag)
+            if ((bool)chk_output_datatime.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_ntp.IsChecked;
-            if (flag)
+            if ((bool)chk_output_format.IsChecked)
             {
                 ++count;
             }
 
-            flag = (bool)chk_output_open_camera.IsChecked;
-            if (flag)
+            if ((bool)chk_output_ntp.IsChecked)
+            {
+                ++count;
+            }
+
+            if ((bool)chk_output_open_camera.IsChecked)
             {
                 ++count;
             }
@@ -2063,8 +2030,7 @@ namespace MobileDeployment.Control
                 case DeviceModel.Device_9700A:
                 case DeviceModel.Device_RK95:
                 case DeviceModel.Device_RK96:
-                    flag = (bool)chk_output_timezone.IsChecked;
-                    if (flag)
+                    if ((bool)chk_output_timezone.IsChecked)
                     {
                         ++count;
                     }
