@@ -900,29 +900,29 @@ namespace MobileDeployment.Control
                 //Notification
                 if (chk_output_show.IsChecked == true)
                 {
-                    AdcB.AddItem(151060481L, chk_show_bar.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_IS_SHOWBAR, chk_show_bar.IsChecked ?? false);
                     ++n;
                 }
                 if (chk_output_enable.IsChecked == true)
                 {
-                    AdcB.AddItem(151060482L, chk_enable_bar.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_IS_ENABLEBAR, chk_enable_bar.IsChecked ?? false);
                     ++n;
                 }
                 if (chk_output_filter.IsChecked == true)
                 {
-                    AdcB.AddItem(151060484L, chk_filter_notification.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_IS_FILTERNOTIFICATION, chk_filter_notification.IsChecked ?? false);
                     ++n;
                 }
                 if (chk_output_headup.IsChecked == true)
                 {
-                    AdcB.AddItem(151060483L, chk_notification.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_IS_HEADSUP, chk_notification.IsChecked ?? false);
                     ++n;
                 }
 
                 //Wallpaper
                 if (chk_output_wallpaper.IsChecked == true)
                 {
-                    AdcB.AddItem(151126021L, chk_wallpaper.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_IS_USESYSTEMWALLPAPER, chk_wallpaper.IsChecked ?? false);
                     ++n;
                 }
                 if (chk_output_portait.IsChecked == true)
@@ -930,8 +930,8 @@ namespace MobileDeployment.Control
                     // Each image emits its device path and its source path, and queues a Transfer
                     // for the file. The Status values 2002 to 2005 tell the four image slots
                     // apart.
-                    AdcB.AddItem(151126017L, (object)txt_portrait_wallpaper.Text);
-                    AdcB.AddItem(151126018L, (object)Wallpaper_Portrait_Path);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PORTRAIT_WALLPPPATH, (object)txt_portrait_wallpaper.Text);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PORTRAIT_PC_PATH, (object)Wallpaper_Portrait_Path);
                     ++n;
 
                     Transfer transfer = new Transfer
@@ -946,8 +946,8 @@ namespace MobileDeployment.Control
                 }
                 if (chk_output_landscape.IsChecked == true)
                 {
-                    AdcB.AddItem(151126019L, (object)txt_landscape_wallpaper.Text);
-                    AdcB.AddItem(151126020L, (object)Wallpaper_Landscape_Path);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_LANDSCAPE_WALLPPPATH, (object)txt_landscape_wallpaper.Text);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_LANDSCAPE_PC_PATH, (object)Wallpaper_Landscape_Path);
                     ++n;
 
                     Transfer transfer = new Transfer
@@ -964,13 +964,13 @@ namespace MobileDeployment.Control
                 //LOGO
                 if (chk_output_logo.IsChecked == true)
                 {
-                    AdcB.AddItem(151191553L, chk_logo.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_IS_SHOWLOGO, chk_logo.IsChecked ?? false);
                     ++n;
                 }
                 if (chk_output_logo_portait.IsChecked == true)
                 {
-                    AdcB.AddItem(151191554L, (object)txt_portrait_logo.Text);
-                    AdcB.AddItem(151191555L, (object)Logo_Portrait_Path);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PORTRAIT_IMAGEPATH, (object)txt_portrait_logo.Text);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PORTRAIT_LOGO_PC_PATH, (object)Logo_Portrait_Path);
                     ++n;
 
                     Transfer transfer = new Transfer
@@ -985,8 +985,8 @@ namespace MobileDeployment.Control
                 }
                 if (chk_output_logo_landscape.IsChecked == true)
                 {
-                    AdcB.AddItem(151191556L, (object)txt_landscape_logo.Text);
-                    AdcB.AddItem(151191557L, (object)Logo_Landscape_Path);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_LANDSCAPE_IMAGEPATH, (object)txt_landscape_logo.Text);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_LANDSCAPE_LOGO_PC_PATH, (object)Logo_Landscape_Path);
                     ++n;
 
                     Transfer transfer = new Transfer
@@ -1003,29 +1003,29 @@ namespace MobileDeployment.Control
                 // counts as one more option.
                 if (chk_output_logo_portait.IsChecked == true || chk_output_logo_landscape.IsChecked == true)
                 {
-                    AdcB.AddItem(151191558L, Convert.ToInt32(updown_height.Value));
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_N_IMAGEHEIGHT, Convert.ToInt32(updown_height.Value));
                     ++n;
                 }
 
                 //Security
                 if (chk_output_password.IsChecked == true)
                 {
-                    AdcB.AddItem(151257089L, (object)mEditPassword);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PASSWORD, (object)mEditPassword);
                     ++n;
                 }
                 if (chk_output_show_pw.IsChecked == true)
                 {
-                    AdcB.AddItem(151257090L, chk_show_password.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_IS_SHOWPASSWORD, chk_show_password.IsChecked ?? false);
                     ++n;
                 }
                 if (chk_output_timeout.IsChecked == true)
                 {
-                    AdcB.AddItem(151257092L, Convert.ToInt32(updown_timeout.Value));
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_ADMIN_TIMEOUT, Convert.ToInt32(updown_timeout.Value));
                     ++n;
                 }
                 if (chk_output_monitor.IsChecked == true)
                 {
-                    AdcB.AddItem(151257091L, chk_monitor.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_IS_MONITORINSTALL, chk_monitor.IsChecked ?? false);
                     ++n;
                 }
                 if (chk_output_assist.IsChecked == true)
@@ -1034,29 +1034,29 @@ namespace MobileDeployment.Control
                     // unchanged.
                     if (cbo_assist.SelectedItem is AdcFileRecord data)
                     {
-                        AdcB.AddItem(151388161L, (object)data.PackageName);
+                        AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_APPPACKAGENAME, (object)data.PackageName);
                         ++n;
                     }
                 }
                 if (chk_output_usb_allow.IsChecked == true)
                 {
-                    AdcB.AddItem(151322625L, chk_usb_allow.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_USB_ALLOWED, chk_usb_allow.IsChecked ?? false);
                     ++n;
                 }
 
                 if (chk_output_usb_debug.IsChecked == true)
                 {
-                    AdcB.AddItem(151322626L, chk_usb_debug.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_USB_DEBUG, chk_usb_debug.IsChecked ?? false);
                     // The user-mode flag always goes out together with USB debugging, under the
                     // same output checkbox.
-                    AdcB.AddItem(151322627L, chk_usb_user_mode.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_USB_DEBUG_USERMODE, chk_usb_user_mode.IsChecked ?? false);
                     ++n;
                 }
 
                 //HomeScreen
                 if (chk_output_color.IsChecked == true)
                 {
-                    AdcB.AddItem(151650305L, mColor);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_TEXT_COLOR, mColor);
                     ++n;
                 }
                 if (chk_output_column.IsChecked == true)
@@ -1066,16 +1066,16 @@ namespace MobileDeployment.Control
                     switch (cbo_column_num.SelectedIndex)
                     {
                         case 1:
-                            AdcB.AddItem(151650306L, 3);
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_COLUMN_NUM, 3);
                             break;
                         case 2:
-                            AdcB.AddItem(151650306L, 4);
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_COLUMN_NUM, 4);
                             break;
                         case 3:
-                            AdcB.AddItem(151650306L, 5);
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_COLUMN_NUM, 5);
                             break;
                         case 0:
-                            AdcB.AddItem(151650306L, 0);
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_COLUMN_NUM, 0);
                             break;
                     }
                     ++n;
@@ -1085,42 +1085,42 @@ namespace MobileDeployment.Control
                     switch (cbo_title.SelectedIndex)
                     {
                         case 1:
-                            AdcB.AddItem(151191559L, "Serial number");
-                            AdcB.AddItem(151191560L, "none");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE_OPTION, "Serial number");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE, "none");
                             break;
                         case 2:
-                            AdcB.AddItem(151191559L, "WIFI IP");
-                            AdcB.AddItem(151191560L, "none");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE_OPTION, "WIFI IP");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE, "none");
                             break;
                         case 3:
-                            AdcB.AddItem(151191559L, "WIFI MAC");
-                            AdcB.AddItem(151191560L, "none");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE_OPTION, "WIFI MAC");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE, "none");
                             break;
                         case 4:
-                            AdcB.AddItem(151191559L, "WIFI SSID");
-                            AdcB.AddItem(151191560L, "none");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE_OPTION, "WIFI SSID");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE, "none");
                             break;
                         case 5:
-                            AdcB.AddItem(151191559L, "Hostname");
-                            AdcB.AddItem(151191560L, "none");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE_OPTION, "Hostname");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE, "none");
                             break;
                         case 6:
-                            AdcB.AddItem(151191559L, "Device name");
-                            AdcB.AddItem(151191560L, "none");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE_OPTION, "Device name");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE, "none");
                             break;
                         case 7:
-                            AdcB.AddItem(151191559L, "Date(Month/day)");
-                            AdcB.AddItem(151191560L, "none");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE_OPTION, "Date(Month/day)");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE, "none");
                             break;
                         case 8:
-                            AdcB.AddItem(151191559L, "Custom title");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE_OPTION, "Custom title");
                             // Only the custom title carries its text; the other options send
                             // "none" as the second item.
-                            AdcB.AddItem(151191560L, this.txt_custom.Text);
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE, this.txt_custom.Text);
                             break;
                         default:
-                            AdcB.AddItem(151191559L, "AppLock");
-                            AdcB.AddItem(151191560L, "none");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE_OPTION, "AppLock");
+                            AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HOME_TITLE, "none");
                             break;
                     }
                     ++n;
@@ -1129,46 +1129,46 @@ namespace MobileDeployment.Control
                 //user_menu
                 if (chk_output_wifi.IsChecked == true)
                 {
-                    AdcB.AddItem(151191561L, chk_wifi.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_WIFI_SWITCH, chk_wifi.IsChecked ?? false);
                     ++n;
                 }
                 if (chk_output_bt.IsChecked == true)
                 {
-                    AdcB.AddItem(151191562L, chk_bluetooth.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_BT_SWITCH, chk_bluetooth.IsChecked ?? false);
                     ++n;
                 }
                 if (chk_output_airplane.IsChecked == true)
                 {
-                    AdcB.AddItem(151191563L, chk_airplane.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_AIRPLANEMODE_SWITCH, chk_airplane.IsChecked ?? false);
                     ++n;
                 }
 
                 //Clock
                 if (chk_output_clock_enable.IsChecked == true)
                 {
-                    AdcB.AddItem(151191568L, chk_clock_enable.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_CLOCK_WIDGET_ENABLE, chk_clock_enable.IsChecked ?? false);
                     ++n;
                 }
                 if (chk_output_clock_text.IsChecked == true)
                 {
-                    AdcB.AddItem(151191569L, Convert.ToInt32(slider_size.Value));
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_CLOCK_TEXT_SIZE, Convert.ToInt32(slider_size.Value));
                     ++n;
                 }
                 if (chk_output_clock_date.IsChecked == true)
                 {
-                    AdcB.AddItem(151191570L, chk_show_date.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SHOW_DATE, chk_show_date.IsChecked ?? false);
                     ++n;
                 }
                 if (chk_output_clock_hour.IsChecked == true)
                 {
-                    AdcB.AddItem(151191571L, chk_show_24h.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_ENABLE_24H, chk_show_24h.IsChecked ?? false);
                     ++n;
                 }
 
                 //Url Forwarding
                 if (chk_output_forward.IsChecked == true)
                 {
-                    AdcB.AddItem(151650561L, chk_forward_enable.IsChecked ?? false);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_FORWARDING_ENABLE, chk_forward_enable.IsChecked ?? false);
                     ++n;
                 }
 
@@ -1176,13 +1176,13 @@ namespace MobileDeployment.Control
                 {
                     if (cbo_launch_browser.SelectedItem is AdcFileRecord item)
                     {
-                        AdcB.AddItem(151650562L, (object)item.PackageName);
+                        AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_FORWARDING_LAUNCHPKG, (object)item.PackageName);
                         ++n;
                     }
                 }
                 if (chk_output_lanuch_mode.IsChecked == true)
                 {
-                    AdcB.AddItem(151650563L, (int)cbo_launch_mode.SelectedIndex);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_FORWARDING_CHROMEMODE, (int)cbo_launch_mode.SelectedIndex);
                     ++n;
                 }
             }

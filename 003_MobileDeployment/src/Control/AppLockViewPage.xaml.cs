@@ -813,7 +813,7 @@ namespace MobileDeployment.Control
             {
                 // Writes the item count first, then one key per field for each item, formed as
                 // base + item index. The intent field is written only for web shortcuts.
-                AdcB.AddItem(150994944L, allow_list.Items.Count);
+                AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_LIST_NUM, allow_list.Items.Count);
                 foreach (ProgramInfo obj in allow_list.Items)
                 {
                     AdcB.AddItem(38654705920L + i, obj.sz_packageName);
@@ -846,7 +846,7 @@ namespace MobileDeployment.Control
                 {
                     if (string.Compare(obj.sz_name, "com.google.android.apps.chrome.Main") == 0 || string.Compare(obj.sz_name, "com.android.browser.BrowserActivity") == 0)
                     {
-                        AdcB.AddItem(151519233L, ActiveMode);
+                        AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_BLACKLIST_MODE, ActiveMode);
                         int ii = 0;
                         foreach (string site in Site_List)
                         {
@@ -857,13 +857,13 @@ namespace MobileDeployment.Control
                     }
                 }
 
-                AdcB.AddItem(151715841L, AutoStartDelay);
-                AdcB.AddItem(151781377L, KeepData.hasStstusBar);
-                AdcB.AddItem(151781378L, KeepData.hasNotification);
-                AdcB.AddItem(151781379L, KeepData.hasPowerMenu);
-                AdcB.AddItem(151781380L, KeepData.keyUnlock);
-                AdcB.AddItem(151781381L, KeepData.SideSwipeUnlock);
-                AdcB.AddItem(151781382L, KeepData.UnlockHandleEdge);
+                AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_AUTOSTARTDELAY, AutoStartDelay);
+                AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HAS_STATUSBAR, KeepData.hasStstusBar);
+                AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HAS_NOTIFICATION, KeepData.hasNotification);
+                AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_HAS_POWERMENU, KeepData.hasPowerMenu);
+                AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_KEY_UNLOCK, KeepData.keyUnlock);
+                AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SIDE_SWIPE_UNLOCK, KeepData.SideSwipeUnlock);
+                AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_UNLOCK_HANDLE_EDGE, KeepData.UnlockHandleEdge);
             }
             catch (Exception except)
             {

@@ -1097,7 +1097,7 @@ namespace MobileDeployment.Control
                 // The delay item is added only when at least one entry was printed. An empty
                 // selection yields no barcode data at all.
                 if (count != 0)
-                    AdcB.AddItem(50397185L, this.cbo_delay.SelectedIndex * 500);
+                    AdcB.AddItem(ADCUniqueIdentifier.AUTORUN_DELAY, this.cbo_delay.SelectedIndex * 500);
             }
             catch(Exception ex)
             {

@@ -455,7 +455,7 @@ namespace MobileDeployment.Control
                 // exception part-way leaves the entries already added in AdcB.
                 if (total != 0)
                 {
-                    AdcB.AddItem(271581184L, total);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.INTENT_NUM, total);
                 }
             }
             catch (Exception ex)

@@ -329,23 +329,23 @@ namespace MobileDeployment.Control
 
                     // The barcode carries the password as typed, not the AES bytes that SaveData
                     // stores; an empty box sends an empty string.
-                    AdcB.AddItem(67108870L, password);
-                    AdcB.AddItem(67108871L, chk_item1.IsChecked ?? false);
-                    AdcB.AddItem(67108872L, chk_item2.IsChecked ?? false);
-                    AdcB.AddItem(67108873L, chk_item3.IsChecked ?? false);
-                    AdcB.AddItem(67108874L, chk_item4.IsChecked ?? false);
-                    AdcB.AddItem(67108875L, chk_item5.IsChecked ?? false);
-                    AdcB.AddItem(67108876L, chk_item6.IsChecked ?? false);
-                    AdcB.AddItem(67108877L, chk_item7.IsChecked ?? false);
-                    AdcB.AddItem(67108878L, chk_item8.IsChecked ?? false);
-                    AdcB.AddItem(67108879L, chk_item9.IsChecked ?? false);
-                    // The item ids run in sequence except that 67108880 is skipped between the
-                    // reset and new locks, so each id here must stay paired with its checkbox
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.READER_PASSWORD, password);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.READER_LOCKPREFERENCE, chk_item1.IsChecked ?? false);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.READER_LOCKDATAOUTPUT, chk_item2.IsChecked ?? false);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.READER_LOCKENABLE, chk_item3.IsChecked ?? false);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.READER_LOCKNOTIFICATION, chk_item4.IsChecked ?? false);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.READER_LOCK1DSYMBOLOGY, chk_item5.IsChecked ?? false);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.READER_LOCK2DSYMBOLOGY, chk_item6.IsChecked ?? false);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.READER_LOCKIMPORT, chk_item7.IsChecked ?? false);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.READER_LOCKEXPORT, chk_item8.IsChecked ?? false);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.READER_LOCKRESET, chk_item9.IsChecked ?? false);
+                    // The item ids run in sequence except that 67108880 (READER_LOCKAIM) is skipped
+                    // between the reset and new locks, so each id here must stay paired with its checkbox
                     // rather than be computed from an index.
-                    AdcB.AddItem(67108881L, chk_item10.IsChecked ?? false);
-                    AdcB.AddItem(67108882L, chk_item11.IsChecked ?? false);
-                    AdcB.AddItem(67108883L, chk_item12.IsChecked ?? false);
-                    AdcB.AddItem(67108884L, chk_item13.IsChecked ?? false);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.READER_LOCKNEW, chk_item10.IsChecked ?? false);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.READER_LOCKCOPY, chk_item11.IsChecked ?? false);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.READER_LOCKDELETE, chk_item12.IsChecked ?? false);
+                    AdcB.AddItem(ADCtoBarcode.ADCUniqueIdentifier.READER_LOCKDATAFORMATTING, chk_item13.IsChecked ?? false);
                     // The whole group of fourteen items counts as a single barcode.
                     count++;
                 }
