@@ -24,26 +24,17 @@ namespace MobileDeployment.Control
         {
             // Null (indeterminate) and false both fail this test, so only a checked postal box
             // triggers the update.
-            bool? isChecked = this.chk_postal.IsChecked;
-            bool flag = isChecked.GetValueOrDefault() == true && isChecked.HasValue;
-            if (flag)
+            if (this.chk_postal.IsChecked == true)
             {
                 // Reads the other postal types before chk_postal is cleared, because clearing it
                 // may fire handlers that change them. A null state is read as false.
-                isChecked = this.chk_australian.IsChecked;
-                bool value = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_dutch.IsChecked;
-                bool value2 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_japan.IsChecked;
-                bool value3 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_uspostnet.IsChecked;
-                bool value4 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_usplanet.IsChecked;
-                bool value5 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_upu.IsChecked;
-                bool value6 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_uk.IsChecked;
-                bool value7 = isChecked.HasValue && isChecked.GetValueOrDefault();
+                bool value = this.chk_australian.IsChecked ?? false;
+                bool value2 = this.chk_dutch.IsChecked ?? false;
+                bool value3 = this.chk_japan.IsChecked ?? false;
+                bool value4 = this.chk_uspostnet.IsChecked ?? false;
+                bool value5 = this.chk_usplanet.IsChecked ?? false;
+                bool value6 = this.chk_upu.IsChecked ?? false;
+                bool value7 = this.chk_uk.IsChecked ?? false;
                 // Clears chk_postal first, then writes back the saved states. Whatever the postal
                 // box's Unchecked handling does to the others, they end as they were. The box that
                 // raised this event is not written back, so it stays unchecked.
@@ -64,26 +55,17 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_upu_Unchecked(object sender, System.Windows.RoutedEventArgs e)
         {
-            bool? isChecked = this.chk_postal.IsChecked;
-            bool flag = isChecked.GetValueOrDefault() == true && isChecked.HasValue;
-            if (flag)
+            if (this.chk_postal.IsChecked == true)
             {
                 // Saved before chk_postal is cleared, so the write-back below can undo any change
                 // that clearing causes.
-                isChecked = this.chk_australian.IsChecked;
-                bool value = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_dutch.IsChecked;
-                bool value2 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_japan.IsChecked;
-                bool value3 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_uspostnet.IsChecked;
-                bool value4 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_usplanet.IsChecked;
-                bool value5 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_usps.IsChecked;
-                bool value6 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_uk.IsChecked;
-                bool value7 = isChecked.HasValue && isChecked.GetValueOrDefault();
+                bool value = this.chk_australian.IsChecked ?? false;
+                bool value2 = this.chk_dutch.IsChecked ?? false;
+                bool value3 = this.chk_japan.IsChecked ?? false;
+                bool value4 = this.chk_uspostnet.IsChecked ?? false;
+                bool value5 = this.chk_usplanet.IsChecked ?? false;
+                bool value6 = this.chk_usps.IsChecked ?? false;
+                bool value7 = this.chk_uk.IsChecked ?? false;
                 // The order matters: clear chk_postal, then restore the others. If the order were
                 // reversed, the restored states could be overwritten.
                 this.chk_postal.IsChecked = new bool?(false);
@@ -103,24 +85,15 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_uk_Unchecked(object sender, System.Windows.RoutedEventArgs e)
         {
-            bool? isChecked = this.chk_postal.IsChecked;
-            bool flag = isChecked.GetValueOrDefault() == true && isChecked.HasValue;
-            if (flag)
+            if (this.chk_postal.IsChecked == true)
             {
-                isChecked = this.chk_australian.IsChecked;
-                bool value = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_dutch.IsChecked;
-                bool value2 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_japan.IsChecked;
-                bool value3 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_uspostnet.IsChecked;
-                bool value4 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_usplanet.IsChecked;
-                bool value5 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_upu.IsChecked;
-                bool value6 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_usps.IsChecked;
-                bool value7 = isChecked.HasValue && isChecked.GetValueOrDefault();
+                bool value = this.chk_australian.IsChecked ?? false;
+                bool value2 = this.chk_dutch.IsChecked ?? false;
+                bool value3 = this.chk_japan.IsChecked ?? false;
+                bool value4 = this.chk_uspostnet.IsChecked ?? false;
+                bool value5 = this.chk_usplanet.IsChecked ?? false;
+                bool value6 = this.chk_upu.IsChecked ?? false;
+                bool value7 = this.chk_usps.IsChecked ?? false;
                 // Clear chk_postal first, then restore the others, as in the two handlers above.
                 this.chk_postal.IsChecked = new bool?(false);
                 this.chk_australian.IsChecked = new bool?(value);
@@ -162,171 +135,115 @@ namespace MobileDeployment.Control
             // For example, if codabar, ean13 and upca are checked and every other box is false or
             // null, the result is 3.
             int num = 0;
-            bool? isChecked = this.chk_output_codabar.IsChecked;
-            bool flag = isChecked.GetValueOrDefault() == true && isChecked.HasValue;
-            if (flag)
+            if (this.chk_output_codabar.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_code11.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_code11.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_code39.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_code39.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_trioptic.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_trioptic.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_code93.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_code93.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_code128.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_code128.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_gs1.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_gs1.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_isbt.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_isbt.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_chinese25.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_chinese25.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_discrete25.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_discrete25.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_interleaved25.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_interleaved25.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_matrix25.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_matrix25.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_composite.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_composite.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_omndirectional.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_omndirectional.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_limited.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_limited.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_expanded.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_expanded.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_korean.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_korean.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_postal.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_postal.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_msi.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_msi.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_ean8.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_ean8.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_ean13.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_ean13.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_upca.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_upca.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_upce.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_upce.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_upce1.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_upce1.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_coupon.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_coupon.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_telepen.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_telepen.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_plessey.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_plessey.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_pharmacode.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_pharmacode.IsChecked == true)
             {
                 num++;
             }
@@ -355,8 +272,7 @@ namespace MobileDeployment.Control
         {
             // The reader type is read again on every event rather than cached, so a change in the
             // reader type takes effect on the next click.
-            int projectInfo = MDSHelper.GetProjectInfo(ProjectInfo.Reader);
-            if (projectInfo == 14)
+            if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 14)
             {
                 this.chk_gs1databar_expanded.IsChecked = new bool?(true);
             }
@@ -369,8 +285,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_gs1databar_omndirectional_Unchecked(object sender, System.Windows.RoutedEventArgs e)
         {
-            int projectInfo = MDSHelper.GetProjectInfo(ProjectInfo.Reader);
-            if (projectInfo == 14)
+            if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 14)
             {
                 this.chk_gs1databar_expanded.IsChecked = new bool?(false);
             }
@@ -382,8 +297,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_gs1databar_expanded_Checked(object sender, System.Windows.RoutedEventArgs e)
         {
-            int projectInfo = MDSHelper.GetProjectInfo(ProjectInfo.Reader);
-            if (projectInfo == 14)
+            if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 14)
             {
                 this.chk_gs1databar_omndirectional.IsChecked = new bool?(true);
             }
@@ -395,8 +309,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_gs1databar_expanded_Unchecked(object sender, System.Windows.RoutedEventArgs e)
         {
-            int projectInfo = MDSHelper.GetProjectInfo(ProjectInfo.Reader);
-            if (projectInfo == 14)
+            if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 14)
             {
                 this.chk_gs1databar_omndirectional.IsChecked = new bool?(false);
             }
@@ -441,11 +354,10 @@ namespace MobileDeployment.Control
         private void PopupBox_MouseWheel(object sender, System.Windows.Input.MouseWheelEventArgs e)
         {
             PopupBox popupBox = sender as PopupBox;
-            PopupBox popupBox2 = popupBox;
             // If the sender is not a PopupBox, or its popup is already closed, nothing happens.
-            if (popupBox2 != null && popupBox2.IsPopupOpen)
+            if (popupBox != null && popupBox.IsPopupOpen)
             {
-                popupBox2.IsPopupOpen = false;
+                popupBox.IsPopupOpen = false;
             }
         }
 
@@ -697,8 +609,7 @@ namespace MobileDeployment.Control
             {
                 // Checked before SelectedIndex, so for other readers the selection has no effect
                 // on the transmit box.
-                int projectInfo = MDSHelper.GetProjectInfo(ProjectInfo.Reader);
-                if (projectInfo == 19)
+                if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 19)
                 {
                     // Index 0 disables the box. Any other index, including -1 when nothing is
                     // selected, enables it.
@@ -721,8 +632,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_code128_Checked(object sender, System.Windows.RoutedEventArgs e)
         {
-            int projectInfo = MDSHelper.GetProjectInfo(ProjectInfo.Reader);
-            if (projectInfo == 19)
+            if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 19)
             {
                 this.chk_isbt.IsEnabled = true;
             }
@@ -734,8 +644,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_code128_Unchecked(object sender, System.Windows.RoutedEventArgs e)
         {
-            int projectInfo = MDSHelper.GetProjectInfo(ProjectInfo.Reader);
-            if (projectInfo == 19)
+            if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 19)
             {
                 this.chk_isbt.IsEnabled = false;
             }
