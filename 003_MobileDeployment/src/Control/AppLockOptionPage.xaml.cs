@@ -930,8 +930,8 @@ namespace MobileDeployment.Control
                     // Each image emits its device path and its source path, and queues a Transfer
                     // for the file. The Status values 2002 to 2005 tell the four image slots
                     // apart.
-                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PORTRAIT_WALLPPPATH, (object)txt_portrait_wallpaper.Text);
-                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PORTRAIT_PC_PATH, (object)Wallpaper_Portrait_Path);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PORTRAIT_WALLPPPATH, txt_portrait_wallpaper.Text);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PORTRAIT_PC_PATH, Wallpaper_Portrait_Path);
                     ++n;
 
                     Transfer transfer = new Transfer
@@ -946,8 +946,8 @@ namespace MobileDeployment.Control
                 }
                 if (chk_output_landscape.IsChecked == true)
                 {
-                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_LANDSCAPE_WALLPPPATH, (object)txt_landscape_wallpaper.Text);
-                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_LANDSCAPE_PC_PATH, (object)Wallpaper_Landscape_Path);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_LANDSCAPE_WALLPPPATH, txt_landscape_wallpaper.Text);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_LANDSCAPE_PC_PATH, Wallpaper_Landscape_Path);
                     ++n;
 
                     Transfer transfer = new Transfer
@@ -969,8 +969,8 @@ namespace MobileDeployment.Control
                 }
                 if (chk_output_logo_portait.IsChecked == true)
                 {
-                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PORTRAIT_IMAGEPATH, (object)txt_portrait_logo.Text);
-                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PORTRAIT_LOGO_PC_PATH, (object)Logo_Portrait_Path);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PORTRAIT_IMAGEPATH, txt_portrait_logo.Text);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PORTRAIT_LOGO_PC_PATH, Logo_Portrait_Path);
                     ++n;
 
                     Transfer transfer = new Transfer
@@ -985,8 +985,8 @@ namespace MobileDeployment.Control
                 }
                 if (chk_output_logo_landscape.IsChecked == true)
                 {
-                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_LANDSCAPE_IMAGEPATH, (object)txt_landscape_logo.Text);
-                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_LANDSCAPE_LOGO_PC_PATH, (object)Logo_Landscape_Path);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_LANDSCAPE_IMAGEPATH, txt_landscape_logo.Text);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_LANDSCAPE_LOGO_PC_PATH, Logo_Landscape_Path);
                     ++n;
 
                     Transfer transfer = new Transfer
@@ -1010,7 +1010,7 @@ namespace MobileDeployment.Control
                 //Security
                 if (chk_output_password.IsChecked == true)
                 {
-                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PASSWORD, (object)mEditPassword);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_SZ_PASSWORD, mEditPassword);
                     ++n;
                 }
                 if (chk_output_show_pw.IsChecked == true)
@@ -1034,7 +1034,7 @@ namespace MobileDeployment.Control
                     // unchanged.
                     if (cbo_assist.SelectedItem is AdcFileRecord data)
                     {
-                        AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_APPPACKAGENAME, (object)data.PackageName);
+                        AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_APPPACKAGENAME, data.PackageName);
                         ++n;
                     }
                 }
@@ -1176,13 +1176,13 @@ namespace MobileDeployment.Control
                 {
                     if (cbo_launch_browser.SelectedItem is AdcFileRecord item)
                     {
-                        AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_FORWARDING_LAUNCHPKG, (object)item.PackageName);
+                        AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_FORWARDING_LAUNCHPKG, item.PackageName);
                         ++n;
                     }
                 }
                 if (chk_output_lanuch_mode.IsChecked == true)
                 {
-                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_FORWARDING_CHROMEMODE, (int)cbo_launch_mode.SelectedIndex);
+                    AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_FORWARDING_CHROMEMODE, cbo_launch_mode.SelectedIndex);
                     ++n;
                 }
             }

@@ -114,10 +114,10 @@ namespace MobileDeployment.Control
                 if (item != null) { temp.laserOnTime = item.Value; }
 
                 // redundancyLevel
-                temp.redundancyLevel = (int)cbo_redundancy.SelectedIndex + 1;
+                temp.redundancyLevel = cbo_redundancy.SelectedIndex + 1;
 
                 // securityLevel
-                temp.securityLevel = (int)cbo_security.SelectedIndex;
+                temp.securityLevel = cbo_security.SelectedIndex;
 
                 // triggerMode
                 temp.triggerMode = (int)cbo_mode.SelectedValue;
@@ -159,7 +159,7 @@ namespace MobileDeployment.Control
                         }
                         break;
                     case (int)PreferenceField_Type.LX3280:
-                        temp.negativeBarcodes = (int)cbo_inverse.SelectedIndex;
+                        temp.negativeBarcodes = cbo_inverse.SelectedIndex;
                         break;
                     case (int)PreferenceField_Type.AT46123:
                     case (int)PreferenceField_Type.Newton:
@@ -172,11 +172,11 @@ namespace MobileDeployment.Control
                             ApplyBetweenSymbolTimeout(temp);
                         }
                         temp.timeoutAimMode = Convert.ToInt32(slider_aimer_timeout.Value) * 1000;
-                        temp.negativeBarcodes = (int)cbo_inverse.SelectedIndex;
+                        temp.negativeBarcodes = cbo_inverse.SelectedIndex;
                         temp.decodingIlluminationPowerLevel = Convert.ToInt32(slider_power.Value);
                         temp.decodingAimingPowerLevel = Convert.ToInt32(slider_aimer_power.Value);
                         ApplyMultiDecodeFields(temp);
-                        temp.quietZoneLevel1D = (int)cbo_quitezone.SelectedIndex;
+                        temp.quietZoneLevel1D = cbo_quitezone.SelectedIndex;
                         break;
                     case (int)PreferenceField_Type.Zebra:
                         if (ModelID == DeviceModel.Device_RS31_C ||
@@ -185,13 +185,13 @@ namespace MobileDeployment.Control
                             ApplyBetweenSymbolTimeout(temp);
                         }
                         temp.timeoutAimMode = Convert.ToInt32(slider_aimer_timeout.Value) * 1000;
-                        temp.negativeBarcodes = (int)cbo_inverse.SelectedIndex;
+                        temp.negativeBarcodes = cbo_inverse.SelectedIndex;
                         break;
                     case (int)PreferenceField_Type.Unitech:
                         temp.timeoutPresentationMode = GetTimeoutPresentationMode();
-                        temp.negativeBarcodes = (int)cbo_inverse.SelectedIndex;
+                        temp.negativeBarcodes = cbo_inverse.SelectedIndex;
                         temp.decodingIlluminationPowerLevel = Convert.ToInt32(slider_power.Value);
-                        temp.dpmMode = (int)cbo_dpm_mode.SelectedIndex;
+                        temp.dpmMode = cbo_dpm_mode.SelectedIndex;
                         break;
                     case (int)PreferenceField_Type.Sunlux:
                     case (int)PreferenceField_Type.Imager:
@@ -204,10 +204,10 @@ namespace MobileDeployment.Control
                             ApplyBetweenSymbolTimeout(temp);
                         }
                         temp.timeoutAimMode = Convert.ToInt32(slider_aimer_timeout.Value) * 1000;
-                        temp.negativeBarcodes = (int)cbo_inverse.SelectedIndex;
+                        temp.negativeBarcodes = cbo_inverse.SelectedIndex;
                         temp.decodingIlluminationPowerLevel = Convert.ToInt32(slider_power.Value);
                         ApplyMultiDecodeFields(temp);
-                        temp.quietZoneLevel1D = (int)cbo_quitezone.SelectedIndex;
+                        temp.quietZoneLevel1D = cbo_quitezone.SelectedIndex;
                         break;
                     case (int)PreferenceField_Type.Newland:
                     case (int)PreferenceField_Type.MorovisionK4:
@@ -218,18 +218,18 @@ namespace MobileDeployment.Control
                             ApplyBetweenSymbolTimeout(temp);
                         }
                         temp.timeoutAimMode = Convert.ToInt32(slider_aimer_timeout.Value) * 1000;
-                        temp.negativeBarcodes = (int)cbo_inverse.SelectedIndex;
+                        temp.negativeBarcodes = cbo_inverse.SelectedIndex;
                         ApplyMultiDecodeFields(temp);
-                        temp.quietZoneLevel1D = (int)cbo_quitezone.SelectedIndex;
+                        temp.quietZoneLevel1D = cbo_quitezone.SelectedIndex;
                         break;
                     case (int)PreferenceField_Type.Bridge3:
-                        temp.negativeBarcodes = (int)cbo_inverse.SelectedIndex;
+                        temp.negativeBarcodes = cbo_inverse.SelectedIndex;
                         temp.enablePreview = chk_preview.IsChecked ?? false;
                         temp.decodingFlashlight = cbo_flashlight.SelectedIndex;
                         ApplyMultiDecodeFields(temp);
                         break;
                     default:
-                        temp.negativeBarcodes = (int)cbo_inverse.SelectedIndex;
+                        temp.negativeBarcodes = cbo_inverse.SelectedIndex;
                         temp.decodingIlluminationPowerLevel = Convert.ToInt32(slider_power.Value);
                         ApplyMultiDecodeFields(temp);
                         break;

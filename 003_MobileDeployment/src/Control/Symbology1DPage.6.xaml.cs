@@ -38,14 +38,14 @@ namespace MobileDeployment.Control
                 // Clears chk_postal first, then writes back the saved states. Whatever the postal
                 // box's Unchecked handling does to the others, they end as they were. The box that
                 // raised this event is not written back, so it stays unchecked.
-                this.chk_postal.IsChecked = new bool?(false);
-                this.chk_australian.IsChecked = new bool?(value);
-                this.chk_dutch.IsChecked = new bool?(value2);
-                this.chk_japan.IsChecked = new bool?(value3);
-                this.chk_uspostnet.IsChecked = new bool?(value4);
-                this.chk_usplanet.IsChecked = new bool?(value5);
-                this.chk_upu.IsChecked = new bool?(value6);
-                this.chk_uk.IsChecked = new bool?(value7);
+                this.chk_postal.IsChecked = false;
+                this.chk_australian.IsChecked = value;
+                this.chk_dutch.IsChecked = value2;
+                this.chk_japan.IsChecked = value3;
+                this.chk_uspostnet.IsChecked = value4;
+                this.chk_usplanet.IsChecked = value5;
+                this.chk_upu.IsChecked = value6;
+                this.chk_uk.IsChecked = value7;
             }
         }
 
@@ -68,14 +68,14 @@ namespace MobileDeployment.Control
                 bool value7 = this.chk_uk.IsChecked ?? false;
                 // The order matters: clear chk_postal, then restore the others. If the order were
                 // reversed, the restored states could be overwritten.
-                this.chk_postal.IsChecked = new bool?(false);
-                this.chk_australian.IsChecked = new bool?(value);
-                this.chk_dutch.IsChecked = new bool?(value2);
-                this.chk_japan.IsChecked = new bool?(value3);
-                this.chk_uspostnet.IsChecked = new bool?(value4);
-                this.chk_usplanet.IsChecked = new bool?(value5);
-                this.chk_usps.IsChecked = new bool?(value6);
-                this.chk_uk.IsChecked = new bool?(value7);
+                this.chk_postal.IsChecked = false;
+                this.chk_australian.IsChecked = value;
+                this.chk_dutch.IsChecked = value2;
+                this.chk_japan.IsChecked = value3;
+                this.chk_uspostnet.IsChecked = value4;
+                this.chk_usplanet.IsChecked = value5;
+                this.chk_usps.IsChecked = value6;
+                this.chk_uk.IsChecked = value7;
             }
         }
 
@@ -95,14 +95,14 @@ namespace MobileDeployment.Control
                 bool value6 = this.chk_upu.IsChecked ?? false;
                 bool value7 = this.chk_usps.IsChecked ?? false;
                 // Clear chk_postal first, then restore the others, as in the two handlers above.
-                this.chk_postal.IsChecked = new bool?(false);
-                this.chk_australian.IsChecked = new bool?(value);
-                this.chk_dutch.IsChecked = new bool?(value2);
-                this.chk_japan.IsChecked = new bool?(value3);
-                this.chk_uspostnet.IsChecked = new bool?(value4);
-                this.chk_usplanet.IsChecked = new bool?(value5);
-                this.chk_upu.IsChecked = new bool?(value6);
-                this.chk_usps.IsChecked = new bool?(value7);
+                this.chk_postal.IsChecked = false;
+                this.chk_australian.IsChecked = value;
+                this.chk_dutch.IsChecked = value2;
+                this.chk_japan.IsChecked = value3;
+                this.chk_uspostnet.IsChecked = value4;
+                this.chk_usplanet.IsChecked = value5;
+                this.chk_upu.IsChecked = value6;
+                this.chk_usps.IsChecked = value7;
             }
         }
 
@@ -259,7 +259,7 @@ namespace MobileDeployment.Control
         {
             // A chained assignment. The innermost box is set first and the value then travels
             // outward to codabar.
-            this.chk_output_codabar.IsChecked = (this.chk_output_code11.IsChecked = (this.chk_output_code39.IsChecked = (this.chk_output_trioptic.IsChecked = (this.chk_output_code93.IsChecked = (this.chk_output_code128.IsChecked = (this.chk_output_gs1.IsChecked = (this.chk_output_isbt.IsChecked = (this.chk_output_chinese25.IsChecked = (this.chk_output_discrete25.IsChecked = (this.chk_output_interleaved25.IsChecked = (this.chk_output_matrix25.IsChecked = (this.chk_output_composite.IsChecked = (this.chk_output_omndirectional.IsChecked = (this.chk_output_limited.IsChecked = (this.chk_output_expanded.IsChecked = (this.chk_output_korean.IsChecked = (this.chk_output_msi.IsChecked = (this.chk_output_postal.IsChecked = (this.chk_output_ean8.IsChecked = (this.chk_output_ean13.IsChecked = (this.chk_output_upca.IsChecked = (this.chk_output_upce.IsChecked = (this.chk_output_upce1.IsChecked = (this.chk_output_coupon.IsChecked = (this.chk_output_telepen.IsChecked = (this.chk_output_plessey.IsChecked = this.chk_output_pharmacode.IsChecked = new bool?(false)))))))))))))))))))))))))));
+            this.chk_output_codabar.IsChecked = (this.chk_output_code11.IsChecked = (this.chk_output_code39.IsChecked = (this.chk_output_trioptic.IsChecked = (this.chk_output_code93.IsChecked = (this.chk_output_code128.IsChecked = (this.chk_output_gs1.IsChecked = (this.chk_output_isbt.IsChecked = (this.chk_output_chinese25.IsChecked = (this.chk_output_discrete25.IsChecked = (this.chk_output_interleaved25.IsChecked = (this.chk_output_matrix25.IsChecked = (this.chk_output_composite.IsChecked = (this.chk_output_omndirectional.IsChecked = (this.chk_output_limited.IsChecked = (this.chk_output_expanded.IsChecked = (this.chk_output_korean.IsChecked = (this.chk_output_msi.IsChecked = (this.chk_output_postal.IsChecked = (this.chk_output_ean8.IsChecked = (this.chk_output_ean13.IsChecked = (this.chk_output_upca.IsChecked = (this.chk_output_upce.IsChecked = (this.chk_output_upce1.IsChecked = (this.chk_output_coupon.IsChecked = (this.chk_output_telepen.IsChecked = (this.chk_output_plessey.IsChecked = this.chk_output_pharmacode.IsChecked = false))))))))))))))))))))))))));
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace MobileDeployment.Control
             // reader type takes effect on the next click.
             if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 14)
             {
-                this.chk_gs1databar_expanded.IsChecked = new bool?(true);
+                this.chk_gs1databar_expanded.IsChecked = true;
             }
 
         }
@@ -287,7 +287,7 @@ namespace MobileDeployment.Control
         {
             if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 14)
             {
-                this.chk_gs1databar_expanded.IsChecked = new bool?(false);
+                this.chk_gs1databar_expanded.IsChecked = false;
             }
         }
 
@@ -299,7 +299,7 @@ namespace MobileDeployment.Control
         {
             if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 14)
             {
-                this.chk_gs1databar_omndirectional.IsChecked = new bool?(true);
+                this.chk_gs1databar_omndirectional.IsChecked = true;
             }
         }
 
@@ -311,7 +311,7 @@ namespace MobileDeployment.Control
         {
             if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 14)
             {
-                this.chk_gs1databar_omndirectional.IsChecked = new bool?(false);
+                this.chk_gs1databar_omndirectional.IsChecked = false;
             }
         }
         /// <summary>
@@ -320,7 +320,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_gs1databar_omndirectional_convert_Checked(object sender, RoutedEventArgs e)
         {
-            this.chk_gs1databar_limited_convert.IsChecked = new bool?(true);
+            this.chk_gs1databar_limited_convert.IsChecked = true;
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_gs1databar_omndirectional_convert_Unchecked(object sender, RoutedEventArgs e)
         {
-            this.chk_gs1databar_limited_convert.IsChecked = new bool?(false);
+            this.chk_gs1databar_limited_convert.IsChecked = false;
         }
 
         /// <summary>
@@ -336,7 +336,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_gs1databar_limited_convert_Checked(object sender, RoutedEventArgs e)
         {
-            this.chk_gs1databar_omndirectional_convert.IsChecked = new bool?(true);
+            this.chk_gs1databar_omndirectional_convert.IsChecked = true;
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_gs1databar_limited_convert_Unchecked(object sender, RoutedEventArgs e)
         {
-            this.chk_gs1databar_omndirectional_convert.IsChecked = new bool?(false);
+            this.chk_gs1databar_omndirectional_convert.IsChecked = false;
         }
         /// <summary>
         /// Closes an open popup when the wheel turns over it, so scrolling does not leave it
