@@ -364,13 +364,12 @@ namespace MobileDeployment.Control
 
         /// <summary>
         /// Slider handlers show the current value in their paired label. The (int) cast truncates
-        /// toward zero, so 12.7 shows as 12 unless the slider snaps to whole steps. The as-check
+        /// toward zero, so 12.7 shows as 12 unless the slider snaps to whole steps. The type test
         /// skips any sender that is not a Slider.
         /// </summary>
         private void Slider_codabar_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 // Each slider writes only to its own label. Len1 and len2 are not compared here,
                 // so a minimum above the maximum is not blocked on this page.
@@ -380,8 +379,7 @@ namespace MobileDeployment.Control
 
         private void Slider_codabar_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_codabar_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -389,8 +387,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code11_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code11_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -398,8 +395,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code11_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code11_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -407,8 +403,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code39_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code39_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -416,8 +411,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code39_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code39_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -425,8 +419,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code93_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code93_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -434,8 +427,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code93_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code93_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -443,8 +435,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code128_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code128_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -452,8 +443,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code128_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code128_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -464,8 +454,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Slider_isbt128_redundancy_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_isbt_value.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -473,8 +462,7 @@ namespace MobileDeployment.Control
 
         private void Slider_discreate_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_discrete25_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -482,8 +470,7 @@ namespace MobileDeployment.Control
 
         private void Slider_discreate_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_discrete25_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -491,8 +478,7 @@ namespace MobileDeployment.Control
 
         private void Slider_interleaved_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_interleaved_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -500,8 +486,7 @@ namespace MobileDeployment.Control
 
         private void Slider_interleaved_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_interleaved_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -509,8 +494,7 @@ namespace MobileDeployment.Control
 
         private void Slider_matrix_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_matrix25_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -518,8 +502,7 @@ namespace MobileDeployment.Control
 
         private void Slider_matrix_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_matrix25_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -527,8 +510,7 @@ namespace MobileDeployment.Control
 
         private void Slider_msi_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_msi_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -536,8 +518,7 @@ namespace MobileDeployment.Control
 
         private void Slider_msi_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_msi_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -545,8 +526,7 @@ namespace MobileDeployment.Control
 
         private void Slider_telepen_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_telepen_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -554,8 +534,7 @@ namespace MobileDeployment.Control
 
         private void Slider_telepen_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_telepen_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -563,8 +542,7 @@ namespace MobileDeployment.Control
 
         private void Slider_plessey_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_plessey_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -572,8 +550,7 @@ namespace MobileDeployment.Control
 
         private void Slider_plessey_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_plessey_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -581,8 +558,7 @@ namespace MobileDeployment.Control
 
         private void Slider_chinese25_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_chinese25_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -590,8 +566,7 @@ namespace MobileDeployment.Control
 
         private void Slider_chinese25_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_chinese25_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -604,8 +579,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Cbo_interleaved_verification_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
         {
-            ComboBox comboBox;
-            if ((comboBox = (sender as ComboBox)) != null)
+            if (sender is ComboBox comboBox)
             {
                 // Checked before SelectedIndex, so for other readers the selection has no effect
                 // on the transmit box.
@@ -652,8 +626,7 @@ namespace MobileDeployment.Control
 
         private void Slider_ean8_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_ean8_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -661,8 +634,7 @@ namespace MobileDeployment.Control
 
         private void Slider_ean8_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_ean8_value2.Content = this.ConvertFormat((int)slider.Value);
             }
