@@ -24,37 +24,28 @@ namespace MobileDeployment.Control
         {
             // Null (indeterminate) and false both fail this test, so only a checked postal box
             // triggers the update.
-            bool? isChecked = this.chk_postal.IsChecked;
-            bool flag = isChecked.GetValueOrDefault() == true && isChecked.HasValue;
-            if (flag)
+            if (this.chk_postal.IsChecked == true)
             {
                 // Reads the other postal types before chk_postal is cleared, because clearing it
                 // may fire handlers that change them. A null state is read as false.
-                isChecked = this.chk_australian.IsChecked;
-                bool value = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_dutch.IsChecked;
-                bool value2 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_japan.IsChecked;
-                bool value3 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_uspostnet.IsChecked;
-                bool value4 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_usplanet.IsChecked;
-                bool value5 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_upu.IsChecked;
-                bool value6 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_uk.IsChecked;
-                bool value7 = isChecked.HasValue && isChecked.GetValueOrDefault();
+                bool value = this.chk_australian.IsChecked ?? false;
+                bool value2 = this.chk_dutch.IsChecked ?? false;
+                bool value3 = this.chk_japan.IsChecked ?? false;
+                bool value4 = this.chk_uspostnet.IsChecked ?? false;
+                bool value5 = this.chk_usplanet.IsChecked ?? false;
+                bool value6 = this.chk_upu.IsChecked ?? false;
+                bool value7 = this.chk_uk.IsChecked ?? false;
                 // Clears chk_postal first, then writes back the saved states. Whatever the postal
                 // box's Unchecked handling does to the others, they end as they were. The box that
                 // raised this event is not written back, so it stays unchecked.
-                this.chk_postal.IsChecked = new bool?(false);
-                this.chk_australian.IsChecked = new bool?(value);
-                this.chk_dutch.IsChecked = new bool?(value2);
-                this.chk_japan.IsChecked = new bool?(value3);
-                this.chk_uspostnet.IsChecked = new bool?(value4);
-                this.chk_usplanet.IsChecked = new bool?(value5);
-                this.chk_upu.IsChecked = new bool?(value6);
-                this.chk_uk.IsChecked = new bool?(value7);
+                this.chk_postal.IsChecked = false;
+                this.chk_australian.IsChecked = value;
+                this.chk_dutch.IsChecked = value2;
+                this.chk_japan.IsChecked = value3;
+                this.chk_uspostnet.IsChecked = value4;
+                this.chk_usplanet.IsChecked = value5;
+                this.chk_upu.IsChecked = value6;
+                this.chk_uk.IsChecked = value7;
             }
         }
 
@@ -64,36 +55,27 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_upu_Unchecked(object sender, System.Windows.RoutedEventArgs e)
         {
-            bool? isChecked = this.chk_postal.IsChecked;
-            bool flag = isChecked.GetValueOrDefault() == true && isChecked.HasValue;
-            if (flag)
+            if (this.chk_postal.IsChecked == true)
             {
                 // Saved before chk_postal is cleared, so the write-back below can undo any change
                 // that clearing causes.
-                isChecked = this.chk_australian.IsChecked;
-                bool value = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_dutch.IsChecked;
-                bool value2 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_japan.IsChecked;
-                bool value3 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_uspostnet.IsChecked;
-                bool value4 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_usplanet.IsChecked;
-                bool value5 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_usps.IsChecked;
-                bool value6 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_uk.IsChecked;
-                bool value7 = isChecked.HasValue && isChecked.GetValueOrDefault();
+                bool value = this.chk_australian.IsChecked ?? false;
+                bool value2 = this.chk_dutch.IsChecked ?? false;
+                bool value3 = this.chk_japan.IsChecked ?? false;
+                bool value4 = this.chk_uspostnet.IsChecked ?? false;
+                bool value5 = this.chk_usplanet.IsChecked ?? false;
+                bool value6 = this.chk_usps.IsChecked ?? false;
+                bool value7 = this.chk_uk.IsChecked ?? false;
                 // The order matters: clear chk_postal, then restore the others. If the order were
                 // reversed, the restored states could be overwritten.
-                this.chk_postal.IsChecked = new bool?(false);
-                this.chk_australian.IsChecked = new bool?(value);
-                this.chk_dutch.IsChecked = new bool?(value2);
-                this.chk_japan.IsChecked = new bool?(value3);
-                this.chk_uspostnet.IsChecked = new bool?(value4);
-                this.chk_usplanet.IsChecked = new bool?(value5);
-                this.chk_usps.IsChecked = new bool?(value6);
-                this.chk_uk.IsChecked = new bool?(value7);
+                this.chk_postal.IsChecked = false;
+                this.chk_australian.IsChecked = value;
+                this.chk_dutch.IsChecked = value2;
+                this.chk_japan.IsChecked = value3;
+                this.chk_uspostnet.IsChecked = value4;
+                this.chk_usplanet.IsChecked = value5;
+                this.chk_usps.IsChecked = value6;
+                this.chk_uk.IsChecked = value7;
             }
         }
 
@@ -103,33 +85,24 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_uk_Unchecked(object sender, System.Windows.RoutedEventArgs e)
         {
-            bool? isChecked = this.chk_postal.IsChecked;
-            bool flag = isChecked.GetValueOrDefault() == true && isChecked.HasValue;
-            if (flag)
+            if (this.chk_postal.IsChecked == true)
             {
-                isChecked = this.chk_australian.IsChecked;
-                bool value = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_dutch.IsChecked;
-                bool value2 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_japan.IsChecked;
-                bool value3 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_uspostnet.IsChecked;
-                bool value4 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_usplanet.IsChecked;
-                bool value5 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_upu.IsChecked;
-                bool value6 = isChecked.HasValue && isChecked.GetValueOrDefault();
-                isChecked = this.chk_usps.IsChecked;
-                bool value7 = isChecked.HasValue && isChecked.GetValueOrDefault();
+                bool value = this.chk_australian.IsChecked ?? false;
+                bool value2 = this.chk_dutch.IsChecked ?? false;
+                bool value3 = this.chk_japan.IsChecked ?? false;
+                bool value4 = this.chk_uspostnet.IsChecked ?? false;
+                bool value5 = this.chk_usplanet.IsChecked ?? false;
+                bool value6 = this.chk_upu.IsChecked ?? false;
+                bool value7 = this.chk_usps.IsChecked ?? false;
                 // Clear chk_postal first, then restore the others, as in the two handlers above.
-                this.chk_postal.IsChecked = new bool?(false);
-                this.chk_australian.IsChecked = new bool?(value);
-                this.chk_dutch.IsChecked = new bool?(value2);
-                this.chk_japan.IsChecked = new bool?(value3);
-                this.chk_uspostnet.IsChecked = new bool?(value4);
-                this.chk_usplanet.IsChecked = new bool?(value5);
-                this.chk_upu.IsChecked = new bool?(value6);
-                this.chk_usps.IsChecked = new bool?(value7);
+                this.chk_postal.IsChecked = false;
+                this.chk_australian.IsChecked = value;
+                this.chk_dutch.IsChecked = value2;
+                this.chk_japan.IsChecked = value3;
+                this.chk_uspostnet.IsChecked = value4;
+                this.chk_usplanet.IsChecked = value5;
+                this.chk_upu.IsChecked = value6;
+                this.chk_usps.IsChecked = value7;
             }
         }
 
@@ -162,171 +135,115 @@ namespace MobileDeployment.Control
             // For example, if codabar, ean13 and upca are checked and every other box is false or
             // null, the result is 3.
             int num = 0;
-            bool? isChecked = this.chk_output_codabar.IsChecked;
-            bool flag = isChecked.GetValueOrDefault() == true && isChecked.HasValue;
-            if (flag)
+            if (this.chk_output_codabar.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_code11.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_code11.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_code39.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_code39.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_trioptic.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_trioptic.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_code93.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_code93.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_code128.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_code128.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_gs1.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_gs1.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_isbt.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_isbt.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_chinese25.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_chinese25.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_discrete25.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_discrete25.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_interleaved25.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_interleaved25.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_matrix25.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_matrix25.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_composite.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_composite.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_omndirectional.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_omndirectional.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_limited.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_limited.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_expanded.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_expanded.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_korean.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_korean.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_postal.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_postal.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_msi.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_msi.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_ean8.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_ean8.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_ean13.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_ean13.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_upca.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_upca.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_upce.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_upce.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_upce1.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_upce1.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_coupon.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_coupon.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_telepen.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_telepen.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_plessey.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_plessey.IsChecked == true)
             {
                 num++;
             }
-            isChecked = this.chk_output_pharmacode.IsChecked;
-            flag = (isChecked.GetValueOrDefault() == true && isChecked.HasValue);
-            if (flag)
+            if (this.chk_output_pharmacode.IsChecked == true)
             {
                 num++;
             }
@@ -342,7 +259,7 @@ namespace MobileDeployment.Control
         {
             // A chained assignment. The innermost box is set first and the value then travels
             // outward to codabar.
-            this.chk_output_codabar.IsChecked = (this.chk_output_code11.IsChecked = (this.chk_output_code39.IsChecked = (this.chk_output_trioptic.IsChecked = (this.chk_output_code93.IsChecked = (this.chk_output_code128.IsChecked = (this.chk_output_gs1.IsChecked = (this.chk_output_isbt.IsChecked = (this.chk_output_chinese25.IsChecked = (this.chk_output_discrete25.IsChecked = (this.chk_output_interleaved25.IsChecked = (this.chk_output_matrix25.IsChecked = (this.chk_output_composite.IsChecked = (this.chk_output_omndirectional.IsChecked = (this.chk_output_limited.IsChecked = (this.chk_output_expanded.IsChecked = (this.chk_output_korean.IsChecked = (this.chk_output_msi.IsChecked = (this.chk_output_postal.IsChecked = (this.chk_output_ean8.IsChecked = (this.chk_output_ean13.IsChecked = (this.chk_output_upca.IsChecked = (this.chk_output_upce.IsChecked = (this.chk_output_upce1.IsChecked = (this.chk_output_coupon.IsChecked = (this.chk_output_telepen.IsChecked = (this.chk_output_plessey.IsChecked = this.chk_output_pharmacode.IsChecked = new bool?(false)))))))))))))))))))))))))));
+            this.chk_output_codabar.IsChecked = (this.chk_output_code11.IsChecked = (this.chk_output_code39.IsChecked = (this.chk_output_trioptic.IsChecked = (this.chk_output_code93.IsChecked = (this.chk_output_code128.IsChecked = (this.chk_output_gs1.IsChecked = (this.chk_output_isbt.IsChecked = (this.chk_output_chinese25.IsChecked = (this.chk_output_discrete25.IsChecked = (this.chk_output_interleaved25.IsChecked = (this.chk_output_matrix25.IsChecked = (this.chk_output_composite.IsChecked = (this.chk_output_omndirectional.IsChecked = (this.chk_output_limited.IsChecked = (this.chk_output_expanded.IsChecked = (this.chk_output_korean.IsChecked = (this.chk_output_msi.IsChecked = (this.chk_output_postal.IsChecked = (this.chk_output_ean8.IsChecked = (this.chk_output_ean13.IsChecked = (this.chk_output_upca.IsChecked = (this.chk_output_upce.IsChecked = (this.chk_output_upce1.IsChecked = (this.chk_output_coupon.IsChecked = (this.chk_output_telepen.IsChecked = (this.chk_output_plessey.IsChecked = this.chk_output_pharmacode.IsChecked = false))))))))))))))))))))))))));
         }
 
         /// <summary>
@@ -355,10 +272,9 @@ namespace MobileDeployment.Control
         {
             // The reader type is read again on every event rather than cached, so a change in the
             // reader type takes effect on the next click.
-            int projectInfo = MDSHelper.GetProjectInfo(ProjectInfo.Reader);
-            if (projectInfo == 14)
+            if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 14)
             {
-                this.chk_gs1databar_expanded.IsChecked = new bool?(true);
+                this.chk_gs1databar_expanded.IsChecked = true;
             }
 
         }
@@ -369,10 +285,9 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_gs1databar_omndirectional_Unchecked(object sender, System.Windows.RoutedEventArgs e)
         {
-            int projectInfo = MDSHelper.GetProjectInfo(ProjectInfo.Reader);
-            if (projectInfo == 14)
+            if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 14)
             {
-                this.chk_gs1databar_expanded.IsChecked = new bool?(false);
+                this.chk_gs1databar_expanded.IsChecked = false;
             }
         }
 
@@ -382,10 +297,9 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_gs1databar_expanded_Checked(object sender, System.Windows.RoutedEventArgs e)
         {
-            int projectInfo = MDSHelper.GetProjectInfo(ProjectInfo.Reader);
-            if (projectInfo == 14)
+            if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 14)
             {
-                this.chk_gs1databar_omndirectional.IsChecked = new bool?(true);
+                this.chk_gs1databar_omndirectional.IsChecked = true;
             }
         }
 
@@ -395,10 +309,9 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_gs1databar_expanded_Unchecked(object sender, System.Windows.RoutedEventArgs e)
         {
-            int projectInfo = MDSHelper.GetProjectInfo(ProjectInfo.Reader);
-            if (projectInfo == 14)
+            if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 14)
             {
-                this.chk_gs1databar_omndirectional.IsChecked = new bool?(false);
+                this.chk_gs1databar_omndirectional.IsChecked = false;
             }
         }
         /// <summary>
@@ -407,7 +320,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_gs1databar_omndirectional_convert_Checked(object sender, RoutedEventArgs e)
         {
-            this.chk_gs1databar_limited_convert.IsChecked = new bool?(true);
+            this.chk_gs1databar_limited_convert.IsChecked = true;
         }
 
         /// <summary>
@@ -415,7 +328,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_gs1databar_omndirectional_convert_Unchecked(object sender, RoutedEventArgs e)
         {
-            this.chk_gs1databar_limited_convert.IsChecked = new bool?(false);
+            this.chk_gs1databar_limited_convert.IsChecked = false;
         }
 
         /// <summary>
@@ -423,7 +336,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_gs1databar_limited_convert_Checked(object sender, RoutedEventArgs e)
         {
-            this.chk_gs1databar_omndirectional_convert.IsChecked = new bool?(true);
+            this.chk_gs1databar_omndirectional_convert.IsChecked = true;
         }
 
         /// <summary>
@@ -431,7 +344,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_gs1databar_limited_convert_Unchecked(object sender, RoutedEventArgs e)
         {
-            this.chk_gs1databar_omndirectional_convert.IsChecked = new bool?(false);
+            this.chk_gs1databar_omndirectional_convert.IsChecked = false;
         }
         /// <summary>
         /// Closes an open popup when the wheel turns over it, so scrolling does not leave it
@@ -441,24 +354,22 @@ namespace MobileDeployment.Control
         private void PopupBox_MouseWheel(object sender, System.Windows.Input.MouseWheelEventArgs e)
         {
             PopupBox popupBox = sender as PopupBox;
-            PopupBox popupBox2 = popupBox;
             // If the sender is not a PopupBox, or its popup is already closed, nothing happens.
-            if (popupBox2 != null && popupBox2.IsPopupOpen)
+            if (popupBox != null && popupBox.IsPopupOpen)
             {
-                popupBox2.IsPopupOpen = false;
+                popupBox.IsPopupOpen = false;
             }
         }
 
 
         /// <summary>
         /// Slider handlers show the current value in their paired label. The (int) cast truncates
-        /// toward zero, so 12.7 shows as 12 unless the slider snaps to whole steps. The as-check
+        /// toward zero, so 12.7 shows as 12 unless the slider snaps to whole steps. The type test
         /// skips any sender that is not a Slider.
         /// </summary>
         private void Slider_codabar_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 // Each slider writes only to its own label. Len1 and len2 are not compared here,
                 // so a minimum above the maximum is not blocked on this page.
@@ -468,8 +379,7 @@ namespace MobileDeployment.Control
 
         private void Slider_codabar_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_codabar_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -477,8 +387,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code11_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code11_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -486,8 +395,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code11_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code11_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -495,8 +403,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code39_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code39_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -504,8 +411,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code39_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code39_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -513,8 +419,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code93_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code93_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -522,8 +427,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code93_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code93_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -531,8 +435,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code128_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code128_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -540,8 +443,7 @@ namespace MobileDeployment.Control
 
         private void Slider_code128_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_code128_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -552,8 +454,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Slider_isbt128_redundancy_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_isbt_value.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -561,8 +462,7 @@ namespace MobileDeployment.Control
 
         private void Slider_discreate_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_discrete25_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -570,8 +470,7 @@ namespace MobileDeployment.Control
 
         private void Slider_discreate_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_discrete25_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -579,8 +478,7 @@ namespace MobileDeployment.Control
 
         private void Slider_interleaved_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_interleaved_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -588,8 +486,7 @@ namespace MobileDeployment.Control
 
         private void Slider_interleaved_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_interleaved_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -597,8 +494,7 @@ namespace MobileDeployment.Control
 
         private void Slider_matrix_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_matrix25_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -606,8 +502,7 @@ namespace MobileDeployment.Control
 
         private void Slider_matrix_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_matrix25_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -615,8 +510,7 @@ namespace MobileDeployment.Control
 
         private void Slider_msi_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_msi_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -624,8 +518,7 @@ namespace MobileDeployment.Control
 
         private void Slider_msi_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_msi_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -633,8 +526,7 @@ namespace MobileDeployment.Control
 
         private void Slider_telepen_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_telepen_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -642,8 +534,7 @@ namespace MobileDeployment.Control
 
         private void Slider_telepen_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_telepen_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -651,8 +542,7 @@ namespace MobileDeployment.Control
 
         private void Slider_plessey_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_plessey_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -660,8 +550,7 @@ namespace MobileDeployment.Control
 
         private void Slider_plessey_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_plessey_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -669,8 +558,7 @@ namespace MobileDeployment.Control
 
         private void Slider_chinese25_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_chinese25_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -678,8 +566,7 @@ namespace MobileDeployment.Control
 
         private void Slider_chinese25_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_chinese25_value2.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -692,13 +579,11 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Cbo_interleaved_verification_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
         {
-            ComboBox comboBox;
-            if ((comboBox = (sender as ComboBox)) != null)
+            if (sender is ComboBox comboBox)
             {
                 // Checked before SelectedIndex, so for other readers the selection has no effect
                 // on the transmit box.
-                int projectInfo = MDSHelper.GetProjectInfo(ProjectInfo.Reader);
-                if (projectInfo == 19)
+                if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 19)
                 {
                     // Index 0 disables the box. Any other index, including -1 when nothing is
                     // selected, enables it.
@@ -721,8 +606,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_code128_Checked(object sender, System.Windows.RoutedEventArgs e)
         {
-            int projectInfo = MDSHelper.GetProjectInfo(ProjectInfo.Reader);
-            if (projectInfo == 19)
+            if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 19)
             {
                 this.chk_isbt.IsEnabled = true;
             }
@@ -734,8 +618,7 @@ namespace MobileDeployment.Control
         /// </summary>
         private void Chk_code128_Unchecked(object sender, System.Windows.RoutedEventArgs e)
         {
-            int projectInfo = MDSHelper.GetProjectInfo(ProjectInfo.Reader);
-            if (projectInfo == 19)
+            if (MDSHelper.GetProjectInfo(ProjectInfo.Reader) == 19)
             {
                 this.chk_isbt.IsEnabled = false;
             }
@@ -743,8 +626,7 @@ namespace MobileDeployment.Control
 
         private void Slider_ean8_len1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_ean8_value1.Content = this.ConvertFormat((int)slider.Value);
             }
@@ -752,8 +634,7 @@ namespace MobileDeployment.Control
 
         private void Slider_ean8_len2_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider slider;
-            if ((slider = (sender as Slider)) != null)
+            if (sender is Slider slider)
             {
                 this.lbl_ean8_value2.Content = this.ConvertFormat((int)slider.Value);
             }
