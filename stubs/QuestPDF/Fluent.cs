@@ -1,4 +1,4 @@
-// Stand-in for QuestPDF.Fluent: the descriptors and extension methods 004_TallaTia calls, and GeneratePdf,
+// Stand-in for QuestPDF.Fluent: the descriptors and extension methods TallaTia calls, and GeneratePdf,
 // which lays the page out (header, content flowing over pages, footer) and writes it with PdfSharpCore.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for QuestPDF.Infrastructure: the document, container and text style types 004_TallaTia uses.
+// Stand-in for QuestPDF.Infrastructure: the document, container and text style types TallaTia uses.
 using System;
 using QuestPDF.Elements;
 

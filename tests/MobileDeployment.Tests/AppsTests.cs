@@ -253,7 +253,7 @@ namespace MobileDeployment.Tests
     }
 
     /// <summary>
-    /// ButtonProductBarcode.Process turning the keys of a keypad profile into 005 items.
+    /// ButtonProductBarcode.Process turning the keys of a keypad profile into ADCtoBarcode items.
     /// </summary>
     [Collection("Barcode")]
     public class ProgrammableKeyBarcodeTests

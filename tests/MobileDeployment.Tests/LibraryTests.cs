@@ -14,7 +14,7 @@ using Xunit;
 namespace MobileDeployment.Tests
 {
     /// <summary>
-    /// The libraries' jobs: configuration items to a barcode PDF (005 + 004), re-printing from history, and GaldeVik's
+    /// The libraries' jobs: configuration items to a barcode PDF (ADCtoBarcode + TallaTia), re-printing from history, and GaldeVik's
     /// one-action QR PDF, which needs the hidden key file.
     /// </summary>
     public class LibraryTests : IDisposable

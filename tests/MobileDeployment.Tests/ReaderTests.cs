@@ -203,7 +203,7 @@ namespace MobileDeployment.Tests
     }
 
     /// <summary>
-    /// ReaderProfilePage.ProductPDF's job: ReaderProductBarcode.Process turning one profile at its slot into 005 items.
+    /// ReaderProfilePage.ProductPDF's job: ReaderProductBarcode.Process turning one profile at its slot into ADCtoBarcode items.
     /// </summary>
     [Collection("Barcode")]
     public class ReaderBarcodeTests

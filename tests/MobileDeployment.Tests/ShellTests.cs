@@ -66,7 +66,7 @@ namespace MobileDeployment.Tests
         }
 
         /// <summary>
-        /// Every STR_/MSG_ key named in 003's C# and XAML (FindResource/TryFindResource, Dynamic/StaticResource,
+        /// Every STR_/MSG_ key named in the program's C# and XAML (FindResource/TryFindResource, Dynamic/StaticResource,
         /// quoted keys) stands once in Languages/InterfaceStrings_en.xaml. Keys ending in "_" are prefixes the code
         /// completes at run time.
         /// </summary>
@@ -79,7 +79,7 @@ namespace MobileDeployment.Tests
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
                 Assert.NotNull(root);
             }
-            string src = Path.Combine(root, "003_MobileDeployment", "src");
+            string src = Path.Combine(root, "MobileDeployment", "src");
 
             var used = new SortedSet<string>();
             var patterns = new[]

@@ -252,7 +252,7 @@ namespace MobileDeployment.Tests
     }
 
     /// <summary>
-    /// TerminalMainPage.ProductPDF's job: TEProductBarcode.Process turning a ticked session at its index into 005 items,
+    /// TerminalMainPage.ProductPDF's job: TEProductBarcode.Process turning a ticked session at its index into ADCtoBarcode items,
     /// plus the TE count and version items.
     /// </summary>
     [Collection("Barcode")]

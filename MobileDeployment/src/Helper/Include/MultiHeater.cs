@@ -3,7 +3,7 @@ using ADCtoBarcode;
 namespace MobileDeployment.Helper.Include
 {
     /// <summary>
-    /// Barcode item ids of the RK96 heater profiles (005 ENTERPRISE_*).
+    /// Barcode item ids of the RK96 heater profiles (ADCtoBarcode's ENTERPRISE_*).
     /// </summary>
     public enum MultiHeater
     {

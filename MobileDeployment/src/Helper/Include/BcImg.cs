@@ -3,7 +3,7 @@ using ADCtoBarcode;
 namespace MobileDeployment.Helper.Include
 {
     /// <summary>
-    /// Barcode item ids of the enterprise page (005 ENTERPRISE_*).
+    /// Barcode item ids of the enterprise page (ADCtoBarcode's ENTERPRISE_*).
     /// </summary>
     public enum BcImg
     {

@@ -3,7 +3,7 @@ using ADCtoBarcode;
 namespace MobileDeployment.Helper.Include
 {
     /// <summary>
-    /// Barcode item ids of the SIP page (005 SIP_CONTROL_*).
+    /// Barcode item ids of the SIP page (ADCtoBarcode's SIP_CONTROL_*).
     /// </summary>
     public enum BarcodeID
     {

@@ -3,8 +3,8 @@ using ADCtoBarcode;
 namespace MobileDeployment.Helper.Include
 {
     /// <summary>
-    /// Barcode item ids of the cellular page (005 CELLULAR_*). The entry fields carry the entry's
-    /// row in their low byte, so they are the 005 id shifted left by 8.
+    /// Barcode item ids of the cellular page (ADCtoBarcode's CELLULAR_*). The entry fields carry the entry's
+    /// row in their low byte, so they are the ADCtoBarcode id shifted left by 8.
     /// </summary>
     public static class Product
     {

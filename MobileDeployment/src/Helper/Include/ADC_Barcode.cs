@@ -3,8 +3,8 @@ using ADCtoBarcode;
 namespace MobileDeployment.Helper.Include
 {
     /// <summary>
-    /// Barcode item ids of the Wi-Fi page (005 ADCUniqueIdentifierEnum). The certificate fields
-    /// carry the certificate's row in their low byte, so they are the 005 id shifted left by 8.
+    /// Barcode item ids of the Wi-Fi page (ADCtoBarcode's ADCUniqueIdentifierEnum). The certificate fields
+    /// carry the certificate's row in their low byte, so they are the ADCtoBarcode id shifted left by 8.
     /// </summary>
     public static class ADC_Barcode
     {

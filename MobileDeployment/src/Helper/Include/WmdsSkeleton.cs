@@ -3,7 +3,7 @@ using ADCtoBarcode;
 namespace MobileDeployment.Helper.Include
 {
     /// <summary>
-    /// Barcode item ids of the WMDS agent page (005 WMDS_*).
+    /// Barcode item ids of the WMDS agent page (ADCtoBarcode's WMDS_*).
     /// </summary>
     public enum WmdsSkeleton
     {
