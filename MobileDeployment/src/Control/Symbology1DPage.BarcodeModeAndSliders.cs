@@ -28,24 +28,24 @@ namespace MobileDeployment.Control
             {
                 // Reads the other postal types before chk_postal is cleared, because clearing it
                 // may fire handlers that change them. A null state is read as false.
-                bool value = this.chk_australian.IsChecked ?? false;
-                bool value2 = this.chk_dutch.IsChecked ?? false;
-                bool value3 = this.chk_japan.IsChecked ?? false;
-                bool value4 = this.chk_uspostnet.IsChecked ?? false;
-                bool value5 = this.chk_usplanet.IsChecked ?? false;
-                bool value6 = this.chk_upu.IsChecked ?? false;
-                bool value7 = this.chk_uk.IsChecked ?? false;
+                bool australian = this.chk_australian.IsChecked ?? false;
+                bool dutch = this.chk_dutch.IsChecked ?? false;
+                bool japan = this.chk_japan.IsChecked ?? false;
+                bool usPostnet = this.chk_uspostnet.IsChecked ?? false;
+                bool usPlanet = this.chk_usplanet.IsChecked ?? false;
+                bool upu = this.chk_upu.IsChecked ?? false;
+                bool uk = this.chk_uk.IsChecked ?? false;
                 // Clears chk_postal first, then writes back the saved states. Whatever the postal
                 // box's Unchecked handling does to the others, they end as they were. The box that
                 // raised this event is not written back, so it stays unchecked.
                 this.chk_postal.IsChecked = false;
-                this.chk_australian.IsChecked = value;
-                this.chk_dutch.IsChecked = value2;
-                this.chk_japan.IsChecked = value3;
-                this.chk_uspostnet.IsChecked = value4;
-                this.chk_usplanet.IsChecked = value5;
-                this.chk_upu.IsChecked = value6;
-                this.chk_uk.IsChecked = value7;
+                this.chk_australian.IsChecked = australian;
+                this.chk_dutch.IsChecked = dutch;
+                this.chk_japan.IsChecked = japan;
+                this.chk_uspostnet.IsChecked = usPostnet;
+                this.chk_usplanet.IsChecked = usPlanet;
+                this.chk_upu.IsChecked = upu;
+                this.chk_uk.IsChecked = uk;
             }
         }
 
@@ -59,23 +59,23 @@ namespace MobileDeployment.Control
             {
                 // Saved before chk_postal is cleared, so the write-back below can undo any change
                 // that clearing causes.
-                bool value = this.chk_australian.IsChecked ?? false;
-                bool value2 = this.chk_dutch.IsChecked ?? false;
-                bool value3 = this.chk_japan.IsChecked ?? false;
-                bool value4 = this.chk_uspostnet.IsChecked ?? false;
-                bool value5 = this.chk_usplanet.IsChecked ?? false;
-                bool value6 = this.chk_usps.IsChecked ?? false;
-                bool value7 = this.chk_uk.IsChecked ?? false;
+                bool australian = this.chk_australian.IsChecked ?? false;
+                bool dutch = this.chk_dutch.IsChecked ?? false;
+                bool japan = this.chk_japan.IsChecked ?? false;
+                bool usPostnet = this.chk_uspostnet.IsChecked ?? false;
+                bool usPlanet = this.chk_usplanet.IsChecked ?? false;
+                bool usps = this.chk_usps.IsChecked ?? false;
+                bool uk = this.chk_uk.IsChecked ?? false;
                 // The order matters: clear chk_postal, then restore the others. If the order were
                 // reversed, the restored states could be overwritten.
                 this.chk_postal.IsChecked = false;
-                this.chk_australian.IsChecked = value;
-                this.chk_dutch.IsChecked = value2;
-                this.chk_japan.IsChecked = value3;
-                this.chk_uspostnet.IsChecked = value4;
-                this.chk_usplanet.IsChecked = value5;
-                this.chk_usps.IsChecked = value6;
-                this.chk_uk.IsChecked = value7;
+                this.chk_australian.IsChecked = australian;
+                this.chk_dutch.IsChecked = dutch;
+                this.chk_japan.IsChecked = japan;
+                this.chk_uspostnet.IsChecked = usPostnet;
+                this.chk_usplanet.IsChecked = usPlanet;
+                this.chk_usps.IsChecked = usps;
+                this.chk_uk.IsChecked = uk;
             }
         }
 
@@ -87,22 +87,22 @@ namespace MobileDeployment.Control
         {
             if (this.chk_postal.IsChecked == true)
             {
-                bool value = this.chk_australian.IsChecked ?? false;
-                bool value2 = this.chk_dutch.IsChecked ?? false;
-                bool value3 = this.chk_japan.IsChecked ?? false;
-                bool value4 = this.chk_uspostnet.IsChecked ?? false;
-                bool value5 = this.chk_usplanet.IsChecked ?? false;
-                bool value6 = this.chk_upu.IsChecked ?? false;
-                bool value7 = this.chk_usps.IsChecked ?? false;
+                bool australian = this.chk_australian.IsChecked ?? false;
+                bool dutch = this.chk_dutch.IsChecked ?? false;
+                bool japan = this.chk_japan.IsChecked ?? false;
+                bool usPostnet = this.chk_uspostnet.IsChecked ?? false;
+                bool usPlanet = this.chk_usplanet.IsChecked ?? false;
+                bool upu = this.chk_upu.IsChecked ?? false;
+                bool usps = this.chk_usps.IsChecked ?? false;
                 // Clear chk_postal first, then restore the others, as in the two handlers above.
                 this.chk_postal.IsChecked = false;
-                this.chk_australian.IsChecked = value;
-                this.chk_dutch.IsChecked = value2;
-                this.chk_japan.IsChecked = value3;
-                this.chk_uspostnet.IsChecked = value4;
-                this.chk_usplanet.IsChecked = value5;
-                this.chk_upu.IsChecked = value6;
-                this.chk_usps.IsChecked = value7;
+                this.chk_australian.IsChecked = australian;
+                this.chk_dutch.IsChecked = dutch;
+                this.chk_japan.IsChecked = japan;
+                this.chk_uspostnet.IsChecked = usPostnet;
+                this.chk_usplanet.IsChecked = usPlanet;
+                this.chk_upu.IsChecked = upu;
+                this.chk_usps.IsChecked = usps;
             }
         }
 
@@ -134,122 +134,122 @@ namespace MobileDeployment.Control
         {
             // For example, if codabar, ean13 and upca are checked and every other box is false or
             // null, the result is 3.
-            int num = 0;
+            int count = 0;
             if (this.chk_output_codabar.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_code11.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_code39.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_trioptic.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_code93.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_code128.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_gs1.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_isbt.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_chinese25.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_discrete25.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_interleaved25.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_matrix25.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_composite.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_omndirectional.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_limited.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_expanded.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_korean.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_postal.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_msi.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_ean8.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_ean13.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_upca.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_upce.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_upce1.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_coupon.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_telepen.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_plessey.IsChecked == true)
             {
-                num++;
+                count++;
             }
             if (this.chk_output_pharmacode.IsChecked == true)
             {
-                num++;
+                count++;
             }
             // The list must stay in step with SetBarcodeMode and ClearBarcodeState, or the count
             // will disagree with what is shown and cleared.
-            return num;
+            return count;
         }
         /// <summary>
         /// Sets all 28 output boxes to false, never null. Any box that was checked raises its
