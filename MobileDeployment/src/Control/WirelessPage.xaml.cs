@@ -325,15 +325,15 @@ namespace MobileDeployment.Control
 				// Turning off "All" fires its Unchecked handler, which clears every radio; the
 				// other radios' states are read first and put back afterwards, so only this one
 				// stays off.
-				bool flag = btn_bt.IsChecked ?? false;
-				bool flag2 = btn_cellular1.IsChecked ?? false;
-				bool flag3 = btn_cellular2.IsChecked ?? false;
-				bool flag4 = btn_nfc.IsChecked ?? false;
+				bool bluetooth = btn_bt.IsChecked ?? false;
+				bool cellular1 = btn_cellular1.IsChecked ?? false;
+				bool cellular2 = btn_cellular2.IsChecked ?? false;
+				bool nfc = btn_nfc.IsChecked ?? false;
 				btn_all.IsChecked = false;
-				btn_bt.IsChecked = flag;
-				btn_cellular1.IsChecked = flag2;
-				btn_cellular2.IsChecked = flag3;
-				btn_nfc.IsChecked = flag4;
+				btn_bt.IsChecked = bluetooth;
+				btn_cellular1.IsChecked = cellular1;
+				btn_cellular2.IsChecked = cellular2;
+				btn_nfc.IsChecked = nfc;
 			}
 		}
 
@@ -343,15 +343,15 @@ namespace MobileDeployment.Control
 			{
 				// Same pattern as the Wi-Fi handler: save the other radios, clear "All", then
 				// restore them, so unchecking the master does not wipe them.
-				bool flag = btn_wifi.IsChecked ?? false;
-				bool flag2 = btn_cellular1.IsChecked ?? false;
-				bool flag3 = btn_cellular2.IsChecked ?? false;
-				bool flag4 = btn_nfc.IsChecked ?? false;
+				bool wifi = btn_wifi.IsChecked ?? false;
+				bool cellular1 = btn_cellular1.IsChecked ?? false;
+				bool cellular2 = btn_cellular2.IsChecked ?? false;
+				bool nfc = btn_nfc.IsChecked ?? false;
 				btn_all.IsChecked = false;
-				btn_wifi.IsChecked = flag;
-				btn_cellular1.IsChecked = flag2;
-				btn_cellular2.IsChecked = flag3;
-				btn_nfc.IsChecked = flag4;
+				btn_wifi.IsChecked = wifi;
+				btn_cellular1.IsChecked = cellular1;
+				btn_cellular2.IsChecked = cellular2;
+				btn_nfc.IsChecked = nfc;
 			}
 		}
 
@@ -361,15 +361,15 @@ namespace MobileDeployment.Control
 			{
 				// The other radios are saved before "All" is cleared and restored after, because
 				// clearing "All" turns every radio off.
-				bool flag = btn_bt.IsChecked ?? false;
-				bool flag2 = btn_wifi.IsChecked ?? false;
-				bool flag3 = btn_nfc.IsChecked ?? false;
-				bool flag4 = btn_cellular2.IsChecked ?? false;
+				bool bluetooth = btn_bt.IsChecked ?? false;
+				bool wifi = btn_wifi.IsChecked ?? false;
+				bool nfc = btn_nfc.IsChecked ?? false;
+				bool cellular2 = btn_cellular2.IsChecked ?? false;
 				btn_all.IsChecked = false;
-				btn_bt.IsChecked = flag;
-				btn_wifi.IsChecked = flag2;
-				btn_nfc.IsChecked = flag3;
-				btn_cellular2.IsChecked = flag4;
+				btn_bt.IsChecked = bluetooth;
+				btn_wifi.IsChecked = wifi;
+				btn_nfc.IsChecked = nfc;
+				btn_cellular2.IsChecked = cellular2;
 			}
 		}
 
@@ -379,15 +379,15 @@ namespace MobileDeployment.Control
 			{
 				// The other radios are saved before "All" is cleared and restored after, because
 				// clearing "All" turns every radio off.
-				bool flag = btn_bt.IsChecked ?? false;
-				bool flag2 = btn_wifi.IsChecked ?? false;
-				bool flag3 = btn_nfc.IsChecked ?? false;
-				bool flag4 = btn_cellular1.IsChecked ?? false;
+				bool bluetooth = btn_bt.IsChecked ?? false;
+				bool wifi = btn_wifi.IsChecked ?? false;
+				bool nfc = btn_nfc.IsChecked ?? false;
+				bool cellular1 = btn_cellular1.IsChecked ?? false;
 				btn_all.IsChecked = false;
-				btn_bt.IsChecked = flag;
-				btn_wifi.IsChecked = flag2;
-				btn_nfc.IsChecked = flag3;
-				btn_cellular1.IsChecked = flag4;
+				btn_bt.IsChecked = bluetooth;
+				btn_wifi.IsChecked = wifi;
+				btn_nfc.IsChecked = nfc;
+				btn_cellular1.IsChecked = cellular1;
 			}
 		}
 
@@ -397,15 +397,15 @@ namespace MobileDeployment.Control
 			{
 				// The other radios are saved before "All" is cleared and restored after, because
 				// clearing "All" turns every radio off.
-				bool flag = btn_bt.IsChecked ?? false;
-				bool flag2 = btn_wifi.IsChecked ?? false;
-				bool flag3 = btn_cellular1.IsChecked ?? false;
-				bool flag4 = btn_cellular2.IsChecked ?? false;
+				bool bluetooth = btn_bt.IsChecked ?? false;
+				bool wifi = btn_wifi.IsChecked ?? false;
+				bool cellular1 = btn_cellular1.IsChecked ?? false;
+				bool cellular2 = btn_cellular2.IsChecked ?? false;
 				btn_all.IsChecked = false;
-				btn_bt.IsChecked = flag;
-				btn_wifi.IsChecked = flag2;
-				btn_cellular1.IsChecked = flag3;
-				btn_cellular2.IsChecked = flag4;
+				btn_bt.IsChecked = bluetooth;
+				btn_wifi.IsChecked = wifi;
+				btn_cellular1.IsChecked = cellular1;
+				btn_cellular2.IsChecked = cellular2;
 			}
 		}
 
@@ -427,28 +427,28 @@ namespace MobileDeployment.Control
 
 		public int GetCheckedCount()
 		{
-			int num = 0;
+			int count = 0;
 			if (chk_output_wifi.IsChecked == true)
 			{
-				num++;
+				count++;
 			}
 			if (chk_output_bluetooth.IsChecked == true)
 			{
-				num++;
+				count++;
 			}
 			if (chk_output_cellular1.IsChecked == true)
 			{
-				num++;
+				count++;
 			}
 			if (chk_output_cellular2.IsChecked == true)
 			{
-				num++;
+				count++;
 			}
 			if (chk_output_nfc.IsChecked == true)
 			{
-				num++;
+				count++;
 			}
-			return num;
+			return count;
 		}
 
 		public void ClearBarcodeState()
@@ -463,37 +463,37 @@ namespace MobileDeployment.Control
 		/// </summary>
 		public int ProductPDF(ref ToBarcode AdcB)
 		{
-			int num = 0;
+			int count = 0;
 			if (chk_output_wifi.IsChecked == true)
 			{
 				AdcB.AddItem(ADCUniqueIdentifier.WIRELESS_WIFI, btn_wifi.IsChecked == true);
-				num++;
+				count++;
 			}
 			if (chk_output_bluetooth.IsChecked == true)
 			{
 				AdcB.AddItem(ADCUniqueIdentifier.WIRELESS_BLUETOOTH, btn_bt.IsChecked == true);
-				num++;
+				count++;
 			}
 			if (chk_output_cellular1.IsChecked == true)
 			{
 				AdcB.AddItem(ADCUniqueIdentifier.WIRELESS_CELLULAR1, btn_cellular1.IsChecked == true);
-				num++;
+				count++;
 			}
 			if (chk_output_cellular2.IsChecked == true)
 			{
 				AdcB.AddItem(ADCUniqueIdentifier.WIRELESS_CELLULAR2, btn_cellular2.IsChecked == true);
-				num++;
+				count++;
 			}
 			if (chk_output_nfc.IsChecked == true)
 			{
 				AdcB.AddItem(ADCUniqueIdentifier.WIRELESS_NFC, btn_nfc.IsChecked == true);
-				num++;
+				count++;
 			}
-			if (num > 0)
+			if (count > 0)
 			{
-				Log.Information($"Wireless <barcode = {num}>");
+				Log.Information($"Wireless <barcode = {count}>");
 			}
-			return num;
+			return count;
 		}
 
 		/// <summary>
