@@ -745,18 +745,18 @@ namespace MobileDeployment.Helper.Inner
             }
             else
             {
-                string text;
+                string fileName;
                 if (type == BarcodeType.Linear1D)
                 {
-                    text = pdfInfo.Filename + "(1D).pdf";
+                    fileName = pdfInfo.Filename + "(1D).pdf";
                 }
                 else
                 {
-                    text = pdfInfo.Filename + "(2D).pdf";
+                    fileName = pdfInfo.Filename + "(2D).pdf";
                 }
                 pdfInfo.Attributes.Format = 0;
                 pdfInfo.Attributes.FontFamily = string.Empty;
-                pdfInfo.Attributes.Destination = Path.Combine(pdfInfo.OpenFolder, text);
+                pdfInfo.Attributes.Destination = Path.Combine(pdfInfo.OpenFolder, fileName);
             }
             return pdfInfo;
         }
@@ -1659,15 +1659,15 @@ namespace MobileDeployment.Helper.Inner
                             // using an exact, case-sensitive compare. A match adds the run flag
                             // and package name to that app. An entry with no match becomes a new
                             // run-only app with size -1.
-                            foreach (Operation current2 in this.AutoRunDoc.GetData().FileList)
+                            foreach (Operation autoRunEntry in this.AutoRunDoc.GetData().FileList)
                             {
                                 bool found = false;
-                                foreach (ADCApp current3 in data.AppList)
+                                foreach (ADCApp app in data.AppList)
                                 {
-                                    if (string.Compare(current2.Filename, current3.Name) == 0)
+                                    if (string.Compare(autoRunEntry.Filename, app.Name) == 0)
                                     {
-                                        current3.Run = true;
-                                        current3.PackageName = current2.FilePath;
+                                        app.Run = true;
+                                        app.PackageName = autoRunEntry.FilePath;
                                         found = true;
                                         break;
                                     }
@@ -1677,8 +1677,8 @@ namespace MobileDeployment.Helper.Inner
                                     ADCApp item = new ADCApp
                                     {
                                         Run = true,
-                                        Name = current2.Filename,
-                                        PackageName = current2.FilePath,
+                                        Name = autoRunEntry.Filename,
+                                        PackageName = autoRunEntry.FilePath,
                                         FileSize = -1L
                                     };
                                     data.AppList.Add(item);
@@ -1774,8 +1774,8 @@ namespace MobileDeployment.Helper.Inner
                 else
                 {
                     string filename = this.GetFilename(index);
-                    string text = Path.Combine(path, filename);
-                    if (!System.IO.File.Exists(text))
+                    string filePath = Path.Combine(path, filename);
+                    if (!System.IO.File.Exists(filePath))
                     {
                         Serilog.Log.Error(string.Format("[Read] {0} not found", filename));
                         result = MDSErr.FILE_NOT_EXIST;
@@ -1785,16 +1785,16 @@ namespace MobileDeployment.Helper.Inner
                         switch (index)
                         {
                             case 0:
-                                result = this.DescriptionDoc.OpenCache(text);
+                                result = this.DescriptionDoc.OpenCache(filePath);
                                 break;
                             case 10:
-                                result = this.AppLockDoc.OpenCache(text);
+                                result = this.AppLockDoc.OpenCache(filePath);
                                 break;
                             case 11:
-                                result = this.TEDoc.OpenCache(text);
+                                result = this.TEDoc.OpenCache(filePath);
                                 break;
                             case 7:
-                                result = this.WiFiDoc.OpenCache(text);
+                                result = this.WiFiDoc.OpenCache(filePath);
                                 break;
                             default:
                                 result = MDSErr.FILE_NOT_EXIST;
@@ -1816,17 +1816,17 @@ namespace MobileDeployment.Helper.Inner
         /// </summary>
         public MDSErr WriteSettingFile(int index, CopyInfo info)
         {
-            string text;
+            string filePath;
             XmlInfo xmlInfo;
             if (Global.database.TryGetValue(index, out xmlInfo) == true)
             {
                 if (string.IsNullOrEmpty(xmlInfo.ClassifyFolder))
                 {
-                    text = Path.Combine(info.SourcePath, xmlInfo.Name);
+                    filePath = Path.Combine(info.SourcePath, xmlInfo.Name);
                 }
                 else
                 {
-                    text = string.Format("{0}{1}\\{2}", info.SourcePath, xmlInfo.ClassifyFolder, xmlInfo.Name);
+                    filePath = string.Format("{0}{1}\\{2}", info.SourcePath, xmlInfo.ClassifyFolder, xmlInfo.Name);
                 }
             }
             else
@@ -1840,80 +1840,80 @@ namespace MobileDeployment.Helper.Inner
                     // The protect password is stored in the project database along with the
                     // description, which matches where ReadSettingFile index 0 reads it from.
                     ADCSQL.getInstance().UpdatePassword(this.ProtectPassword);
-                    return this.DescriptionDoc.Save(text, false);
+                    return this.DescriptionDoc.Save(filePath, false);
                 case 3:
                     this.ButtonDoc.CustomID = this.ProtectPassword;
                     // The button document takes the protect password as CustomID before saving.
-                    return this.ButtonDoc.Save(text, info.isAllow(16L));
+                    return this.ButtonDoc.Save(filePath, info.isAllow(16L));
                 case 4:
-                    return this.ReaderDoc.Save(text, info.isAllow(8L));
+                    return this.ReaderDoc.Save(filePath, info.isAllow(8L));
                 case 5:
-                    return this.ReaderSecurityDoc.Save(text, info.isAllow(8L));
+                    return this.ReaderSecurityDoc.Save(filePath, info.isAllow(8L));
                 case 6:
-                    return this.CellularDoc.Save(text, info.isAllow(128L));
+                    return this.CellularDoc.Save(filePath, info.isAllow(128L));
                 case 7:
-                    return this.WiFiDoc.Save(text, info.isAllow(64L));
+                    return this.WiFiDoc.Save(filePath, info.isAllow(64L));
                 case 8:
-                    return this.WirelessDoc.Save(text, info.isAllow(32L));
+                    return this.WirelessDoc.Save(filePath, info.isAllow(32L));
                 case 9:
                     this.TransferDoc.LocalFolder = this.GetFolderLocation(2001, false);
-                    return this.TransferDoc.Save(text, info.isAllow(2L));
+                    return this.TransferDoc.Save(filePath, info.isAllow(2L));
                 case 10:
-                    return this.AppLockDoc.Save(text, info.isAllow(512L));
+                    return this.AppLockDoc.Save(filePath, info.isAllow(512L));
                 case 11:
-                    return this.TEDoc.Save(text, info.isAllow(256L));
+                    return this.TEDoc.Save(filePath, info.isAllow(256L));
                 case 12:
-                    return this.SystemDoc.Save(text, info.isAllow(1024L));
+                    return this.SystemDoc.Save(filePath, info.isAllow(1024L));
                 case 14:
-                    return this.RFIDDoc.Save(text, info.isAllow(4096L));
+                    return this.RFIDDoc.Save(filePath, info.isAllow(4096L));
                 case 15:
-                    return this.RFIDSecurityDoc.Save(text, info.isAllow(4096L));
+                    return this.RFIDSecurityDoc.Save(filePath, info.isAllow(4096L));
                 case 13:
-                    return this.TriggerDoc.Save(text, info.isAllow(2048L));
+                    return this.TriggerDoc.Save(filePath, info.isAllow(2048L));
                 case 16:
-                    return this.WavDoc.Save(text, false);
+                    return this.WavDoc.Save(filePath, false);
                 case 20:
-                    return this.EnterpriseDoc.Save(text, info.isAllow(8192L));
+                    return this.EnterpriseDoc.Save(filePath, info.isAllow(8192L));
                 case 21:
-                    return this.SipDoc.Save(text, info.isAllow(16384L));
+                    return this.SipDoc.Save(filePath, info.isAllow(16384L));
                 case 17:
-                    return this.AppDoc.Save(text, false);
+                    return this.AppDoc.Save(filePath, false);
                 case 18:
-                    return this.LauncherDoc.Save(text, false);
+                    return this.LauncherDoc.Save(filePath, false);
                 case 22:
-                    return this.CustomDoc.Save(text, info.isAllow(32768L));
+                    return this.CustomDoc.Save(filePath, info.isAllow(32768L));
                 case 25:
-                    return this.WmdsAgentDoc.Save(text, info.isAllow(131072L));
+                    return this.WmdsAgentDoc.Save(filePath, info.isAllow(131072L));
                 case 26:
-                    return this.CertDoc.Save(text, info.isAllow(262144L));
+                    return this.CertDoc.Save(filePath, info.isAllow(262144L));
                 case 27:
-                    return this.IntentDoc.Save(text, info.isAllow(524288L));
+                    return this.IntentDoc.Save(filePath, info.isAllow(524288L));
                 case 28:
-                    return this.ActionDoc.Save(text, false);
+                    return this.ActionDoc.Save(filePath, false);
                 case 29:
-                    return this.HeaterDoc.Save(text, false);
+                    return this.HeaterDoc.Save(filePath, false);
                 case 30:
-                    return this.EInkDoc.Save(text, false);
+                    return this.EInkDoc.Save(filePath, false);
                 // Programme.json is the source of truth. AutoInstallation, AutoRun and
                 // AutoPermission are rebuilt from its app list on every save, so edits made
                 // directly to those three files are overwritten.
                 case 24:
                     {
-                        InstallationList data = this.InstallDoc.GetData();
+                        InstallationList installations = this.InstallDoc.GetData();
                         // Both lists are cleared first. Without this, each save would add the same
                         // apps again.
-                        data.Clear();
-                        OperationDefinition data2 = this.AutoRunDoc.GetData();
-                        data2.FileList.Clear();
+                        installations.Clear();
+                        OperationDefinition autoRun = this.AutoRunDoc.GetData();
+                        autoRun.FileList.Clear();
                         // A new PermissionDocument is built for each save. It is never kept on
                         // Global, so permission data exists only in this save and the file it
                         // writes.
                         PermissionDocument permissionDocument = new PermissionDocument();
                         permissionDocument.InitialModule();
-                        PermissionSettingList data3 = permissionDocument.GetData();
-                        ADCContent data4 = this.ProgramDoc.GetData();
-                        data2.Delay = data4.Delay;
-                        foreach (ADCApp current in data4.AppList)
+                        PermissionSettingList permissions = permissionDocument.GetData();
+                        ADCContent program = this.ProgramDoc.GetData();
+                        autoRun.Delay = program.Delay;
+                        foreach (ADCApp current in program.AppList)
                         {
                             if (current.Installation)
                             {
@@ -1925,7 +1925,7 @@ namespace MobileDeployment.Helper.Inner
                                     PackageName = current.PackageName,
                                     Version = current.Version
                                 };
-                                data.Add(installation);
+                                installations.Add(installation);
                             }
                             if (current.Run)
                             {
@@ -1948,7 +1948,7 @@ namespace MobileDeployment.Helper.Inner
                                     operation.ClassName = current.ClassName;
                                 }
                                 Serilog.Log.Information("ClassName = " + operation.ClassName);
-                                data2.FileList.Add(operation);
+                                autoRun.FileList.Add(operation);
                             }
                             if (current.Permission)
                             {
@@ -1964,7 +1964,7 @@ namespace MobileDeployment.Helper.Inner
                                     Accessibility = current.Accessibility,
                                     DNDAccess = current.DNDAccess
                                 };
-                                data3.Add(permissionSetting);
+                                permissions.Add(permissionSetting);
                             }
                         }
                         // Failures of the three derived files are only logged. The method returns
@@ -1985,7 +1985,7 @@ namespace MobileDeployment.Helper.Inner
                             Serilog.Log.Error("AutoPermission = " + mdsErr.ToString());
                         }
                         permissionDocument = null;
-                        return this.ProgramDoc.Save(text, true);
+                        return this.ProgramDoc.Save(filePath, true);
                     }
                 default:
                     return MDSErr.NONE;
@@ -2199,10 +2199,10 @@ namespace MobileDeployment.Helper.Inner
         public bool CheckDeviceCompatible()
         {
             DeviceModel deviceModel = this.Analyze(this.DescriptionDoc.GetInfo(DescriptionContent.Remote_Device_Name));
-            string version = this.DescriptionDoc.GetInfo(DescriptionContent.Project_Android_Version);
-            string version2 = this.DescriptionDoc.GetInfo(DescriptionContent.Remote_Android_Version);
+            string projectVersion = this.DescriptionDoc.GetInfo(DescriptionContent.Project_Android_Version);
+            string deviceVersion = this.DescriptionDoc.GetInfo(DescriptionContent.Remote_Android_Version);
             Serilog.Log.Information(string.Format("[Product] Device = {0} Project = {1}", deviceModel, this.CommonInfo.ModelID));
-            Serilog.Log.Information(string.Format("[Android] Device = {0} Project = {1}", version2, version));
+            Serilog.Log.Information(string.Format("[Android] Device = {0} Project = {1}", deviceVersion, projectVersion));
             if (this.CommonInfo.ModelID == DeviceModel.Device_Common && deviceModel != DeviceModel.Device_RS30)
             {
                 return true;
@@ -2216,26 +2216,26 @@ namespace MobileDeployment.Helper.Inner
 
         public bool CheckReaderCompatible()
         {
-            int identify = this.DescriptionDoc.GetIdentify(DescriptionContent.Project_Reader_ID);
-            int identify2 = this.DescriptionDoc.GetIdentify(DescriptionContent.Remote_Reader_ID);
-            Serilog.Log.Information(string.Format("[Reader] Device = {0} Project = {1}", identify2, identify));
+            int projectReader = this.DescriptionDoc.GetIdentify(DescriptionContent.Project_Reader_ID);
+            int deviceReader = this.DescriptionDoc.GetIdentify(DescriptionContent.Remote_Reader_ID);
+            Serilog.Log.Information(string.Format("[Reader] Device = {0} Project = {1}", deviceReader, projectReader));
             // Project reader 1 or 4 accepts device readers 1, 2, 4, 12 and 13. Project reader 99
             // accepts any device reader. Any other ID needs an exact match.
-            switch (identify)
+            switch (projectReader)
             {
                 case 1:
                 case 4:
-                    if (identify2 == 1 || identify2 == 2 || identify2 == 4 || identify2 == 12 || identify2 == 13)
+                    if (deviceReader == 1 || deviceReader == 2 || deviceReader == 4 || deviceReader == 12 || deviceReader == 13)
                     {
                         return true;
                     }
                     return false;
                 default:
-                    if (identify == 99)
+                    if (projectReader == 99)
                     {
                         return true;
                     }
-                    if (identify == identify2)
+                    if (projectReader == deviceReader)
                     {
                         return true;
                     }
@@ -2259,21 +2259,21 @@ namespace MobileDeployment.Helper.Inner
         /// </summary>
         public bool CheckClientVersion(out string ver)
         {
-            string info = this.DescriptionDoc.GetInfo(DescriptionContent.Project_Client_Version);
-            string info2 = this.DescriptionDoc.GetInfo(DescriptionContent.Remote_Client_Version);
-            Serilog.Log.Information(string.Format("[Client] Device = {0} Project = {1}", info2, info));
-            if (!string.IsNullOrEmpty(info2))
+            string projectVersion = this.DescriptionDoc.GetInfo(DescriptionContent.Project_Client_Version);
+            string deviceVersion = this.DescriptionDoc.GetInfo(DescriptionContent.Remote_Client_Version);
+            Serilog.Log.Information(string.Format("[Client] Device = {0} Project = {1}", deviceVersion, projectVersion));
+            if (!string.IsNullOrEmpty(deviceVersion))
             {
-                int num = 0;
-                int num2 = 0;
-                ver = info2;
+                int deviceWeight = 0;
+                int projectWeight = 0;
+                ver = deviceVersion;
                 try
                 {
-                    string[] array = info2.Split(new char[]
+                    string[] deviceParts = deviceVersion.Split(new char[]
                     {
                             '.'
                     });
-                    num = this.Weighting(Convert.ToInt32(array[0]), Convert.ToInt32(array[1]), Convert.ToInt32(array[2]), 0);
+                    deviceWeight = this.Weighting(Convert.ToInt32(deviceParts[0]), Convert.ToInt32(deviceParts[1]), Convert.ToInt32(deviceParts[2]), 0);
                 }
                 catch
                 {
@@ -2283,11 +2283,11 @@ namespace MobileDeployment.Helper.Inner
                 }
                 try
                 {
-                    string[] array2 = info.Split(new char[]
+                    string[] projectParts = projectVersion.Split(new char[]
                     {
                             '.'
                     });
-                    num2 = this.Weighting(Convert.ToInt32(array2[0]), Convert.ToInt32(array2[1]), Convert.ToInt32(array2[2]), 0);
+                    projectWeight = this.Weighting(Convert.ToInt32(projectParts[0]), Convert.ToInt32(projectParts[1]), Convert.ToInt32(projectParts[2]), 0);
                 }
                 catch
                 {
@@ -2295,7 +2295,7 @@ namespace MobileDeployment.Helper.Inner
                     ver = string.Empty;
                     return false;
                 }
-                if (num >= num2)
+                if (deviceWeight >= projectWeight)
                 {
                     return true;
                 }
@@ -2307,11 +2307,11 @@ namespace MobileDeployment.Helper.Inner
 
         public bool CheckButtonAssignmentCompatible()
         {
-            int identify = this.DescriptionDoc.GetIdentify(DescriptionContent.Project_Keypad_ID);
-            int identify2 = this.DescriptionDoc.GetIdentify(DescriptionContent.Remote_Keypad_ID);
-            Serilog.Log.Information(string.Format("[Buttom] Device = {0} Project = {1}", identify2, identify));
+            int projectKeypad = this.DescriptionDoc.GetIdentify(DescriptionContent.Project_Keypad_ID);
+            int deviceKeypad = this.DescriptionDoc.GetIdentify(DescriptionContent.Remote_Keypad_ID);
+            Serilog.Log.Information(string.Format("[Buttom] Device = {0} Project = {1}", deviceKeypad, projectKeypad));
             // Keypad 99 accepts any device keypad.
-            if (identify == 99)
+            if (projectKeypad == 99)
             {
                 return true;
             }
@@ -2322,7 +2322,7 @@ namespace MobileDeployment.Helper.Inner
             {
                 return true;
             }
-            if (identify2 == identify)
+            if (deviceKeypad == projectKeypad)
             {
                 return true;
             }
@@ -2331,27 +2331,27 @@ namespace MobileDeployment.Helper.Inner
 
         public bool CheckUHFCompatible()
         {
-            string info = this.DescriptionDoc.GetInfo(DescriptionContent.Project_RFID_Module);
-            string info2 = this.DescriptionDoc.GetInfo(DescriptionContent.Remote_RFID_Module);
-            string info3 = this.DescriptionDoc.GetInfo(DescriptionContent.Project_RFID_Country);
-            string info4 = this.DescriptionDoc.GetInfo(DescriptionContent.Remote_RFID_Country);
-            Serilog.Log.Information(string.Format("[Device UHF] {0} [Project UHF] {1}", info2, info));
-            Serilog.Log.Information(string.Format("[Device Region] {0} [Project Region] {1}", info4, info3));
+            string projectModule = this.DescriptionDoc.GetInfo(DescriptionContent.Project_RFID_Module);
+            string deviceModule = this.DescriptionDoc.GetInfo(DescriptionContent.Remote_RFID_Module);
+            string projectRegion = this.DescriptionDoc.GetInfo(DescriptionContent.Project_RFID_Country);
+            string deviceRegion = this.DescriptionDoc.GetInfo(DescriptionContent.Remote_RFID_Country);
+            Serilog.Log.Information(string.Format("[Device UHF] {0} [Project UHF] {1}", deviceModule, projectModule));
+            Serilog.Log.Information(string.Format("[Device Region] {0} [Project Region] {1}", deviceRegion, projectRegion));
             // RS38 projects skip the UHF module check.
             if (this.CommonInfo.ModelID == DeviceModel.Device_RS38)
             {
                 return true;
             }
             // A device that reports no module is treated as R2000.
-            if (string.IsNullOrEmpty(info2))
+            if (string.IsNullOrEmpty(deviceModule))
             {
-                info2 = "R2000";
+                deviceModule = "R2000";
             }
             // Modules are compared by identifier, so "E710" and "E710_V1" match each other. Two
             // names that are both unknown both map to 153, so they also match.
-            int rfidIdentifier = this.GetRFIDIdentifier(info);
-            int rfidIdentifier2 = this.GetRFIDIdentifier(info2);
-            if (rfidIdentifier == rfidIdentifier2)
+            int projectIdentifier = this.GetRFIDIdentifier(projectModule);
+            int deviceIdentifier = this.GetRFIDIdentifier(deviceModule);
+            if (projectIdentifier == deviceIdentifier)
             {
                 return true;
             }
@@ -2389,73 +2389,73 @@ namespace MobileDeployment.Helper.Inner
         public void AddTerminalEmulationItemToTransferList()
         {
             TransferList data = this.TransferDoc.GetData();
-            TESettingV2 data2 = this.TEDoc.GetData();
-            Transfer item = new Transfer
+            TESettingV2 teSetting = this.TEDoc.GetData();
+            Transfer settingsFile = new Transfer
             {
                 Filename = this.GetFilename(11),
                 SourcePath = this.GetFolderLocation(3003, false),
                 DestinationPath = this.GetFolderLocation(3006, false),
                 LocalPath = string.Empty,
                 Status = 1001,
-                Version = data2.Common.SettingVersion
+                Version = teSetting.Common.SettingVersion
             };
-            data.Add(item);
+            data.Add(settingsFile);
             Dictionary<string, KeyElem> sshData = this.TEDoc.GetSSHData();
             if (sshData.Count != 0)
             {
-                foreach (string current in sshData.Keys)
+                foreach (string keyName in sshData.Keys)
                 {
-                    KeyElem keyElem = sshData[current];
-                    Transfer item2 = new Transfer
+                    KeyElem keyElem = sshData[keyName];
+                    Transfer sshKey = new Transfer
                     {
                         LocalPath = keyElem.LocalPath,
                         SourcePath = this.GetFolderLocation(3003, false),
                         DestinationPath = this.GetFolderLocation(3008, false),
                         Filename = Path.GetFileName(keyElem.Path),
                         Status = 1002,
-                        Version = data2.Common.SettingVersion
+                        Version = teSetting.Common.SettingVersion
                     };
-                    data.Add(item2);
+                    data.Add(sshKey);
                 }
             }
-            Dictionary<string, WavInfo> data3 = this.WavDoc.GetData();
-            if (data3 != null)
+            Dictionary<string, WavInfo> wavs = this.WavDoc.GetData();
+            if (wavs != null)
             {
-                foreach (string current2 in data3.Keys)
+                foreach (string wavName in wavs.Keys)
                 {
-                    WavInfo wavInfo = data3[current2];
+                    WavInfo wavInfo = wavs[wavName];
                     // Only wav entries with Number > 1 are transferred. SetItemToWavList stores 2.
                     if (wavInfo.Number > 1)
                     {
-                        Transfer item3 = new Transfer
+                        Transfer wav = new Transfer
                         {
                             LocalPath = wavInfo.Local,
                             SourcePath = this.GetFolderLocation(3003, false),
                             DestinationPath = UtilityHelp.GetDirectoryName(wavInfo.Remote),
                             Filename = wavInfo.Name,
                             Status = 1003,
-                            Version = data2.Common.SettingVersion
+                            Version = teSetting.Common.SettingVersion
                         };
-                        data.Add(item3);
+                        data.Add(wav);
                     }
                 }
             }
-            if (data2.UseHWScript)
+            if (teSetting.UseHWScript)
             {
-                Transfer item4 = new Transfer
+                Transfer hwScript = new Transfer
                 {
-                    LocalPath = Path.Combine(this.GetFolderLocation(2003, false), data2.ScriptName),
+                    LocalPath = Path.Combine(this.GetFolderLocation(2003, false), teSetting.ScriptName),
                     SourcePath = this.GetFolderLocation(3003, false),
                     DestinationPath = this.GetFolderLocation(3006, false),
-                    Filename = data2.ScriptName,
+                    Filename = teSetting.ScriptName,
                     Status = 1005,
-                    Version = data2.Common.SettingVersion
+                    Version = teSetting.Common.SettingVersion
                 };
-                data.Add(item4);
+                data.Add(hwScript);
             }
-            for (int i = 0; i < data2.SETTINGS.Count; i++)
+            for (int i = 0; i < teSetting.SETTINGS.Count; i++)
             {
-                TE_setting setting = data2.SETTINGS[i];
+                TE_setting setting = teSetting.SETTINGS[i];
                 if (!string.IsNullOrEmpty(setting.SessionKeyboard.KbdBin))
                 {
                     Transfer transfer = new Transfer
@@ -2465,20 +2465,20 @@ namespace MobileDeployment.Helper.Inner
                         DestinationPath = this.GetFolderLocation(3006, false),
                         Filename = setting.SessionKeyboard.KbdBin,
                         Status = 1004,
-                        Version = data2.Common.SettingVersion
+                        Version = teSetting.Common.SettingVersion
                     };
                     // Keyboard files are compared by file name against everything already in the
                     // list. This stops two sessions that share a file from adding it twice.
-                    bool flag = false;
-                    foreach (Transfer current3 in data)
+                    bool alreadyListed = false;
+                    foreach (Transfer listed in data)
                     {
-                        if (string.Compare(current3.Filename, transfer.Filename) == 0)
+                        if (string.Compare(listed.Filename, transfer.Filename) == 0)
                         {
-                            flag = true;
+                            alreadyListed = true;
                             break;
                         }
                     }
-                    if (!flag)
+                    if (!alreadyListed)
                         data.Add(transfer);
                 }
             }
@@ -2487,8 +2487,8 @@ namespace MobileDeployment.Helper.Inner
         public void AddAppLockItemToTransferList()
         {
             TransferList data = this.TransferDoc.GetData();
-            ProgramContainer2 data2 = this.AppLockDoc.GetData();
-            Transfer item = new Transfer
+            ProgramContainer2 appLock = this.AppLockDoc.GetData();
+            Transfer settingsFile = new Transfer
             {
                 Filename = this.GetFilename(10),
                 SourcePath = this.GetFolderLocation(3003, false),
@@ -2496,61 +2496,61 @@ namespace MobileDeployment.Helper.Inner
                 LocalPath = string.Empty,
                 Status = 2001
             };
-            data.Add(item);
+            data.Add(settingsFile);
             // Wallpapers are sent only when the system wallpaper is not used. The portrait check
             // tests the device path, while the landscape check tests the PC path.
-            if (!data2.WallPaper.is_useSystemWallPaper)
+            if (!appLock.WallPaper.is_useSystemWallPaper)
             {
-                if (!string.IsNullOrEmpty(data2.WallPaper.sz_portrait_wallPPPath))
+                if (!string.IsNullOrEmpty(appLock.WallPaper.sz_portrait_wallPPPath))
                 {
-                    Transfer item2 = new Transfer
+                    Transfer portraitWallpaper = new Transfer
                     {
-                        Filename = Path.GetFileName(data2.WallPaper.sz_portrait_wallPPPath),
+                        Filename = Path.GetFileName(appLock.WallPaper.sz_portrait_wallPPPath),
                         SourcePath = this.GetFolderLocation(3003, false),
-                        DestinationPath = UtilityHelp.GetDirectoryName(data2.WallPaper.sz_portrait_wallPPPath),
-                        LocalPath = data2.WallPaper.sz_portrait_pc_path,
+                        DestinationPath = UtilityHelp.GetDirectoryName(appLock.WallPaper.sz_portrait_wallPPPath),
+                        LocalPath = appLock.WallPaper.sz_portrait_pc_path,
                         Status = 2002
                     };
-                    data.Add(item2);
+                    data.Add(portraitWallpaper);
                 }
-                if (!string.IsNullOrEmpty(data2.WallPaper.sz_landscape_pc_path))
+                if (!string.IsNullOrEmpty(appLock.WallPaper.sz_landscape_pc_path))
                 {
-                    Transfer item3 = new Transfer
+                    Transfer landscapeWallpaper = new Transfer
                     {
-                        Filename = Path.GetFileName(data2.WallPaper.sz_landscape_wallPPPath),
+                        Filename = Path.GetFileName(appLock.WallPaper.sz_landscape_wallPPPath),
                         SourcePath = this.GetFolderLocation(3003, false),
-                        DestinationPath = UtilityHelp.GetDirectoryName(data2.WallPaper.sz_landscape_wallPPPath),
-                        LocalPath = data2.WallPaper.sz_landscape_pc_path,
+                        DestinationPath = UtilityHelp.GetDirectoryName(appLock.WallPaper.sz_landscape_wallPPPath),
+                        LocalPath = appLock.WallPaper.sz_landscape_pc_path,
                         Status = 2003
                     };
-                    data.Add(item3);
+                    data.Add(landscapeWallpaper);
                 }
             }
-            if (data2.LogoView.is_showLogo)
+            if (appLock.LogoView.is_showLogo)
             {
-                if (!string.IsNullOrEmpty(data2.LogoView.sz_portrait_imagePath))
+                if (!string.IsNullOrEmpty(appLock.LogoView.sz_portrait_imagePath))
                 {
-                    Transfer item4 = new Transfer
+                    Transfer portraitLogo = new Transfer
                     {
-                        Filename = Path.GetFileName(data2.LogoView.sz_portrait_imagePath),
+                        Filename = Path.GetFileName(appLock.LogoView.sz_portrait_imagePath),
                         SourcePath = this.GetFolderLocation(3003, false),
-                        DestinationPath = UtilityHelp.GetDirectoryName(data2.LogoView.sz_portrait_imagePath),
-                        LocalPath = data2.LogoView.sz_portrait_pc_path,
+                        DestinationPath = UtilityHelp.GetDirectoryName(appLock.LogoView.sz_portrait_imagePath),
+                        LocalPath = appLock.LogoView.sz_portrait_pc_path,
                         Status = 2004
                     };
-                    data.Add(item4);
+                    data.Add(portraitLogo);
                 }
-                if (!string.IsNullOrEmpty(data2.LogoView.sz_landscape_imagePath))
+                if (!string.IsNullOrEmpty(appLock.LogoView.sz_landscape_imagePath))
                 {
-                    Transfer item5 = new Transfer
+                    Transfer landscapeLogo = new Transfer
                     {
-                        Filename = Path.GetFileName(data2.LogoView.sz_landscape_imagePath),
+                        Filename = Path.GetFileName(appLock.LogoView.sz_landscape_imagePath),
                         SourcePath = this.GetFolderLocation(3003, false),
-                        DestinationPath = UtilityHelp.GetDirectoryName(data2.LogoView.sz_landscape_imagePath),
-                        LocalPath = data2.LogoView.sz_landscape_pc_path,
+                        DestinationPath = UtilityHelp.GetDirectoryName(appLock.LogoView.sz_landscape_imagePath),
+                        LocalPath = appLock.LogoView.sz_landscape_pc_path,
                         Status = 2005
                     };
-                    data.Add(item5);
+                    data.Add(landscapeLogo);
                 }
             }
         }
@@ -2572,15 +2572,15 @@ namespace MobileDeployment.Helper.Inner
         public bool AddSystemSettingItemToTransferList()
         {
             TransferList data = this.TransferDoc.GetData();
-            SystemSetting data2 = this.SystemDoc.GetData();
-            if (data2.Display.UpdateWallpaper)
+            SystemSetting systemSetting = this.SystemDoc.GetData();
+            if (systemSetting.Display.UpdateWallpaper)
             {
                 Transfer item = new Transfer
                 {
-                    Filename = Path.GetFileName(data2.Display.DeviceWallpaperPath),
+                    Filename = Path.GetFileName(systemSetting.Display.DeviceWallpaperPath),
                     SourcePath = this.GetFolderLocation(3003, false),
-                    DestinationPath = UtilityHelp.GetDirectoryName(data2.Display.DeviceWallpaperPath),
-                    LocalPath = data2.Display.PCWallpaperPath,
+                    DestinationPath = UtilityHelp.GetDirectoryName(systemSetting.Display.DeviceWallpaperPath),
+                    LocalPath = systemSetting.Display.PCWallpaperPath,
                     Status = 5001
                 };
                 data.Add(item);
@@ -2592,8 +2592,8 @@ namespace MobileDeployment.Helper.Inner
         public void AddEZConfigItemToTransferList()
         {
             TransferList data = this.TransferDoc.GetData();
-            UHFDefinition data2 = this.RFIDDoc.GetData();
-            Transfer item = new Transfer
+            UHFDefinition uhf = this.RFIDDoc.GetData();
+            Transfer settingsFile = new Transfer
             {
                 Filename = this.GetFilename(15),
                 SourcePath = this.GetFolderLocation(3003, false),
@@ -2601,18 +2601,18 @@ namespace MobileDeployment.Helper.Inner
                 LocalPath = string.Empty,
                 Status = 6001
             };
-            data.Add(item);
-            if (!string.IsNullOrEmpty(data2.Firmware_PC_Path))
+            data.Add(settingsFile);
+            if (!string.IsNullOrEmpty(uhf.Firmware_PC_Path))
             {
-                Transfer item2 = new Transfer
+                Transfer firmware = new Transfer
                 {
-                    Filename = Path.GetFileName(data2.Firmware_Device_Path),
+                    Filename = Path.GetFileName(uhf.Firmware_Device_Path),
                     SourcePath = this.GetFolderLocation(3003, false),
-                    DestinationPath = UtilityHelp.GetDirectoryName(data2.Firmware_Device_Path),
-                    LocalPath = data2.Firmware_PC_Path,
+                    DestinationPath = UtilityHelp.GetDirectoryName(uhf.Firmware_Device_Path),
+                    LocalPath = uhf.Firmware_PC_Path,
                     Status = 6002
                 };
-                data.Add(item2);
+                data.Add(firmware);
             }
         }
 
@@ -2729,10 +2729,10 @@ namespace MobileDeployment.Helper.Inner
         public static string PhysicalKeyboradConverter(string KeyValue)
         {
             string result = string.Empty;
-            int num;
-            if (int.TryParse(KeyValue, out num))
+            int keyCode;
+            if (int.TryParse(KeyValue, out keyCode))
             {
-                switch (num)
+                switch (keyCode)
                 {
                     case -1:
                         return "KEYCODE_NONE";
@@ -3315,49 +3315,49 @@ namespace MobileDeployment.Helper.Inner
         /// </summary>
         public bool CheckMinVer(int ver)
         {
-            int num = 0;
-            string info = this.DescriptionDoc.GetInfo(DescriptionContent.Project_Android_Version);
-            switch (info)
+            int major = 0;
+            string androidVersion = this.DescriptionDoc.GetInfo(DescriptionContent.Project_Android_Version);
+            switch (androidVersion)
             {
                 case "6.0":
-                    num = 6;
+                    major = 6;
                     break;
                 case "7.0":
                 case "7.1.2":
-                    num = 7;
+                    major = 7;
                     break;
                 case "8.0":
                 case "8.1":
-                    num = 8;
+                    major = 8;
                     break;
                 case "9.0":
-                    num = 9;
+                    major = 9;
                     break;
                 case "10.0":
-                    num = 10;
+                    major = 10;
                     break;
                 case "11.0":
-                    num = 11;
+                    major = 11;
                     break;
                 case "12.0":
-                    num = 12;
+                    major = 12;
                     break;
                 case "13.0":
-                    num = 13;
+                    major = 13;
                     break;
                 case "14.0":
-                    num = 14;
+                    major = 14;
                     break;
                 case "15.0":
-                    num = 15;
+                    major = 15;
                     break;
                 case "16.0":
-                    num = 16;
+                    major = 16;
                     break;
                 default:
                     return false;
             }
-            return ver <= num;
+            return ver <= major;
         }
 
         public bool GetSpcialKey(string target)
