@@ -212,14 +212,14 @@ namespace MobileDeployment
             /// </summary>
             public static string Hex2Binary(string hex)
             {
-                string str = string.Empty;
-                string str2 = hex;
-                for (int i = 0; i < str2.Length; i++)
+                string binary = string.Empty;
+                string digits = hex;
+                for (int i = 0; i < digits.Length; i++)
                 {
-                    char ch = str2[i];
-                    str = str + Convert.ToString(Convert.ToInt32(ch.ToString(), 0x10), 2).PadLeft(4, '0');
+                    char ch = digits[i];
+                    binary = binary + Convert.ToString(Convert.ToInt32(ch.ToString(), 0x10), 2).PadLeft(4, '0');
                 }
-                return str;
+                return binary;
             }
 
             /// <summary>
@@ -229,18 +229,18 @@ namespace MobileDeployment
             /// </summary>
             public static string Binary2Hex(string binary)
             {
-                string str = string.Empty;
-                int num = binary.Length % 4;
-                // (4 - num) % 4 is zero when the length is already a multiple of four, so no extra
-                // group of zeros is added.
-                binary = binary.PadLeft(binary.Length + ((4 - num) % 4), '0');
+                string hex = string.Empty;
+                int remainder = binary.Length % 4;
+                // (4 - remainder) % 4 is zero when the length is already a multiple of four, so no
+                // extra group of zeros is added.
+                binary = binary.PadLeft(binary.Length + ((4 - remainder) % 4), '0');
                 for (int i = 0; i <= (binary.Length - 4); i += 4)
                 {
                     // Any character other than 0 or 1 makes Convert.ToByte throw a
                     // FormatException.
-                    str = str + string.Format("{0:X}", Convert.ToByte(binary.Substring(i, 4), 2));
+                    hex = hex + string.Format("{0:X}", Convert.ToByte(binary.Substring(i, 4), 2));
                 }
-                return str;
+                return hex;
             }
 
             /// <summary>
@@ -249,22 +249,22 @@ namespace MobileDeployment
             /// </summary>
             public static string Hex2Binary(byte[] raw)
             {
-                char[] chArray = new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'A', 'B', 'C', 'D', 'E', 'F' };
+                char[] hexDigits = new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'A', 'B', 'C', 'D', 'E', 'F' };
 
-                int num = 0;
-                int num2 = 2;
+                int byteIndex = 0;
+                int charIndex = 2;
                 int length = raw.Length;
                 // Two characters per byte plus two for the prefix.
-                char[] array = new char[(length * 2) + 2];
-                array[0] = '0';
-                array[1] = 'x';
-                while (num < length)
+                char[] chars = new char[(length * 2) + 2];
+                chars[0] = '0';
+                chars[1] = 'x';
+                while (byteIndex < length)
                 {
-                    byte b = raw[num++];
-                    array[num2++] = chArray[b / 0x10];
-                    array[num2++] = chArray[b % 0x10];
+                    byte b = raw[byteIndex++];
+                    chars[charIndex++] = hexDigits[b / 0x10];
+                    chars[charIndex++] = hexDigits[b % 0x10];
                 }
-                return new string(array, 0, array.Length);
+                return new string(chars, 0, chars.Length);
             }
 
             /// <summary>
@@ -323,8 +323,8 @@ namespace MobileDeployment
             /// </summary>
             public static int GetHexVal(char hex)
             {
-                int num = hex;
-                return (num - ((num < 0x3a) ? 0x30 : ((num < 0x61) ? 0x37 : 0x57)));
+                int code = hex;
+                return (code - ((code < 0x3a) ? 0x30 : ((code < 0x61) ? 0x37 : 0x57)));
             }
 
             /// <summary>
@@ -333,12 +333,12 @@ namespace MobileDeployment
             /// </summary>
             public static string ByteArrayToHexString(byte[] data)
             {
-                char[] chArray = new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'A', 'B', 'C', 'D', 'E', 'F' };
+                char[] hexDigits = new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'A', 'B', 'C', 'D', 'E', 'F' };
                 StringBuilder builder = new StringBuilder(data.Length * 2);
                 for (int i = 0; i < data.Length; i++)
                 {
-                    builder.Append(chArray[(data[i] >> 4) & 15]);
-                    builder.Append(chArray[data[i] & 15]);
+                    builder.Append(hexDigits[(data[i] >> 4) & 15]);
+                    builder.Append(hexDigits[data[i] & 15]);
                 }
                 return builder.ToString();
             }
@@ -354,12 +354,12 @@ namespace MobileDeployment
                 }
                 if (year < 100)
                 {
-                    // num is the last year of the current century, for example 2099 when the clock
-                    // says 2024. num % 100 is always 99 and year is below 100, so the subtraction
-                    // below is always 0. Every two-digit year therefore lands in the current
-                    // century: 5 gives 2005 and 99 gives 2099.
-                    int num = ((DateTime.Now.Year / 100) * 100) + 0x63;
-                    return ((((num / 100) - ((year > (num % 100)) ? 1 : 0)) * 100) + year);
+                    // lastYearOfCentury is the last year of the current century, for example 2099
+                    // when the clock says 2024. lastYearOfCentury % 100 is always 99 and year is
+                    // below 100, so the subtraction below is always 0. Every two-digit year
+                    // therefore lands in the current century: 5 gives 2005 and 99 gives 2099.
+                    int lastYearOfCentury = ((DateTime.Now.Year / 100) * 100) + 0x63;
+                    return ((((lastYearOfCentury / 100) - ((year > (lastYearOfCentury % 100)) ? 1 : 0)) * 100) + year);
                 }
                 return year;
             }
