@@ -86,21 +86,21 @@ namespace MobileDeployment
 
         private void btn_apply_Click(object sender, RoutedEventArgs e)
         {
-            string str1, str2;
+            string newPassword, confirmPassword;
 
             if (chk_status.IsChecked == true)
             {
-                str1 = txt_new.Text;
-                str2 = txt_confirm.Text;
+                newPassword = txt_new.Text;
+                confirmPassword = txt_confirm.Text;
             }
             else
             {
-                str1 = password_new.Password;
-                str2 = password_confirm.Password;
+                newPassword = password_new.Password;
+                confirmPassword = password_confirm.Password;
             }
 
             // An empty confirmation is flagged and focused and the dialog stays open.
-            if (string.IsNullOrEmpty(str2))
+            if (string.IsNullOrEmpty(confirmPassword))
             {
                 if (chk_status.IsChecked == true)
                 {
@@ -116,7 +116,7 @@ namespace MobileDeployment
             }
 
             // Ordinal equality is not used: string.Compare works by culture and is case-sensitive.
-            if (string.Compare(str1, str2) != 0)
+            if (string.Compare(newPassword, confirmPassword) != 0)
             {
                 if (chk_status.IsChecked == true)
                 {
