@@ -250,10 +250,10 @@ namespace MobileDeployment.Helper.Inner
         /// <summary>
         /// start specific activity for dev
         /// </summary>
-        public void SendCommand2(string str1, string str2)
+        public void SendCommand2(string packageName, string activityClass)
         {
-            // str1 is the package and str2 the activity class, giving "am start -n package/class".
-            ExecuteAdbCmd(string.Format("shell am start -n {0}/{1}", str1, str2));
+            // The package and the activity class give "am start -n package/class".
+            ExecuteAdbCmd(string.Format("shell am start -n {0}/{1}", packageName, activityClass));
         }
 
         /// <summary>
