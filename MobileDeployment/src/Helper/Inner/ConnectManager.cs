@@ -927,9 +927,9 @@ namespace MobileDeployment.Helper.Inner
             return m_CmdMgr.ExecuteAaptCmd(path);
         }
 
-        public void SendCommand(string str1, string str2)
+        public void SendCommand(string packageName, string activityClass)
         {
-            m_CmdMgr.SendCommand2(str1, str2);
+            m_CmdMgr.SendCommand2(packageName, activityClass);
         }
 
         public async Task<string> AdbWifiDebug(string ipAddress)
