@@ -125,21 +125,10 @@ namespace MobileDeployment.Dialogs
                     cbo_device.SelectionChanged += (s, args) =>
                     {
                         ProjectContent chosen = catalog.Find(c => c.CodeName == TargetModel);
-                        if (null == chosen)
+                        if (null != chosen)
                         {
-                            return;
+                            FillTargetLists(chosen, viewModel, originKeypadId);
                         }
-                        ComboBoxStringItem[] chosenSdks = chosen.GetSupportSDKList();
-                        cbo_os.ItemsSource = chosenSdks;
-                        int chosenSdkIndex = Array.FindIndex<ComboBoxStringItem>(chosenSdks,
-                            item => item.Value == viewModel.SDK_ID);
-                        cbo_os.SelectedIndex = (chosenSdkIndex >= 0) ? chosenSdkIndex : 0;
-                        ComboBoxIntegerItem[] chosenReaders = chosen.GetSupportReaderList();
-                        cbo_reader.ItemsSource = chosenReaders;
-                        int chosenReaderIndex = Array.FindIndex<ComboBoxIntegerItem>(chosenReaders,
-                            item => item.Value == viewModel.Reader_ID);
-                        cbo_reader.SelectedIndex = (chosenReaderIndex >= 0) ? chosenReaderIndex : 0;
-                        ShowKeypad(chosen.Keypad_ID, originKeypadId);
                     };
                     break;
 
@@ -162,26 +151,7 @@ namespace MobileDeployment.Dialogs
 
             if (null != target)
             {
-                ComboBoxStringItem[] sdks = target.GetSupportSDKList();
-                cbo_os.ItemsSource = sdks;
-                int sdkIndex = Array.FindIndex<ComboBoxStringItem>(sdks,
-                    item => item.Value == viewModel.SDK_ID);
-                // When the project's SDK_ID is not supported by the target, the first supported
-                // SDK is selected instead of leaving the box empty.
-                cbo_os.SelectedIndex = (sdkIndex >= 0) ? sdkIndex : 0;
-
-                ComboBoxIntegerItem[] readers = target.GetSupportReaderList();
-                cbo_reader.ItemsSource = readers;
-                int readerIndex = Array.FindIndex<ComboBoxIntegerItem>(readers,
-                    item => item.Value == viewModel.Reader_ID);
-                // The same fallback applies to readers: an unknown Reader_ID selects the first
-                // supported reader.
-                cbo_reader.SelectedIndex = (readerIndex >= 0) ? readerIndex : 0;
-
-                // ShowKeypad rebuilds the keypad list from the target's Keypad_ID entries and
-                // preselects originKeypadId. When the ID is not offered, or was not remapped for
-                // this model, "None" (value 0) is selected.
-                ShowKeypad(target.Keypad_ID, originKeypadId);
+                FillTargetLists(target, viewModel, originKeypadId);
             }
             else
             {
@@ -198,6 +168,33 @@ namespace MobileDeployment.Dialogs
             // The DataContext is set last, so the binding fills txt_name only after the combo
             // boxes are filled.
             this.DataContext = viewModel;
+        }
+
+        /// <summary>
+        /// Fills the OS, reader and keypad boxes with what the target model supports.
+        /// </summary>
+        private void FillTargetLists(ProjectContent target, ADCDialogModel3 viewModel, int originKeypadId)
+        {
+            ComboBoxStringItem[] sdks = target.GetSupportSDKList();
+            cbo_os.ItemsSource = sdks;
+            int sdkIndex = Array.FindIndex<ComboBoxStringItem>(sdks,
+                item => item.Value == viewModel.SDK_ID);
+            // When the project's SDK_ID is not supported by the target, the first supported
+            // SDK is selected instead of leaving the box empty.
+            cbo_os.SelectedIndex = (sdkIndex >= 0) ? sdkIndex : 0;
+
+            ComboBoxIntegerItem[] readers = target.GetSupportReaderList();
+            cbo_reader.ItemsSource = readers;
+            int readerIndex = Array.FindIndex<ComboBoxIntegerItem>(readers,
+                item => item.Value == viewModel.Reader_ID);
+            // The same fallback applies to readers: an unknown Reader_ID selects the first
+            // supported reader.
+            cbo_reader.SelectedIndex = (readerIndex >= 0) ? readerIndex : 0;
+
+            // ShowKeypad rebuilds the keypad list from the target's Keypad_ID entries and
+            // preselects originKeypadId. When the ID is not offered, or was not remapped for
+            // this model, "None" (value 0) is selected.
+            ShowKeypad(target.Keypad_ID, originKeypadId);
         }
 
         // Maps RK95 keypad IDs to their RK96 equivalents; all other IDs pass through unchanged.
