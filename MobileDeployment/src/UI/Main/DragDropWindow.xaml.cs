@@ -61,6 +61,8 @@ namespace MobileDeployment.UI.Main
                     // When the editor loses focus, update the TextBlock and restore it.
                     editor.LostFocus += (s2, ev2) =>
                     {
+                        // Enter has already put the TextBlock back and removed the editor.
+                        if (editor.Parent == null) return;
                         // The restored TextBlock is re-added at the end of Children, so it now
                         // draws above everything dropped earlier.
                         textBlock.Text = editor.Text;
@@ -95,10 +97,18 @@ namespace MobileDeployment.UI.Main
                 string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
                 foreach (string file in files)
                 {
-                    // Paths that are not existing files, such as folders, are skipped.
+                    // Paths that are not existing files, such as folders, are skipped, and so are files
+                    // that cannot be decoded as an image.
                     if (File.Exists(file))
                     {
-                        AddDraggableImage(file, dropPosition);
+                        try
+                        {
+                            AddDraggableImage(file, dropPosition);
+                        }
+                        catch (Exception ex)
+                        {
+                            LoggerManager.Print(ex);
+                        }
                     }
                 }
             }
