@@ -86,8 +86,8 @@ namespace MobileDeployment
                 }
             }
 
-            // The apply button is only disabled here. It is enabled again once an item is
-            // selected.
+            // Clearing the list also clears the selection, which disables the apply button until an
+            // item is selected again.
             if (DiskList.Items.Count == 0)
             {
                 btn_apply.IsEnabled = false;
@@ -127,10 +127,7 @@ namespace MobileDeployment
             ListBox item = sender as ListBox;
             if (item != null)
             {
-                if (item.SelectedIndex != -1)
-                {
-                    btn_apply.IsEnabled = true;
-                }
+                btn_apply.IsEnabled = item.SelectedIndex != -1;
             }
         }
 
