@@ -830,9 +830,9 @@ namespace MobileDeployment.Control
                     i++;
                 }
 
-                // The index i is not reset after the items, so rule keys continue from the item
-                // count. With 3 items and 2 rules the rules are written at base+3 and base+4.
-                AdcB.AddItem(151519232L, PackageRule_List.Count);
+                // Rule keys count from 0 on their own, under the rule count.
+                i = 0;
+                AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_LIST_ALLOWPKGRULE_NUM, PackageRule_List.Count);
                 foreach (string rule in PackageRule_List)
                 {
                     AdcB.AddItem(38805700864L + i, rule);
@@ -841,7 +841,7 @@ namespace MobileDeployment.Control
                 // The site count is always written, but the mode and the sites themselves only
                 // when Chrome or the stock browser is in the allow list. Site keys count from 0 on
                 // their own.
-                AdcB.AddItem(151584768L, Site_List.Count);
+                AdcB.AddItem(ADCUniqueIdentifier.APPLOCK_BLACKLIST_NUM, Site_List.Count);
                 foreach (ProgramInfo obj in allow_list.Items)
                 {
                     if (string.Compare(obj.sz_name, "com.google.android.apps.chrome.Main") == 0 || string.Compare(obj.sz_name, "com.android.browser.BrowserActivity") == 0)
