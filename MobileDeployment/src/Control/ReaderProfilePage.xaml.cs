@@ -211,6 +211,8 @@ namespace MobileDeployment.Control
             Log.Information("<ReaderProfile> ResetData = " + source);
             Profile_List.Items.Clear();
             ReaderDefinition TempProfile = new ReaderDefinition(ReaderID) { mProfileName = "Default" };
+            TempProfile.PropertyChanged += this.Item_PropertyChanged;
+            _propertyChangedSubscriptions.Add(TempProfile);
             Profile_List.Items.Add(TempProfile);
             Profile_List.SelectedIndex = 0;
         }
