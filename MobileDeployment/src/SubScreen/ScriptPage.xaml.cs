@@ -1783,8 +1783,7 @@ namespace MobileDeployment.SubScreen
 
         private void ShowErrorMessage(MDSErr ShowID)
         {
-            // The same damaged-file message is shown for every error code.
-            DialogAgent.ShowErrorMessage((string)Application.Current.FindResource("MSG_FileDamaged"), HostIdentifier);
+            DialogAgent.ShowErrorMessage(MDSErrMessage.Get(ShowID), HostIdentifier);
         }
 
         private void Mgr_ConnectEvent(object sender, EventArgs e)

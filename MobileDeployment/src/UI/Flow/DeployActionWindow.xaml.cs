@@ -2061,7 +2061,7 @@ namespace MobileDeployment.UI.Flow
 
         private void ShowErrorMessage(MDSErr ShowID)
         {
-            DialogAgent.ShowErrorMessage((String)System.Windows.Application.Current.FindResource("MSG_FileDamaged"), this.HostIdentifier);
+            DialogAgent.ShowErrorMessage(MDSErrMessage.Get(ShowID), this.HostIdentifier);
             return;
         }
 
