@@ -429,6 +429,10 @@ namespace MobileDeployment.UI.Reader
 
             if ((cbo = sender as ComboBox) != null)
             {
+                // Clearing the fields raises TextChanged, which disables OK, so it runs before the
+                // layout switch sets OK for the new action type.
+                txt_parameter1.Text = string.Empty;
+                txt_parameter2.Text = string.Empty;
                 // Indexes here are positions in TypeChoice, so reordering that array changes which
                 // fields each action shows and how its arguments are encoded.
                 switch (cbo.SelectedIndex)
@@ -506,10 +510,6 @@ namespace MobileDeployment.UI.Reader
                         break;
                 }
 
-                // Clearing the fields runs after the layout switch and raises TextChanged, which
-                // disables OK again for every action type, including those with no parameter.
-                txt_parameter1.Text = string.Empty;
-                txt_parameter2.Text = string.Empty;
                 // The byte buffers are dropped so bytes picked for the previous action are never
                 // returned for the new one.
                 ASCIIbytes = null;
