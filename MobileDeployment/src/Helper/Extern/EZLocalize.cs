@@ -270,11 +270,14 @@ namespace MobileDeployment.Helper.Extern
                 return null;
             try
             {
-                object oResource = XamlReader.Load(XmlReader.Create(path));
-                if (oResource == null)
-                    return null;
-                else
-                    return (ResourceDictionary)oResource;
+                using (XmlReader reader = XmlReader.Create(path))
+                {
+                    object oResource = XamlReader.Load(reader);
+                    if (oResource == null)
+                        return null;
+                    else
+                        return (ResourceDictionary)oResource;
+                }
             }
             catch { return null; }
         }
