@@ -731,7 +731,7 @@ namespace MobileDeployment.Control {
                         txt_hostname.Focus();
                         return;
                     }
-                    else if (string.IsNullOrEmpty(txt_port.Text))
+                    else if (!int.TryParse(txt_port.Text, out _))
                     {
                         txt_port.Style = FindResource("ADCTextStyle2") as Style;
                         txt_port.Focus();
@@ -756,7 +756,7 @@ namespace MobileDeployment.Control {
 
                 if (cbo_settings.SelectedIndex == 1)
                 {
-                    if (string.IsNullOrEmpty(txt_prefix_length.Text))
+                    if (!int.TryParse(txt_prefix_length.Text, out _))
                     {
                         txt_prefix_length.Style = FindResource("ADCTextStyle2") as Style;
                         txt_prefix_length.Focus();
@@ -824,9 +824,9 @@ namespace MobileDeployment.Control {
             config.ProxyHostName = txt_hostname.Text;
             if (!string.IsNullOrEmpty(txt_port.Text))
             {
-                // Convert.ToInt32 throws on non-numeric or out-of-range text, and nothing here
-                // catches it, so a port like "80a" ends the click with an exception.
-                config.ProxyPort = Convert.ToInt32(txt_port.Text);
+                // Text that is not a number is refused above for a manual proxy; otherwise it is
+                // stored as 0, as an empty field is.
+                config.ProxyPort = int.TryParse(txt_port.Text, out int port) ? port : 0;
             }
             else
             {
@@ -840,7 +840,7 @@ namespace MobileDeployment.Control {
             config.Gateway = ip_gateway.getIP();
             if (!string.IsNullOrEmpty(txt_prefix_length.Text))
             {
-                config.PrefixLength = Convert.ToInt32(txt_prefix_length.Text);
+                config.PrefixLength = int.TryParse(txt_prefix_length.Text, out int prefixLength) ? prefixLength : 0;
             }
             else
             {
